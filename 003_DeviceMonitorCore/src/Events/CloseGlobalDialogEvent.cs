@@ -1,0 +1,11 @@
+using Prism.Events;
+
+namespace DeviceMonitor.Core.Events
+{
+    /// <summary>
+    /// Payload-free signal to close the global modal dialog.
+    /// </summary>
+    public class CloseGlobalDialogEvent : PubSubEvent 
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Prism.Events;
+
+namespace DeviceMonitor.Core.Events
+{
+    /// <summary>
+    /// Payload-free signal to close the state dialog.
+    /// </summary>
+    public class CloseStateDialogEvent: PubSubEvent
+    {
+    }
+}

@@ -1,0 +1,49 @@
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses
+{
+    /// <summary>
+    /// Input device identified by serial prefix "11" with seven-character serials; the visitor
+    /// dispatches it through VisitPir11.
+    /// </summary>
+    public class Pir11DeviceInfo : IWirelessDeviceInfo, ISupportOldRsSnapWithSnAndLine, IWilessInput
+    {
+        public void Accept(WiLessDeviceInfoVisitor visitor)
+        {
+            visitor.VisitPir11(this);
+        }
+
+        public WirelessDeviceClass Class
+        {
+            [DebuggerStepThrough]
+            get { return WirelessDeviceClass.INPUT; }
+        }
+
+        public string Prefix
+        {
+            [DebuggerStepThrough]
+            get { return "11"; }
+        }
+
+        public int SerialLength
+        {
+            [DebuggerStepThrough]
+            get { return 7; }
+        }
+
+        [Category("Device Info"), DisplayName("SN"), Description("Unique ID of this module")]
+        public uint Sn { get; set; }
+
+        public uint LineNum { get; set; }
+
+        public uint SyncCounter { get; set; }
+
+        public override string ToString()
+        {
+            // Comma-separated text with Sn and SyncCounter in hexadecimal and LineNum in decimal,
+            // the same layout as the other devices that carry a line number.
+            return this.GetType().Name + "," + Sn.ToString("X") + "," + LineNum.ToString() + "," + SyncCounter.ToString("X");
+        }
+    }
+}

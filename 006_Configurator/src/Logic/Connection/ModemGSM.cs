@@ -1,0 +1,9 @@
+namespace Configurator.Logic.Connection
+{
+    /// <summary>
+    /// Internal to the assembly and declares no members.
+    /// </summary>
+    class ModemGSM
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Configurator.Logic.Device.Memory.ParamTypes;
+
+namespace Configurator.Logic.Device.Memory.Parameters.AG
+{
+    /// <summary>
+    /// Occupies 16-character string slot 9 in the dial-number run.
+    /// </summary>
+    public class AG_DIAL_NUMBER5 : Str16Param
+    {
+        public AG_DIAL_NUMBER5(string strValue) : base(9, strValue) { }
+    }
+}

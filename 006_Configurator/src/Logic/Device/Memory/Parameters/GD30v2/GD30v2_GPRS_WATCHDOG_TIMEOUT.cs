@@ -1,0 +1,12 @@
+using Configurator.Logic.Device.Memory.ParamTypes;
+
+namespace Configurator.Logic.Device.Memory.Parameters.GD30v2
+{
+    /// <summary>
+    /// DWord slot 43.
+    /// </summary>
+    public class GD30V2_GPRS_WATCHDOG_TIMEOUT : DWordParam
+    {
+        public GD30V2_GPRS_WATCHDOG_TIMEOUT(uint value) : base(43, value) { }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Configurator.Logic.Device.Memory.Parameters.LX
+{
+    using Configurator.Logic.Device.Memory.ParamTypes;
+
+    /// <summary>
+    /// Dword setting stored in slot 28 of the dword table.
+    /// </summary>
+    public class PSTN_OFFHOOK_IDLE_TIMEOUT : DWordParam
+    {
+        public PSTN_OFFHOOK_IDLE_TIMEOUT(uint iValue) : base(28, iValue) { }
+    }
+}

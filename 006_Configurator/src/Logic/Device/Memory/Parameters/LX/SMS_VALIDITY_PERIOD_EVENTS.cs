@@ -1,0 +1,13 @@
+namespace Configurator.Logic.Device.Memory.Parameters.LX
+{
+    using Configurator.Logic.Device.Memory.ParamTypes;
+
+    /// <summary>
+    /// Str8 slot 5 within the validity-period group, slots 4 to 7.
+    /// </summary>
+    public class SMS_VALIDITY_PERIOD_EVENTS : Str8Param
+    {
+        public SMS_VALIDITY_PERIOD_EVENTS(string strValue)
+            : base(5, strValue) { }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using Configurator.Logic.Device.Memory.Parameters.AG;
+using Property = System.Collections.Generic.KeyValuePair<string, System.Collections.Generic.KeyValuePair<string, string>>;
+
+namespace Configurator.Logic.Device.Memory.Parameters.LX
+{
+    /// <summary>
+    /// Event code strings for VOICE0, one per event.
+    /// </summary>
+    public class VOICE0_EVENT_CODES : StrListParam
+    {
+        public VOICE0_EVENT_CODES(ushort usNrOfStrings) :
+            base(usNrOfStrings, (int)LxElementIndex.VOICE0_EVENT_CODES)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Configurator.Localization
+{
+    public interface ILocalizableControl
+    {
+        void SetLocale();
+    }
+}

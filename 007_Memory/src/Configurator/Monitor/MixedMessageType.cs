@@ -1,0 +1,10 @@
+namespace Configurator.Monitor
+{
+    public enum MixedMessageType
+    {
+        SERV_START,
+        COMMAND_AND_ARGS,
+        FRAGMENTED_MESSAGE,
+        NONE
+    }
+}

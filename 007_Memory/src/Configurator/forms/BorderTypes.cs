@@ -1,0 +1,10 @@
+using System;
+
+namespace Configurator.Forms
+{
+    public enum BorderTypes
+    {
+        None,
+        Single
+    };
+}

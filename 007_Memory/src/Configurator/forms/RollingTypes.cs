@@ -1,0 +1,9 @@
+namespace Configurator.Forms
+{
+    public enum RollingTypes
+    {
+        None = 0,
+        EdgeToEdge,
+        Bouncing
+    };
+}

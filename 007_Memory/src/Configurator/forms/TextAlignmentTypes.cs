@@ -1,0 +1,9 @@
+namespace Configurator.Forms
+{
+    public enum TextAlignmentTypes
+    {
+        Start = 0,
+        Center,
+        End
+    };
+}

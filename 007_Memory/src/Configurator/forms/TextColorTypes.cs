@@ -1,0 +1,8 @@
+namespace Configurator.Forms
+{
+    public enum TextColorTypes
+    {
+        Specific = 0,
+        Automatic
+    };
+}

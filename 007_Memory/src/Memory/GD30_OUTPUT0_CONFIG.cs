@@ -1,0 +1,10 @@
+namespace Memory
+{
+	/// <summary>
+	/// Output 0 configuration word, stored in DWordParam slot 6.
+	/// </summary>
+	public class GD30_OUTPUT0_CONFIG : DWordParam
+	{
+		public GD30_OUTPUT0_CONFIG(uint value) : base(6, value) { }
+	} //GD30_OUTPUT0_CONFIG
+} //namespace Memory

@@ -1,0 +1,10 @@
+namespace Memory
+{
+	/// <summary>
+	/// Output 1 configuration word, stored in DWordParam slot 19.
+	/// </summary>
+	public class GD30_OUTPUT1_CONFIG : DWordParam
+	{
+		public GD30_OUTPUT1_CONFIG(uint value) : base(19, value) { }
+	} //GD30_OUTPUT1_CONFIG
+} //namespace Memory

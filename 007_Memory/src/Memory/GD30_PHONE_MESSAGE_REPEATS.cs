@@ -1,0 +1,10 @@
+namespace Memory
+{
+	/// <summary>
+	/// Phone message repeats, stored in DWordParam slot 3.
+	/// </summary>
+	public class GD30_PHONE_MESSAGE_REPEATS : DWordParam
+	{
+		public GD30_PHONE_MESSAGE_REPEATS(uint value) : base(3, value) { }
+	} //GD30_PHONE_MESSAGE_REPEATS
+} //namespace Memory

@@ -1,0 +1,10 @@
+namespace Memory
+{
+	/// <summary>
+	/// SMS test period, stored in DWordParam slot 4.
+	/// </summary>
+	public class GD30_SMS_TEST_PERIOD : DWordParam
+	{
+		public GD30_SMS_TEST_PERIOD(uint value) : base(4, value) { }
+	} //GD30_SMS_TEST_PERIOD
+} //namespace Memory

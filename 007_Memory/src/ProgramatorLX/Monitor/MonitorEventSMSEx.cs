@@ -1,0 +1,42 @@
+using System;
+using System.Drawing;
+
+namespace ProgramatorLX.Monitor
+{
+  /// <summary>
+  /// Fragmented report text, shown in blue and counted as debug output.
+  /// </summary>
+  public class MonitorEventSMSEx : MonitorEventFragmentedMessageEx
+  {
+    private static string _pattern = "Report {0} {1}";
+
+    public MonitorEventSMSEx(DateTime ev, byte hundreth, byte sq_Sq, byte sq_Ber, ushort batt, ushort power, uint acceleration, uint status, byte[] input, int offset)
+      : base(ev, hundreth, sq_Sq, sq_Ber, batt, power, acceleration, status, input, offset)
+    {
+    }
+
+    public override string ToString()
+    {
+      // The fragment number fills {0} and the displayable info text fills {1}.
+      return _pattern.Replace("{0}", fragment.ToString()).Replace("{1}", MonitorEvent.getDisplayable(info));
+    }
+
+    public static void setPattern(string pat)
+    {
+      if (pat != null && pat.Length > 0)
+      {
+        _pattern = pat;
+      }
+    }
+
+    public override System.Drawing.Color getColorForLogGUI()
+    {
+      return System.Drawing.Color.Blue;
+    }
+
+    public override bool isDebug()
+    {
+      return true;
+    }
+  }
+}

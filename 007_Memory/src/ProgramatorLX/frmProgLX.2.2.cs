@@ -1,0 +1,50 @@
+using System;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+
+using ProgramatorLX.Bluetooth;
+using ProgramatorLX.CustomerData;
+using ProgramatorLX.Engineer;
+using ProgramatorLX.Firmware;
+using ProgramatorLX.Forms;
+using ProgramatorLX.GSMDevices;
+using ProgramatorLX.Localize;
+using ProgramatorLX.Memory;
+using ProgramatorLX.Protocols.LX2Family;
+using ProgramatorLX.Protocols.LX2;
+using ProgramatorLX.Protocols.LX3Family.ExtendedPhones;
+using ProgramatorLX.Protocols.LX3Family.ExtGroups;
+using ProgramatorLX.Protocols.LX3Family.GlobalSettings;
+using ProgramatorLX.Protocols.LX3Family.GSMStatDaily;
+using ProgramatorLX.Protocols.LX3Family.Outputs;
+using ProgramatorLX.Protocols.LX3Family.SMSNew;
+
+namespace ProgramatorLX
+{
+    public partial class frmProgLX : Form
+    {
+        private void tacUpdate_Click(object sender, EventArgs e)
+        {
+            bTTipUpdate.Hide(tacUpdate);
+            tacUpdate.Visible = false;
+            new frmNewsViewer(_appSettings).ShowDialog();
+        }
+
+        /// <summary>
+        /// Acts like a radio group: only the clicked update-interval item stays checked.
+        /// </summary>
+        private void nieSprawdzajToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+           foreach (ToolStripItem tmp in updatesToolStripMenuItem.DropDownItems)
+              if (tmp is ToolStripMenuItem)
+                 ((ToolStripMenuItem)tmp).Checked = (tmp == sender);
+           // The item's Tag holds the interval in days as text; items whose Tag is missing or not
+           // an integer change only the checkmarks.
+           String tmpStr = (sender as ToolStripMenuItem).Tag as String;
+           int tmpDays;
+           if (tmpStr != null && Int32.TryParse(tmpStr, out tmpDays ))
+              _appSettings.setUpdateCheckDays(tmpDays);
+        }
+    }
+}
