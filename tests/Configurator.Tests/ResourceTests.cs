@@ -1,0 +1,16 @@
+using System.Globalization;
+using Xunit;
+
+namespace Configurator.Tests
+{
+    public class ResourceTests
+    {
+        [Fact]
+        public void ResourceTextFallsBackToEnglishForAnotherCulture()
+        {
+            Resources.Resource.Culture = new CultureInfo("pl-PL");
+            Assert.Equal("Accept changes", Resources.Resource.AcceptChanges);
+            Assert.IsType<Resources.OtherDefaultCultureResourceManager>(Resources.Resource.ResourceManager);
+        }
+    }
+}
