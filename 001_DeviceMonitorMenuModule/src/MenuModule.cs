@@ -1,7 +1,7 @@
 using DeviceMonitor.Core;
 using DeviceMonitor.Core.Interfaces;
 using DeviceMonitor.MenuModule.ViewModels;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Modularity;
 using Prism.Regions;
 

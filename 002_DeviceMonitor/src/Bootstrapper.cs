@@ -12,7 +12,7 @@ using DeviceMonitor.Core.Services.Mocks;
 using DeviceMonitor.Core.Utils;
 using Domain.Services;
 using Dragablz;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Events;
 using Prism.Modularity;
 using Prism.Regions;
@@ -68,7 +68,7 @@ namespace DeviceMonitor
 
             // Any mode above Default swaps the connection and event executor for simulated
             // versions, which lets the tool run without real devices.
-            if (Constants.MonitorWorkingMode > Core.Enums.MonitorWorkingMode.Default)
+            if (Constants.MonitorWorkingMode > WorkingMode.Normal)
             {
                 Container.RegisterType<IConnectionService, ConnectionServiceMock>();
                 Container.RegisterType<IEventExecutorService, EventExecutorServiceMock>();

@@ -1,7 +1,7 @@
 using DeviceMonitor.Core.Interfaces;
 using DeviceMonitor.LogModule.ViewModels;
 using DeviceMonitor.LogModule.Views;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Modularity;
 using Prism.Regions;
 

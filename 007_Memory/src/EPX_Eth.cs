@@ -1,6 +1,9 @@
 using System;
 using Memory;
 
+namespace Memory
+{
+
   /// <summary>
   /// Watchdog timeout
   /// </summary>
@@ -234,3 +237,4 @@ using Memory;
           : base(2, strValue)
       { }
   }
+}

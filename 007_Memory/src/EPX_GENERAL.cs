@@ -1,6 +1,9 @@
 using System;
 using Memory;
 
+namespace Memory
+{
+
   #region Masca activări anitonă
     /// <summary>
     /// Masca activari antena
@@ -115,3 +118,4 @@ using Memory;
         }
     }
   #endregion
+}

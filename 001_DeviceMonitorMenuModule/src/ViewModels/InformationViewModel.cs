@@ -1,5 +1,5 @@
 using DeviceMonitor.Core.Events;
-using DeviceMonitor.Resources;
+using Resources;
 using MahApps.Metro.SimpleChildWindow;
 using Prism.Commands;
 using Prism.Events;

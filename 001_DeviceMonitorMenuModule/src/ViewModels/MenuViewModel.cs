@@ -2,7 +2,7 @@ using DeviceMonitor.Core.Events;
 using DeviceMonitor.Core.Interfaces;
 using DeviceMonitor.Core.Models;
 using DeviceMonitor.MenuModule.Views;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Commands;
 using Prism.Events;
 using Prism.Mvvm;

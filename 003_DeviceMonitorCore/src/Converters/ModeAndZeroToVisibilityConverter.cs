@@ -8,7 +8,7 @@ using Domain.Device.Inputs.ZoneMode;
 namespace DeviceMonitor.Core.Converters
 {
     /// <summary>
-    /// Visible only for a Normal-mode zone when the second value is a non-zero number and any third
+    /// Visible only for a Wireless-mode zone when the second value is a non-zero number and any third
     /// value is also non-zero.
     /// </summary>
     public class ModeAndZeroToVisibilityConverter : IMultiValueConverter
@@ -16,7 +16,7 @@ namespace DeviceMonitor.Core.Converters
         public object Convert(object[] value, Type targetType, object parameter, CultureInfo culture)
         {
             bool isBreak24InputMode = false;
-            if (value[0] is IInputZoneMode mode && mode.Type == InputZoneModeType.Normal)
+            if (value[0] is IInputZoneMode mode && mode.Type == InputZoneModeType.Wireless)
                 isBreak24InputMode = true;
             bool hiddenByIsNumberNotNull = true;
             // A missing second value leaves the element hidden.

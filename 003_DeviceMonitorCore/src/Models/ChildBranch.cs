@@ -1,4 +1,3 @@
-using DeviceMonitor.Core.ViewModels.Lists;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 

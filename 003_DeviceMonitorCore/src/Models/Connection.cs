@@ -1,6 +1,5 @@
 using Configurator.Logic.Connection.Snap;
 using DeviceMonitor.Core.Services;
-using Prism.Ioc;
 using System;
 using Configurator.Logic.Device;
 using System.IO.Ports;

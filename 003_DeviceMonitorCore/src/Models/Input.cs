@@ -10,7 +10,7 @@ using Domain.Device.Inputs.ZoneMode;
 using Domain.Models;
 using Prism.Mvvm;
 using DeviceMonitor.Core.Utils;
-using DeviceMonitor.Core.Resources;
+using Resources;
 using DeviceMonitor.Core.Styles;
 using Domain.Models.MultiStatusModels;
 
@@ -239,7 +239,7 @@ namespace DeviceMonitor.Core.Models
 
         /// <summary>
         /// Returns true when the zone has a mode and either has no partition while its zone type is
-        /// not active without one, or is a Normal/NC1 zone with serial number zero. Every true
+        /// not active without one, or is a Wireless/Unused zone with serial number zero. Every true
         /// result also sets permanently.
         /// </summary>
         public bool NotUsedByMultiStatus(ref bool permanently)
@@ -248,8 +248,8 @@ namespace DeviceMonitor.Core.Models
             // Without a zone mode the input is never reported as unused.
             if (zoneMultiStatus?.ZoneMode != null)
             {
-                bool break24ZoneModeNotAllocated = ((zoneMultiStatus.ZoneMode.Type == InputZoneModeType.Normal ||
-                                                     zoneMultiStatus.ZoneMode.Type == InputZoneModeType.NC1) &&
+                bool break24ZoneModeNotAllocated = ((zoneMultiStatus.ZoneMode.Type == InputZoneModeType.Wireless ||
+                                                     zoneMultiStatus.ZoneMode.Type == InputZoneModeType.Unused) &&
                                                     zoneMultiStatus.SerialNumber == 0);
                 if (zoneMultiStatus.ZonePartitions == 0)
                 {
@@ -371,14 +371,14 @@ namespace DeviceMonitor.Core.Models
 
         /// <summary>
         /// Writes the field directly, so no AdditionalStates change is raised here; the State
-        /// setter raises it later. Only Normal-mode zones get entries, and every other mode ends
+        /// setter raises it later. Only Wireless-mode zones get entries, and every other mode ends
         /// with an empty list.
         /// </summary>
         private void SetAdditionalStates(ZoneMultiStatus zoneMultiStatus)
         {
             ZoneStatusByte zoneStatusByte = zoneMultiStatus.ZoneStatusByte;
             additionalStates = new TrulyObservableCollection<ColoredText>();
-            if (zoneMultiStatus.ZoneMode?.Type == InputZoneModeType.Normal)
+            if (zoneMultiStatus.ZoneMode?.Type == InputZoneModeType.Wireless)
             {
                 AdditionalInputStateRaw = zoneStatusByte;
                 known = true;

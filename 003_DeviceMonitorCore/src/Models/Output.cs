@@ -1,5 +1,5 @@
 using System;
-using DeviceMonitor.Core.Resources;
+using Resources;
 using DeviceMonitor.Core.Styles;
 using Prism.Mvvm;
 

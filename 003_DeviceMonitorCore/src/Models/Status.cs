@@ -1,5 +1,5 @@
 using System;
-using DeviceMonitor.Core.Resources;
+using Resources;
 using Prism.Mvvm;
 
 namespace DeviceMonitor.Core.Models

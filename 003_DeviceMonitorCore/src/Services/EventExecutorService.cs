@@ -73,7 +73,7 @@ namespace DeviceMonitor.Core.Services
             {
                 _deviceType = deviceType;
 
-                if (deviceType != DeviceType.Undefined)
+                if (deviceType != DeviceType.NONE)
                 {
                     _deviceModel = DeviceModelFactory.GetDeviceModel(deviceType);
                 }
@@ -177,12 +177,12 @@ namespace DeviceMonitor.Core.Services
             // once the target is known to exist.
             switch (eventType)
             {
-                case EventDataType.ViolationStart:
-                case EventDataType.ViolationEnd:
-                case EventDataType.LockStart:
-                case EventDataType.LockEnd:
-                case EventDataType.TamperStart:
-                case EventDataType.TamperEnd:
+                case EventDataType.InputArm:
+                case EventDataType.InputDisarm:
+                case EventDataType.InputLock:
+                case EventDataType.InputUnlock:
+                case EventDataType.InputTamper:
+                case EventDataType.TamperRestore:
                 case EventDataType.OpenViolation:
                 case EventDataType.OpenViolationEnd:
                 case EventDataType.DoorsClosingCountdown:
@@ -191,8 +191,8 @@ namespace DeviceMonitor.Core.Services
                         isInput = true;
                         break;
                     }
-                case EventDataType.RelayStart:
-                case EventDataType.RelayEnd:
+                case EventDataType.OutputOn:
+                case EventDataType.OutputOff:
                     {
                         isOutput = true;
                         break;
@@ -206,24 +206,24 @@ namespace DeviceMonitor.Core.Services
                 {
                     switch (eventType)
                     {
-                        case EventDataType.ViolationStart:
+                        case EventDataType.InputArm:
                             {
                                 input.State = InputState.Violation;
                                 break;
                             }
-                        case EventDataType.LockStart:
+                        case EventDataType.InputLock:
                             {
                                 input.State = InputState.Lock;
                                 break;
                             }
-                        case EventDataType.TamperStart:
+                        case EventDataType.InputTamper:
                             {
                                 input.State = InputState.Tamper;
                                 break;
                             }
-                        case EventDataType.ViolationEnd:
-                        case EventDataType.LockEnd:
-                        case EventDataType.TamperEnd:
+                        case EventDataType.InputDisarm:
+                        case EventDataType.InputUnlock:
+                        case EventDataType.TamperRestore:
                             {
                                 input.State = InputState.NoViolation;
                                 break;
@@ -261,12 +261,12 @@ namespace DeviceMonitor.Core.Services
                 {
                     switch (eventType)
                     {
-                        case EventDataType.RelayStart:
+                        case EventDataType.OutputOn:
                             {
                                 output.State = OutputState.On;
                                 break;
                             }
-                        case EventDataType.RelayEnd:
+                        case EventDataType.OutputOff:
                             {
                                 output.State = OutputState.Off;
                                 break;
@@ -289,12 +289,12 @@ namespace DeviceMonitor.Core.Services
 
             // Wireless events update only the signal strength. The input state itself comes from
             // the matching zone event.
-            if (eventType == EventDataType.ViolationStart
-                || eventType == EventDataType.ViolationEnd
-                || eventType == EventDataType.LockStart
-                || eventType == EventDataType.LockEnd
-                || eventType == EventDataType.TamperStart
-                || eventType == EventDataType.TamperEnd)
+            if (eventType == EventDataType.InputArm
+                || eventType == EventDataType.InputDisarm
+                || eventType == EventDataType.InputLock
+                || eventType == EventDataType.InputUnlock
+                || eventType == EventDataType.InputTamper
+                || eventType == EventDataType.TamperRestore)
             {
                 int number = monitorEventWireless.Number - 1;   // Zones are 1's based in event message
 
@@ -420,7 +420,7 @@ namespace DeviceMonitor.Core.Services
             {
                 switch (package.Type)
                 {
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Arm:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Alarms:
                         {
                             ARM = (ulong)package.Data;
                             inputStatusAvailable = (byte)(inputStatusAvailable | 0x01);
@@ -434,7 +434,7 @@ namespace DeviceMonitor.Core.Services
                         }
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Alarm:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Lock:
                         {
                             ALARM = (ulong)package.Data;
                             inputStatusAvailable = (byte)(inputStatusAvailable | 0x04);
@@ -459,7 +459,7 @@ namespace DeviceMonitor.Core.Services
                         bool violation = (ARM & index) != 0;
                         bool alarm = (ALARM & index) != 0;
                         bool tamper = (TAMPER & index) != 0;
-                        input.SetInputStateFromMultiStatus(violation, alarm, tamper);
+                        input.SetInputStateFromMultiStatus(violation, tamper, alarm);
                         index = (ulong)(index * 2);
                     }
                 }
@@ -497,7 +497,7 @@ namespace DeviceMonitor.Core.Services
                             }
                         }
                         break;
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Relay:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.OutputsAlarms:
                         {
                             ulong index = 2;
                             // Wired and wireless outputs share one relay mask and rely on the
@@ -517,22 +517,22 @@ namespace DeviceMonitor.Core.Services
                             statusViewModel.Status.Battery.Value = (ulong)package.Data / 1000.0;
                         }
                         break;
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.AcVoltage:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ACVoltage:
                         {
                             statusViewModel.Status.AC.Value = (ulong)package.Data / 1000.0;
                         }
                         break;
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Network:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.MobileTech:
                         {
                             statusViewModel.Status.Signal.MobileTech = (MobileTechType)(int)(ulong)package.Data;
                         }
                         break;
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ServerConnection:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ServerConn:
                         {
                             statusViewModel.Status.Server.ServerStatusType = ((ulong)package.Data > 0) ? ServerStatusType.Connected : ServerStatusType.Disconnected;
                         }
                         break;
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.PartitionsStatus:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.PartitionStatus:
                         {
                             // The low nibble is the state of partition 1 and the high nibble
                             // partition 2, e.g. 0x21 gives states 1 and 2. Both require at least
@@ -617,14 +617,14 @@ namespace DeviceMonitor.Core.Services
 
                 switch (channel)
                 {
-                    case CommunicationType.CsdCallEstablished:
-                    case CommunicationType.GsmCallEstablished:
+                    case CommunicationType.ServerConnected:
+                    case CommunicationType.ServerEstablished:
                         {
                             doAction = true;
                             setConnected = true;
                         }
                         break;
-                    case CommunicationType.CsdCallLost:
+                    case CommunicationType.ServerDisconnect:
                         {
                             doAction = true;
                             setDisconnected = true;

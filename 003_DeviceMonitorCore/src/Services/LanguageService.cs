@@ -1,5 +1,4 @@
 using DeviceMonitor.Core.Models;
-using DeviceMonitor.Core.Properties;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

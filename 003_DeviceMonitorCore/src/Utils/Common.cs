@@ -5,7 +5,7 @@ namespace DeviceMonitor.Core.Utils
     public class Common
     {
         /// <summary>
-        /// Only the six listed models are supported; every other DeviceType, Unknown included, is
+        /// Only the six listed models are supported; every other DeviceType, NONE included, is
         /// rejected.
         /// </summary>
         public static bool CheckDeviceTypeIsSupported(DeviceType deviceType)
@@ -13,12 +13,12 @@ namespace DeviceMonitor.Core.Utils
             bool isSupported = true;
             switch (deviceType)
             {
-                case DeviceType.MelviFen602:
-                case DeviceType.MelviFen602Plus:
-                case DeviceType.MelviFen402:
-                case DeviceType.MelviFen402Plus:
-                case DeviceType.MelviFen604:
-                case DeviceType.MelviFen604Plus:
+                case DeviceType.CPX200N:
+                case DeviceType.CPX200NB:
+                case DeviceType.CPX200NW:
+                case DeviceType.CPX200NWB:
+                case DeviceType.CPX220NWB:
+                case DeviceType.CPX230NWB:
                     break;
                 default:
                     isSupported = false;

@@ -8,12 +8,12 @@ namespace DeviceMonitor.Core.Utils
         public DeviceType newDevice;
 
         /// <summary>
-        /// Both sides start as Unknown.
+        /// Both sides start as NONE.
         /// </summary>
         public DeviceChange()
         {
-            currentDevice = DeviceType.Unknown;
-            newDevice = DeviceType.Unknown;
+            currentDevice = DeviceType.NONE;
+            newDevice = DeviceType.NONE;
         }
 
         public DeviceChange(DeviceType currentDev, DeviceType newDev)

@@ -1,7 +1,7 @@
 using DeviceMonitor.Core.Interfaces;
 using DeviceMonitor.StateModule.ViewModels;
 using DeviceMonitor.StateModule.Views;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Modularity;
 using Prism.Regions;
 using DeviceMonitor.StateModule.Services;
@@ -35,11 +35,11 @@ namespace DeviceMonitor.StateModule
                     // every consumer shares the same event source.
                     container.RegisterType<IEventListnerService, EventListnerService>(new ContainerControlledLifetimeManager());
                     break;
-                case WorkingMode.MockEventsGeneratorAllEvents:
+                case WorkingMode.MockAllEvents:
                     container.RegisterType<IEventListnerService, EventListnerServiceGenerateAllEventsMock>(new ContainerControlledLifetimeManager());
                     break;
                                            
-                case WorkingMode.MockEventsGeneratorWithoutSeriEvents:
+                case WorkingMode.MockService:
                     container.RegisterType<IEventListnerService, EventListnerServiceMock>(new ContainerControlledLifetimeManager());
                     break;
 

@@ -7,7 +7,7 @@ using Configurator.Tabs.ActiveTrackBP;
 using ProgramatorLX.Settings;
 using Configurator.Logic.Device;
 using Configurator.Forms;
-using Configurator.Memory;
+using Memory;
 
 namespace Configurator
 {

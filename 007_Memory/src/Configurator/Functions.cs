@@ -12,6 +12,8 @@ using Memory;
 using System.Collections.Generic;
 using Configurator.Resources;
 using Configurator.Logic.Device.Memory.ParamTypes;
+using Param = Configurator.Logic.Device.Memory.ParamTypes.Param;
+using Str8Param = Configurator.Logic.Device.Memory.ParamTypes.Str8Param;
 
 namespace Configurator
 {
@@ -69,7 +71,7 @@ namespace Configurator
             gprsDest.AnalyzerName = gprsSrc.AnalyzerName;
             gprsDest.IP = gprsSrc.IP;
             gprsDest.Port = gprsSrc.Port;
-            gprsDest.SOLTAZOConnector = gprsSrc.SOLTAZOConnector;
+            gprsDest.DeviceType = gprsSrc.DeviceType;
             gprsDest.SerialNumber = gprsSrc.SerialNumber;
             gprsDest.KeyGPRS = gprsSrc.KeyGPRS;
             gprsDest.KeySMS = gprsSrc.KeySMS;
@@ -220,7 +222,7 @@ namespace Configurator
             Byte[] cpxWiLessBytes = null;
             int major = 0;
             try {
-                Logic.Device.DeviceType type = Logic.Device.DeviceType.UNKNOWN;
+                Logic.Device.DeviceType type = Logic.Device.DeviceType.NONE;
                 // tryb odczytu pliku z odczytem sygnatury w nagłówku
                 binReader.BaseStream.Position = 0;
                 if (bEncoded && binReader.BaseStream.Length >= 4) {
@@ -314,7 +316,7 @@ namespace Configurator
                             }
 
                             // wykrycie typu pliku
-                            type = ProgramatorLX.Common.DeviceTypeConverter.ToDeviceType(strType);
+                            type = ProgramatorLX.Common.ENDeviceTypeConverter.ToDeviceType(strType);
 
                             sn = SN;
                             firmware = FVersion;
@@ -362,45 +364,12 @@ namespace Configurator
                         device.checkDeviceType();
 
                         Logic.Device.DeviceType realType = device.getDeviceType();
-                        if (realType == Logic.Device.DeviceType.UNKNOWN) {
+                        if (realType == Logic.Device.DeviceType.NONE) {
                             error = LocalResource.FILE_INVALID.Replace("{0}", strFile);
                             device = null;
                         }
                         else if (type != realType) {
-                            switch (realType) {
-                                case Logic.Device.DeviceType.AGR:
-                                case Logic.Device.DeviceType.GD31R:
-                                    device = new AGDevice(settings._AGAllEvents, realType, true);
-                                    break;
-                                case Logic.Device.DeviceType.AG:
-                                case Logic.Device.DeviceType.AGR2:
-                                case Logic.Device.DeviceType.AG408:
-                                    device = new AGDevice(settings._AGAllEvents, realType, false);
-                                    break;
-                                case Logic.Device.DeviceType.AG2:
-                                    device = new AGDevice(settings._AGAllEvents, realType, false);
-                                    break;
-                                case Logic.Device.DeviceType.GD30:
-                                    device = new GD30Device();
-                                    break;
-                                case Logic.Device.DeviceType.GD30v2:
-                                    device = new GD30v2Device();
-                                    break;
-                                case Logic.Device.DeviceType.LX2:
-                                    device = new LxDevice(realType);
-                                    break;
-                                case Logic.Device.DeviceType.CPX1:
-                                case Logic.Device.DeviceType.CPX2:
-                                case Logic.Device.DeviceType.CPX3:
-                                case Logic.Device.DeviceType.LX3:
-                                case Logic.Device.DeviceType.LXv2:
-                                case Logic.Device.DeviceType.LXv3:
-                                    device = new LxDevice(realType);
-                                    break;
-                                default:
-                                    device = new LxDevice(realType);
-                                    break;
-                            }
+                            device = Device.CreateDevice(realType, settings);
 
                             decodedReadMemoryArray = new byte[bytes.Length];
                             System.Array.Copy(bytes, decodedReadMemoryArray, decodedReadMemoryArray.Length > bytes.Length ? bytes.Length : decodedReadMemoryArray.Length);
@@ -536,7 +505,7 @@ namespace Configurator
                                     }
                                 }
                                 // wykrycie typu pliku
-                                realType = ProgramatorLX.Common.DeviceTypeConverter.ToDeviceType(strType);
+                                realType = ProgramatorLX.Common.ENDeviceTypeConverter.ToDeviceType(strType);
 
                                 sn = SN;
                                 firmware = FVersion;
@@ -552,45 +521,7 @@ namespace Configurator
                         }
                     }
 
-                    switch (realType) {
-                        case Logic.Device.DeviceType.AG:
-                        case Logic.Device.DeviceType.AGR2:
-                        case Logic.Device.DeviceType.AG408:
-                        case Logic.Device.DeviceType.AG2:
-                            device = new AGDevice(settings._AGAllEvents, realType, false);
-                            break;
-                        case Logic.Device.DeviceType.AGR:
-                        case Logic.Device.DeviceType.GD31R:
-                            device = new AGDevice(settings._AGAllEvents, realType, true);
-                            break;
-                        case Logic.Device.DeviceType.GD30:
-                            device = new GD30Device();
-                            break;
-                        case Logic.Device.DeviceType.GD30v2:
-                            device = new GD30v2Device();
-                            break;
-                     case Logic.Device.DeviceType.CPX1M:
-                     case Logic.Device.DeviceType.CPX1S:
-                     case Logic.Device.DeviceType.CPX1:
-                     case Logic.Device.DeviceType.CPX2:
-                     case Logic.Device.DeviceType.CPX2Si:
-                     case Logic.Device.DeviceType.CPX3:
-                     case Logic.Device.DeviceType.LX2:
-                     case Logic.Device.DeviceType.LX3:
-                     case Logic.Device.DeviceType.LXE:
-                     case Logic.Device.DeviceType.LXv2:
-                     case Logic.Device.DeviceType.LXv3:
-                        device = new LxDevice(realType);
-                        break;
-                    case Logic.Device.DeviceType.LXP:
-                     case Logic.Device.DeviceType.CPX4:
-                     case Logic.Device.DeviceType.LX4:
-                        device = new LxDevice(realType);
-                        break;
-                    default:
-                        device = new LxDevice(realType);
-                        break;
-                    }
+                    device = Device.CreateDevice(realType, settings);
 
                     readMemoryArray = ReadAllBytes(binReader);
                     if (readMemoryArray.Length > 0) {
@@ -625,7 +556,7 @@ namespace Configurator
 
                             device.setDeviceType(realType);
 
-                            if (realType == Logic.Device.DeviceType.UNKNOWN) {
+                            if (realType == Logic.Device.DeviceType.NONE) {
                                 error = LocalResource.FILE_INVALID.Replace("{0}", strFile);
                                 device = null;
                             }
@@ -1842,7 +1773,7 @@ namespace Configurator
             foreach(string deviceInfo in singleElements) {
                 var splittedInfo = deviceInfo.Split(new Char[] { ':' });
                 if (splittedInfo.Count() > 1){
-                    var sn = global::Configurator.ParsingExtensions.ParseHexToUInt32(splittedInfo[1]);
+                    var sn = global::ParsingExtensions.ParseHexToUInt32(splittedInfo[1]);
                     var wiLessDevice = serializer.FromSerialNumber(sn);
                     if (wiLessDevice is Devices.Wireless.IWiLessUnknown == false) {
                         var knowWiLessDevice = (Devices.Wireless.ISupportOldRsSnapWithSnAndLine)wiLessDevice;
@@ -2014,7 +1945,7 @@ namespace Configurator
 
             return value;
         }
-        public static void SetUpDownValueAndRange(ref Forms.Controls.NumericUpDownWRounding upDown, uint value, uint minValue,uint maxValue){
+        public static void SetUpDownValueAndRange(ref ProgramatorLX.Forms.Controls.NumericUpDownWRounding upDown, uint value, uint minValue,uint maxValue){
             if (value < minValue)
                 value = minValue;
             else if (value > maxValue) 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ProgramatorLX;
 
 using System.Runtime.ExceptionServices;
 using System.Security;

@@ -8,7 +8,7 @@ namespace Memory
 		/// <summary>
 		/// Alfa value, stored in WordParam slot 8.
 		/// </summary>
-		public AT_GPS_ALFA_TYPE(ushort iValue)
+		public AT_GPS_ALFA_TYPE(ushort iValue = 0)
 			: base(8, iValue)
 		{
 		}//AT_GPS_ALFA_TYPE

@@ -8,7 +8,7 @@ namespace Memory
 		/// <summary>
 		/// GPS heading value, stored in DWordParam slot 24.
 		/// </summary>
-		public AT_GPS_HEADING(uint iValue)
+		public AT_GPS_HEADING(uint iValue = 0)
 			: base(24, iValue)
 		{
 		}//AT_GPS_HEADING

@@ -9,7 +9,7 @@ namespace Memory
 		/// Single horizontal accuracy value in DWordParam slot 38, the slot just after the three
 		/// distance-model slots.
 		/// </summary>
-		public AT_GPS_HORIZONTALACC_TYPE(uint iValue)
+		public AT_GPS_HORIZONTALACC_TYPE(uint iValue = 0)
 			: base(38, iValue)
 		{
 		}//AT_GPS_HORIZONTALACC_TYPE

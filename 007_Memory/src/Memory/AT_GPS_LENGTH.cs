@@ -8,7 +8,7 @@ namespace Memory
 		/// <summary>
 		/// GPS length value, stored in DWordParam slot 26.
 		/// </summary>
-		public AT_GPS_LENGTH(uint iValue)
+		public AT_GPS_LENGTH(uint iValue = 0)
 			: base(26, iValue)
 		{
 		}//AT_GPS_LENGTH

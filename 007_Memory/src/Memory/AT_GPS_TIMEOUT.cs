@@ -8,7 +8,7 @@ namespace Memory
 		/// <summary>
 		/// GPS timeout, stored in DWordParam slot 27.
 		/// </summary>
-		public AT_GPS_TIMEOUT(uint iValue)
+		public AT_GPS_TIMEOUT(uint iValue = 0)
 			: base(27, iValue)
 		{
 		}//AT_GPS_TIMEOUT

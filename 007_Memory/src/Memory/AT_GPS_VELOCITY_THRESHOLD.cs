@@ -8,7 +8,7 @@ namespace Memory
 		/// <summary>
 		/// GPS velocity threshold, stored in DWordParam slot 25 of the same table.
 		/// </summary>
-		public AT_GPS_VELOCITY_THRESHOLD(uint iValue)
+		public AT_GPS_VELOCITY_THRESHOLD(uint iValue = 0)
 			: base(25, iValue)
 		{
 		}//AT_GPS_VELOCITY_THRESHOLD

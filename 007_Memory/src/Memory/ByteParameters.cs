@@ -1,4 +1,6 @@
 using System;
+using Configurator.Logic.Device.Memory;
+using ProtoType = Configurator.Logic.Device.Memory.Parameters.LX.ProtoType;
 
 namespace Memory
 {

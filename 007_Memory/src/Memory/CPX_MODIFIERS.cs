@@ -1,4 +1,5 @@
 using System;
+using Configurator.Logic.Device.Memory;
 
 namespace Memory
 {

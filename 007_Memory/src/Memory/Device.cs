@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using ProgramatorLX.Common;
 using System;
 using System.Text;
-using ProgramatorLX.Functions;
+using Crc32 = Configurator.Logic.Security.Crc32;
+using Configurator.Logic.Device;
 
 namespace Memory
 {
@@ -650,7 +651,7 @@ namespace Memory
         /// </summary>
         public static Memory getMemory()
         {
-            DeviceCaps caps = DeviceCapsFactory.getDeviceCaps(ENDeviceType.GD30v2);
+            DeviceCaps caps = DeviceCapsFactory.GetDeviceCaps(ENDeviceType.GD30v2);
             return new Memory(GD30v2Device.DeviceParamsCount.BYTE,
                   GD30v2Device.DeviceParamsCount.WORD,
                   GD30v2Device.DeviceParamsCount.DWORD,

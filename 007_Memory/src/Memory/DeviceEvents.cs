@@ -1,4 +1,5 @@
 using System;
+using LXEventType = Configurator.Devices.Events.LXEventType;
 using System.Collections.Generic;
 
 namespace Memory

@@ -1,9 +1,9 @@
 using System;
+using AG_Memory = Memory;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using ProgramatorLX.GUI;
 using System.Resources;
 using System.Globalization;
 using ProgramatorLX.Forms;
@@ -346,7 +346,7 @@ namespace Memory
                 int row_in_grid = 0;
                 int evt_grid_index = 0;
 
-                AG_EVENT_OPTION.s_event_option_config s_config;
+                s_event_option_config s_config;
 
 
                 for (int i = 0; i < evt_lenght; i++)

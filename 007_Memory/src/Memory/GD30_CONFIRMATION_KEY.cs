@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_CONFIRMATION_KEY : ByteParam
 	{
-		public GD30_CONFIRMATION_KEY(byte value) : base(9, value) { }
+		public GD30_CONFIRMATION_KEY(byte value = 0) : base(9, value) { }
 	} //GD30_CONFIRMATION_KEY
 } //namespace Memory

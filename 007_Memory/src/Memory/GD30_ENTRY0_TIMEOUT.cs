@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_ENTRY0_TIMEOUT : DWordParam
 	{
-		public GD30_ENTRY0_TIMEOUT(uint value) : base(1, value) { }
+		public GD30_ENTRY0_TIMEOUT(uint value = 0) : base(1, value) { }
 	} //GD30_ENTRY0_TIMEOUT
 } //namespace Memory

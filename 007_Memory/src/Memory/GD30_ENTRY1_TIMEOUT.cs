@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_ENTRY1_TIMEOUT : DWordParam
 	{
-		public GD30_ENTRY1_TIMEOUT(uint value) : base(17, value) { }
+		public GD30_ENTRY1_TIMEOUT(uint value = 0) : base(17, value) { }
 	} //GD30_ENTRY1_TIMEOUT
 } //namespace Memory

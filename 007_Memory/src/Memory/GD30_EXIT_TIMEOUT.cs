@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_EXIT_TIMEOUT : DWordParam
 	{
-		public GD30_EXIT_TIMEOUT(uint value) : base(0, value) { }
+		public GD30_EXIT_TIMEOUT(uint value = 0) : base(0, value) { }
 	} //GD30_EXIT_TIMEOUT
 } //namespace Memory

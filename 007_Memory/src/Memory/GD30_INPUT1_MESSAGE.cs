@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_INPUT1_MESSAGE : Str256Param
 	{
-		public GD30_INPUT1_MESSAGE(string value) : base(1, value) { }
+		public GD30_INPUT1_MESSAGE(string value = "") : base(1, value) { }
 	} //GD30_INPUT1_MESSAGE
 } //namespace Memory

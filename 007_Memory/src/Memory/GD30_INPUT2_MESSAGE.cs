@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_INPUT2_MESSAGE : Str256Param
 	{
-		public GD30_INPUT2_MESSAGE(string value) : base(2, value) { }
+		public GD30_INPUT2_MESSAGE(string value = "") : base(2, value) { }
 	} //GD30_INPUT2_MESSAGE
 } //namespace Memory

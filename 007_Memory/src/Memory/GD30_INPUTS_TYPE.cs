@@ -16,6 +16,6 @@ namespace Memory
 		public const uint INPUT0_TYPE_NO = 2;
 		public const uint INPUT1_TYPE_NC = 0;
 		public const uint INPUT1_TYPE_NO = 8;
-		public GD30_INPUTS_TYPE(uint value) : base(16, value) { }
+		public GD30_INPUTS_TYPE(uint value = 0) : base(16, value) { }
 	} //GD30_INPUTS_TYPE
 } //namespace Memory

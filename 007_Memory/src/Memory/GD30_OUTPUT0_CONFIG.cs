@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_OUTPUT0_CONFIG : DWordParam
 	{
-		public GD30_OUTPUT0_CONFIG(uint value) : base(6, value) { }
+		public GD30_OUTPUT0_CONFIG(uint value = 0) : base(6, value) { }
 	} //GD30_OUTPUT0_CONFIG
 } //namespace Memory

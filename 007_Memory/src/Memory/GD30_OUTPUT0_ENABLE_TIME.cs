@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_OUTPUT0_ENABLE_TIME : DWordParam
 	{
-		public GD30_OUTPUT0_ENABLE_TIME(uint value) : base(5, value) { }
+		public GD30_OUTPUT0_ENABLE_TIME(uint value = 0) : base(5, value) { }
 	} //GD30_OUTPUT0_ENABLE_TIME
 } //namespace Memory

@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_OUTPUT1_CONFIG : DWordParam
 	{
-		public GD30_OUTPUT1_CONFIG(uint value) : base(19, value) { }
+		public GD30_OUTPUT1_CONFIG(uint value = 0) : base(19, value) { }
 	} //GD30_OUTPUT1_CONFIG
 } //namespace Memory

@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_OUTPUT1_ENABLE_TIME : DWordParam
 	{
-		public GD30_OUTPUT1_ENABLE_TIME(uint value) : base(18, value) { }
+		public GD30_OUTPUT1_ENABLE_TIME(uint value = 0) : base(18, value) { }
 	} //GD30_OUTPUT1_ENABLE_TIME
 } //namespace Memory

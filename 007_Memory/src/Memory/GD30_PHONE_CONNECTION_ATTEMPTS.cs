@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_PHONE_CONNECTION_ATTEMPTS : DWordParam
 	{
-		public GD30_PHONE_CONNECTION_ATTEMPTS(uint value) : base(2, value) { }
+		public GD30_PHONE_CONNECTION_ATTEMPTS(uint value = 0) : base(2, value) { }
 	} //GD30_PHONE_CONNECTION_ATTEMPTS
 } //namespace Memory

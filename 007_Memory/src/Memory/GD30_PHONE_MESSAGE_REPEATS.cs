@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_PHONE_MESSAGE_REPEATS : DWordParam
 	{
-		public GD30_PHONE_MESSAGE_REPEATS(uint value) : base(3, value) { }
+		public GD30_PHONE_MESSAGE_REPEATS(uint value = 0) : base(3, value) { }
 	} //GD30_PHONE_MESSAGE_REPEATS
 } //namespace Memory

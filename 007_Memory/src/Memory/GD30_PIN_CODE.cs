@@ -5,7 +5,7 @@ namespace Memory
 	/// </summary>
 	public class GD30_PIN_CODE : Str8Param
 	{
-		public GD30_PIN_CODE(string strValue)
+		public GD30_PIN_CODE(string strValue = "")
 			: base(1, strValue)
 		{
 		}//GD30_PIN_CODE

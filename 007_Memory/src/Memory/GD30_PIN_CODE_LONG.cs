@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_PIN_CODE_LONG : Str16Param
 	{
-		public GD30_PIN_CODE_LONG(string value) : base(10, value) { }
+		public GD30_PIN_CODE_LONG(string value = "") : base(10, value) { }
 	} //GD30_PIN_CODE_LONG
 } //namespace Memory

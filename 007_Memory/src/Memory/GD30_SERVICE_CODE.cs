@@ -5,7 +5,7 @@ namespace Memory
 	/// </summary>
 	public class GD30_SERVICE_CODE : Str8Param
 	{
-		public GD30_SERVICE_CODE(string strValue)
+		public GD30_SERVICE_CODE(string strValue = "")
 			: base(0, strValue)
 		{
 		}//GD30_SERVICE_CODE

@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_SMS_TEST_PERIOD : DWordParam
 	{
-		public GD30_SMS_TEST_PERIOD(uint value) : base(4, value) { }
+		public GD30_SMS_TEST_PERIOD(uint value = 0) : base(4, value) { }
 	} //GD30_SMS_TEST_PERIOD
 } //namespace Memory

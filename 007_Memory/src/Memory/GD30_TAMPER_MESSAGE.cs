@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_TAMPER_MESSAGE : Str256Param
 	{
-		public GD30_TAMPER_MESSAGE(string value) : base(3, value) { }
+		public GD30_TAMPER_MESSAGE(string value = "") : base(3, value) { }
 	} //GD30_TAMPER_MESSAGE
 } //namespace Memory

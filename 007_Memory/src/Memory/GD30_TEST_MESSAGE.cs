@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_TEST_MESSAGE : Str256Param
 	{
-		public GD30_TEST_MESSAGE(string value) : base(0, value) { }
+		public GD30_TEST_MESSAGE(string value = "") : base(0, value) { }
 	} //GD30_TEST_MESSAGE
 } //namespace Memory

@@ -5,6 +5,6 @@ namespace Memory
 	/// </summary>
 	public class GD30_TEST_PHONE_NUMBER : Str16Param
 	{
-		public GD30_TEST_PHONE_NUMBER(string value) : base(9, value) { }
+		public GD30_TEST_PHONE_NUMBER(string value = "") : base(9, value) { }
 	} //GD30_TEST_PHONE_NUMBER
 } //namespace Memory

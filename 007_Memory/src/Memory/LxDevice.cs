@@ -1,5 +1,7 @@
 using ProgramatorLX.Common;
 using System;
+using LXEventType = Configurator.Devices.Events.LXEventType;
+using Configurator.Logic.Device;
 using System.Collections;
 
 namespace Memory
@@ -90,7 +92,7 @@ namespace Memory
         /// every later lookup. reindex only runs validation, and not for GD, AG, CPX or EPX400
         /// types.
         /// </summary>
-        public static System.Collections.ArrayList getEvtConTableForDevice(ProgramatorLX.Common.ENDeviceType type, bool reindex)
+        public static System.Collections.ArrayList getEvtConTableForDevice(ENDeviceType type, bool reindex)
         {
             System.Collections.ArrayList retArr = _getEvtConTableForDevice(type);
 
@@ -102,7 +104,7 @@ namespace Memory
                 && type != ENDeviceType.CPX200N && type != ENDeviceType.CPX200NB && type != ENDeviceType.CPX200NW
                 && type != ENDeviceType.CPX200NWB && type != ENDeviceType.CPX220NWB && type != ENDeviceType.EPX400)
             {
-                validateEvents(retArr, DeviceCapsFactory.getDeviceCaps(type).eventCount, type);
+                validateEvents(retArr, DeviceCapsFactory.GetDeviceCaps(type).EventCount, type);
             }
 
             return retArr;
@@ -111,49 +113,49 @@ namespace Memory
         /// <summary>
         /// Unlisted types, including NONE, get the LX10 table.
         /// </summary>
-        private static System.Collections.ArrayList _getEvtConTableForDevice(ProgramatorLX.Common.ENDeviceType type)
+        private static System.Collections.ArrayList _getEvtConTableForDevice(ENDeviceType type)
         {
             switch( type ) 
             {
-                case ProgramatorLX.Common.ENDeviceType.LX20:
+                case ENDeviceType.LX20:
                     return LX20_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.LX20S:
+                case ENDeviceType.LX20S:
                     return LX20_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.LX20B:
+                case ENDeviceType.LX20B:
                     return LX20B_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.LX2N:
+                case ENDeviceType.LX2N:
                     return LX2N_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.LX2NB:
+                case ENDeviceType.LX2NB:
                     return LX2NB_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.LX1NB:
+                case ENDeviceType.LX1NB:
                     return LX1NB_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.EX20:
+                case ENDeviceType.EX20:
                     return EX20_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.EX10:
+                case ENDeviceType.EX10:
                     return EX10_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.PX100D:
+                case ENDeviceType.PX100D:
                     return PX100D_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.PX100N:
+                case ENDeviceType.PX100N:
                     return PX100N_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.PX200N:
+                case ENDeviceType.PX200N:
                     return PX200N_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.PX200NB:
+                case ENDeviceType.PX200NB:
                     return PX200NB_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.LX20G:
+                case ENDeviceType.LX20G:
 					return LX20G_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.EPX400:
+                case ENDeviceType.EPX400:
                     return EPX400_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.LX20GL:
+                case ENDeviceType.LX20GL:
 					return LX20GL_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.CPX200N:
+                case ENDeviceType.CPX200N:
                     return CPX_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.CPX200NW:
+                case ENDeviceType.CPX200NW:
                     return CPXNW_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.CPX200NB:
+                case ENDeviceType.CPX200NB:
                     return CPXNB_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.CPX200NWB:
+                case ENDeviceType.CPX200NWB:
                     return CPXNWB_EvtConvTable;
-                case ProgramatorLX.Common.ENDeviceType.CPX220NWB:
+                case ENDeviceType.CPX220NWB:
                     return CPX220NWB_EvtConvTable;
                 default:
                     return LX10_EvtConvTable;
@@ -164,43 +166,43 @@ namespace Memory
         /// Replaces the static list for the type. LX2N, LX2NB and LX1NB all write the same field,
         /// and unlisted types overwrite the LX10 list.
         /// </summary>
-        public static void setEvtConTableForDevice(ProgramatorLX.Common.ENDeviceType type, System.Collections.ArrayList arry)
+        public static void setEvtConTableForDevice(ENDeviceType type, System.Collections.ArrayList arry)
         {
 			switch(type) 
 			{
-                case ProgramatorLX.Common.ENDeviceType.LX20:
+                case ENDeviceType.LX20:
 					LX20_EvtConvTable = arry;
 					break;
-                case ProgramatorLX.Common.ENDeviceType.LX20S:
+                case ENDeviceType.LX20S:
 					LX20S_EvtConvTable = arry;
 					break;
-                case ProgramatorLX.Common.ENDeviceType.LX20B:
+                case ENDeviceType.LX20B:
 					LX20B_EvtConvTable = arry;
 					break;
-                case ProgramatorLX.Common.ENDeviceType.LX2N:
-                case ProgramatorLX.Common.ENDeviceType.LX2NB:
-                case ProgramatorLX.Common.ENDeviceType.LX1NB:
+                case ENDeviceType.LX2N:
+                case ENDeviceType.LX2NB:
+                case ENDeviceType.LX1NB:
 					LX2N_EvtConvTable = arry;
 					break;
-				case ProgramatorLX.Common.ENDeviceType.EX20:
+				case ENDeviceType.EX20:
 					EX20_EvtConvTable = arry;
 					break;
-				case ProgramatorLX.Common.ENDeviceType.EX10:
+				case ENDeviceType.EX10:
 					EX10_EvtConvTable = arry;
 					break;
-				case ProgramatorLX.Common.ENDeviceType.PX100D:
+				case ENDeviceType.PX100D:
 					PX100D_EvtConvTable = arry;
 					break;
-				case ProgramatorLX.Common.ENDeviceType.PX100N:
+				case ENDeviceType.PX100N:
 					PX100N_EvtConvTable = arry;
 					break;
-				case ProgramatorLX.Common.ENDeviceType.PX200N:
+				case ENDeviceType.PX200N:
 					PX200N_EvtConvTable = arry;
 					break;
-				case ProgramatorLX.Common.ENDeviceType.PX200NB:
+				case ENDeviceType.PX200NB:
 					PX200NB_EvtConvTable = arry;
 					break;
-				case ProgramatorLX.Common.ENDeviceType.CPX220NWB:
+				case ENDeviceType.CPX220NWB:
 					CPX220NWB_EvtConvTable = arry;
 					break;
 				default:
@@ -209,7 +211,7 @@ namespace Memory
 			} 
 		}
 
-        public LxDevice() : this(ProgramatorLX.Common.ENDeviceType.NONE)
+        public LxDevice() : this(ENDeviceType.NONE)
         {
         }
 
@@ -218,38 +220,38 @@ namespace Memory
           
         }
 
-        public LxDevice(ProgramatorLX.Common.ENDeviceType devType) : base(devType)
+        public LxDevice(ENDeviceType devType) : base(devType)
         {
         }
 
 
-        public static ProgramatorLX.Common.ENDeviceType getDeviceTypeUsingProdIDAndProdVer(string strRetProdID, string strRetProdVer, string strSoftModules, string flash)
+        public static ENDeviceType getDeviceTypeUsingProdIDAndProdVer(string strRetProdID, string strRetProdVer, string strSoftModules, string flash)
         {
             return getDeviceTypeUsingProdIDAndProdVer(ProgramatorLX.GPRSXMLCmd.ConvertHexToInt(strRetProdID), ProgramatorLX.GPRSXMLCmd.ConvertHexToInt(strRetProdVer), ProgramatorLX.GPRSXMLCmd.ConvertHexToInt(strSoftModules), flash);
         }
 
         public override ENDeviceType getDeclaredType()
         {
-            return ProgramatorLX.Common.ENDeviceType.LX10;
+            return ENDeviceType.LX10;
         }
 
         /// <summary>
         /// EX20/LX20/LX20S, EX10/LX10 and LX20G/LX20GL firmware are accepted across the listed
         /// pairs. Any other pairing needs identical types.
         /// </summary>
-        public static bool isFirmwareCompatible(ProgramatorLX.Common.ENDeviceType device, ProgramatorLX.Common.ENDeviceType firmware)
+        public static bool isFirmwareCompatible(ENDeviceType device, ENDeviceType firmware)
         {
-            if ((device == ProgramatorLX.Common.ENDeviceType.EX20 && firmware == ProgramatorLX.Common.ENDeviceType.LX20) ||
-                (device == ProgramatorLX.Common.ENDeviceType.LX20 && firmware == ProgramatorLX.Common.ENDeviceType.EX20) ||
-                (device == ProgramatorLX.Common.ENDeviceType.LX20S && firmware == ProgramatorLX.Common.ENDeviceType.LX20) ||
-                (device == ProgramatorLX.Common.ENDeviceType.LX20S && firmware == ProgramatorLX.Common.ENDeviceType.EX20))
+            if ((device == ENDeviceType.EX20 && firmware == ENDeviceType.LX20) ||
+                (device == ENDeviceType.LX20 && firmware == ENDeviceType.EX20) ||
+                (device == ENDeviceType.LX20S && firmware == ENDeviceType.LX20) ||
+                (device == ENDeviceType.LX20S && firmware == ENDeviceType.EX20))
                 return true;
-            else if ((device == ProgramatorLX.Common.ENDeviceType.EX10 && firmware == ProgramatorLX.Common.ENDeviceType.LX10) ||
-  (device == ProgramatorLX.Common.ENDeviceType.LX10 && firmware == ProgramatorLX.Common.ENDeviceType.EX10))
+            else if ((device == ENDeviceType.EX10 && firmware == ENDeviceType.LX10) ||
+  (device == ENDeviceType.LX10 && firmware == ENDeviceType.EX10))
                 return true;
-            else if ((device == ProgramatorLX.Common.ENDeviceType.LX20G && firmware == ProgramatorLX.Common.ENDeviceType.LX20GL) ||
-            (device == ProgramatorLX.Common.ENDeviceType.EPX400 && firmware == ProgramatorLX.Common.ENDeviceType.EPX400) ||
-              (device == ProgramatorLX.Common.ENDeviceType.LX20GL && firmware == ProgramatorLX.Common.ENDeviceType.LX20G))
+            else if ((device == ENDeviceType.LX20G && firmware == ENDeviceType.LX20GL) ||
+            (device == ENDeviceType.EPX400 && firmware == ENDeviceType.EPX400) ||
+              (device == ENDeviceType.LX20GL && firmware == ENDeviceType.LX20G))
                 return true;
 
             return device == firmware;

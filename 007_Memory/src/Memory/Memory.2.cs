@@ -1,4 +1,6 @@
 using System;
+using Configurator.Logic.Device;
+using Configurator.Logic.Device.Memory;
 
 namespace Memory
 {
@@ -23,13 +25,13 @@ namespace Memory
         private uint[] _NrOfParams;
         private byte sn_xored;
         private bool _configHeaderNeedsRecalculation = true;
-        private DraveTra.DeviceCaps info;
+        private DeviceCaps info;
         private uint _iLast3BlockAddress;
         #endregion
 
         public int GetNrOfPartitions()
         {
-            return info.partitionCount;
+            return info.PartitionCount;
         }
 
         public int GetLast3BlockAddress()
@@ -63,7 +65,7 @@ namespace Memory
         public Memory(uint iByteSize, uint iWordSize, uint iDWordSize, 
                         uint iStr8Size, uint iStr16Size, uint iStr32Size, 
                         uint iStr64Size, uint iStr128Size, uint iStr256Size,
-                        uint iStrSize, uint iDtaSize, DraveTra.DeviceCaps info)
+                        uint iStrSize, uint iDtaSize, DeviceCaps info)
         {
             _NrOfParams = new uint[11];
             _NrOfParams[0] = iByteSize;
@@ -87,7 +89,7 @@ namespace Memory
         public Memory(uint iByteSize, uint iWordSize, uint iDWordSize,
                         uint iStr8Size, uint iStr16Size, uint iStr32Size,
                         uint iStr64Size, uint iStr128Size, uint iStr256Size,
-                        uint iStrSize, uint iDtaSize, DraveTra.DeviceCaps info, uint maxBlockSize)
+                        uint iStrSize, uint iDtaSize, DeviceCaps info, uint maxBlockSize)
         {
             _NrOfParams = new uint[11];
             _NrOfParams[0] = iByteSize;
@@ -153,22 +155,22 @@ namespace Memory
         #region   properties 
         public int getInputCount()
         {
-            return info.inputCount;
+            return info.InputCount;
         }
 
         public int getOutputCount()
         {
-            return info.outputCount;
+            return info.OutputCount;
         }
 
         public int getEventCount()
         {
-            return info.eventCount;
+            return info.EventCount;
         }
 
         public bool isEthernetDevice()
         {
-            return info.isEthernetDevice;
+            return info.IsEthernetDevice;
         }
         #endregion
 
@@ -213,7 +215,7 @@ namespace Memory
         private uint CalculateConfigChoiceCRC()
         {
             byte[] crcBytes = Common.ObjToBytes(_config_choice);
-            ProgramatorLX.Functions.Crc32 crc32 = new ProgramatorLX.Functions.Crc32();
+            Configurator.Logic.Security.Crc32 crc32 = new Configurator.Logic.Security.Crc32();
             crc32.Reset();
             crc32.Update(crcBytes, 0, 12);
             return (uint)crc32.Value;
@@ -290,7 +292,7 @@ namespace Memory
         /// </summary>
         private void SetupDefaultValues()
         {
-            for (int p = 0; p < (int)ParamType.Count; p++)
+            for (int p = 0; p < (int)ParamType.NUMBER_TYPES; p++)
             {
                 if (_NrOfParams[p] > 0)
                 {
@@ -582,7 +584,7 @@ namespace Memory
             //prepare the CRC checksum, starting after the checksum field until the end of the pool
             int crcStart = (int)EFLASH.FIRST_BLOCK_ADDR + 4;
             int crcLength = (int)_iFirstFreeAddressInPool - 4;
-            ProgramatorLX.Functions.Crc32 crc32 = new ProgramatorLX.Functions.Crc32();
+            Configurator.Logic.Security.Crc32 crc32 = new Configurator.Logic.Security.Crc32();
             crc32.Reset();
             crc32.Update(_map, crcStart, crcLength);
             uint crcValue = (uint)crc32.Value;
@@ -613,16 +615,16 @@ namespace Memory
                 bool valid = _config_header.table != null;
                 if (valid)
                 {
-                    if (_config_header.table.Length > (int)ParamType.Count)
+                    if (_config_header.table.Length > (int)ParamType.NUMBER_TYPES)
                         valid = false;
                 }
                 if (valid)
                 {
-                    uint beginAdress, endAddress;
+                    long beginAdress, endAddress;
                     foreach (s_ptr_tbl aTmp in _config_header.table)
                     {
-                        beginAdress = Common.ReverseBytes(aTmp.begin) + EFLASH.FIRST_BLOCK_ADDR;
-                        endAddress = Common.ReverseBytes(aTmp.end) + EFLASH.FIRST_BLOCK_ADDR;
+                        beginAdress = (long)Common.ReverseBytes(aTmp.begin) + EFLASH.FIRST_BLOCK_ADDR;
+                        endAddress = (long)Common.ReverseBytes(aTmp.end) + EFLASH.FIRST_BLOCK_ADDR;
                         if (beginAdress > _map.Length || endAddress > _map.Length)
                         {
                             valid = false;
@@ -688,6 +690,24 @@ namespace Memory
                 _map[offset + i] = newMap[i];
             }
             _iFirstFreeAddressInPool = (uint)offset + (uint)newMap.Length;
+        }
+
+        /// <summary>
+        /// SetMap, then the CRC at the head of the first configuration block is checked over the
+        /// block as PrepareMap counts it (from after the CRC up to the end of the pool).
+        /// </summary>
+        internal void SetMap(byte[] newMap, bool bOnlyBlock3, bool ignoreCrcError)
+        {
+            SetMap(newMap, bOnlyBlock3);
+            if (ignoreCrcError)
+                return;
+
+            int crcStart = (int)EFLASH.FIRST_BLOCK_ADDR + 4;
+            int crcLength = GetEndPoolAddress() - 4;
+            uint crc = Common.ReverseBytes((uint)Common.BytesToObj(_map, typeof(uint), (int)EFLASH.FIRST_BLOCK_ADDR));
+            if (crcLength < 0 || crcLength > _map.Length - crcStart ||
+                crc != new Configurator.Logic.Security.Crc32(_map, crcStart, crcLength).Value)
+                throw new Domain.Exceptions.WrongCrcException();
         }
 
         internal void ReplaceMap(byte[] pNewBytes, int iNewStartIndex, int iNewLength, 
@@ -788,7 +808,27 @@ namespace Memory
             _config_choice.crc = Common.ReverseBytes(CalculateConfigChoiceCRC());
         }
 
-        internal void setInfo(DraveTra.DeviceCaps deviceCaps)
+        /// <summary>
+        /// The configuration header with its fields in host byte order.
+        /// </summary>
+        public s_config_header GetRealHeader()
+        {
+            s_config_header s = new s_config_header();
+            s.crc = Common.ReverseBytes(_config_header.crc);
+            s.pool = Common.ReverseBytes(_config_header.pool);
+            s.version = Common.ReverseBytes(_config_header.version);
+            s.end = Common.ReverseBytes(_config_header.end);
+            s.reserved = Common.ReverseBytes(_config_header.reserved);
+            s.table = new s_ptr_tbl[_config_header.table.Length];
+            for (int i = 0; i < s.table.Length; i++)
+            {
+                s.table[i].begin = Common.ReverseBytes(_config_header.table[i].begin);
+                s.table[i].end = Common.ReverseBytes(_config_header.table[i].end);
+            }
+            return s;
+        }
+
+        internal void setInfo(DeviceCaps deviceCaps)
         {
             info = deviceCaps;
         }

@@ -1,6 +1,8 @@
 namespace Memory
 {
     using ProgramatorLX.Common;
+    using Configurator.Logic.Device;
+    using Configurator.Logic.Device.Memory;
     using System;
     using System.Drawing;
     using System.Runtime.CompilerServices;
@@ -26,7 +28,7 @@ namespace Memory
         {
             _devType = devType;
 
-            DeviceCaps devCaps = DeviceCapsFactory.getDeviceCaps(devType);
+            DeviceCaps devCaps = DeviceCapsFactory.GetDeviceCaps(devType);
 
             if (devType == ENDeviceType.LX1NB)
             {
@@ -372,7 +374,21 @@ namespace Memory
 
         public CPXUsers CpxUsersData { set; get; }
 
-        public ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceXmlSerialization.XmlFileConfiguration CpxWiLessDevices { set; get; }
+        public Configurator.Logic.Device.Users.UsersCollection Users { get; set; }
+
+        public Configurator.Logic.Device.IDeviceModel Model { get; set; }
+
+        /// <summary>
+        /// The device the main window is editing; the main window sets it.
+        /// </summary>
+        public static Device ActiveInstance { get; set; }
+
+        public Memory Memory
+        {
+            get { return _memory; }
+        }
+
+        public Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceXmlSerialization.XmlFileConfiguration CpxWiLessDevices { set; get; }
         public bool hasCpxUsersData()
         {
             return CpxUsersData != null;
@@ -428,13 +444,13 @@ namespace Memory
         private static int _ciperKeySize = 256;               // can be 192 or 128
         public byte[] getSMSExtExtraEncrypted()
         {
-            return ProgramatorLX.Functions.Encrypt(this._SMSExtExtraData, _ciperPassPhrase, _ciperSaltValue, _ciperHashAlgorithm, _ciperPasswordIterations, _ciperInitVector, _ciperKeySize);
+            return Configurator.Functions.Encrypt(this._SMSExtExtraData, _ciperPassPhrase, _ciperSaltValue, _ciperHashAlgorithm, _ciperPasswordIterations, _ciperInitVector, _ciperKeySize);
         }
 
         public void setSMSExtExtraDataEncrypted(byte[] d)
         {
             if (d != null)
-                this._SMSExtExtraData = ProgramatorLX.Functions.Decrypt(d, _ciperPassPhrase, _ciperSaltValue, _ciperHashAlgorithm, _ciperPasswordIterations, _ciperInitVector, _ciperKeySize);
+                this._SMSExtExtraData = Configurator.Functions.Decrypt(d, _ciperPassPhrase, _ciperSaltValue, _ciperHashAlgorithm, _ciperPasswordIterations, _ciperInitVector, _ciperKeySize);
             else
                 this._SMSExtExtraData = null;
         }
@@ -477,7 +493,7 @@ namespace Memory
                         dataPos += 2;
                         Array.Copy(encryptedData, 0, dta, dataPos, encryptedData.Length);
                         dataPos += encryptedData.Length;
-                        ProgramatorLX.Functions.Crc32 crc = new ProgramatorLX.Functions.Crc32();
+                        Configurator.Logic.Security.Crc32 crc = new Configurator.Logic.Security.Crc32();
                         crc.Update(dta, 0, dataPos);
                         Array.Copy(Common.ObjToBytes((uint)crc.Value), 0, dta, dataPos, 4);
                         dataPos += 4;
@@ -536,7 +552,7 @@ namespace Memory
                         if (packLenght <= data.Length)
                         {
                             uint packCrc = (uint)Common.BytesToObj(data, typeof(uint), packLenght - 4);
-                            ProgramatorLX.Functions.Crc32 crcCounter = new ProgramatorLX.Functions.Crc32();
+                            Configurator.Logic.Security.Crc32 crcCounter = new Configurator.Logic.Security.Crc32();
                             crcCounter.Update(data, 0, packLenght - 4);
                             if (packCrc == crcCounter.Value)
                             {
@@ -601,6 +617,69 @@ namespace Memory
             _memory.SetParam(param);
         }
 
+        /// <summary>
+        /// A parameter of the newer generation (Configurator.Logic) on this map: the same table,
+        /// index and bytes; a bit parameter (with a Mask) changes only its own bits.
+        /// </summary>
+        public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param)
+        {
+            return _memory.GetParam(new Param(param.Type, param.Length, param.Index, param.Value));
+        }
+
+        public void SetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param)
+        {
+            byte[] value = param.Value;
+            if (param.Mask != null)
+            {
+                Param current = new Param(param.Type, param.Length, param.Index, new byte[value.Length]);
+                _memory.GetParam(current);
+                value = new byte[value.Length];
+                for (int i = 0; i < value.Length; i++)
+                    value[i] = (byte)((current.Value[i] & ~param.Mask[i]) | (param.Value[i] & param.Mask[i]));
+            }
+            _memory.SetParam(new Param(param.Type, param.Length, param.Index, value));
+        }
+
+        public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param, ref uint value)
+        {
+            bool result = GetParam(param);
+            if (result)
+                param.Get(ref value);
+            return result;
+        }
+
+        public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param, ref ushort value)
+        {
+            bool result = GetParam(param);
+            if (result)
+                param.Get(ref value);
+            return result;
+        }
+
+        public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param, ref byte value)
+        {
+            bool result = GetParam(param);
+            if (result)
+                param.Get(ref value);
+            return result;
+        }
+
+        public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param, ref bool value)
+        {
+            bool result = GetParam(param);
+            if (result)
+                param.Get(ref value);
+            return result;
+        }
+
+        public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param, ref string value)
+        {
+            bool result = GetParam(param);
+            if (result)
+                param.Get(ref value);
+            return result;
+        }
+
         public void checkConfigTable()
         {
             _memory.checkConfigHeaderTable();
@@ -619,6 +698,37 @@ namespace Memory
         public void SetMap(byte[] newMap, bool bOnlyBlock3)
         {
             _memory.SetMap(newMap, bOnlyBlock3);
+        }
+
+        /// <summary>
+        /// As SetMap, but a map whose first configuration block does not match its CRC is refused
+        /// with WrongCrcException unless ignoreCrcError is set.
+        /// </summary>
+        public void SetMap(byte[] newMap, bool bOnlyBlock3, bool ignoreCrcError)
+        {
+            _memory.SetMap(newMap, bOnlyBlock3, ignoreCrcError);
+        }
+
+        /// <summary>
+        /// A blank device of the model's class (a map read from a file carries no RFID flag).
+        /// </summary>
+        public static Device CreateDevice(ENDeviceType type, ProgramatorLX.Konfiguracja.AppSettings settings)
+        {
+            switch (type)
+            {
+                case ENDeviceType.ActiveGuard:
+                case ENDeviceType.ActiveTrack:
+                case ENDeviceType.ActiveTrack2:
+                case ENDeviceType.FPX:
+                case ENDeviceType.RPX:
+                    return new AGDevice(settings._AGAllEvents, type, false);
+                case ENDeviceType.GD30:
+                    return new GD30Device();
+                case ENDeviceType.GD30v2:
+                    return new GD30v2Device();
+                default:
+                    return new LxDevice(type);
+            }
         }
 
         public void ReplaceMap(byte[] pNewBytes, int iNewStartIndex, int iNewLength, int iStartMapAddress, bool bUpdateFirstFreeAddrInPool)
@@ -701,7 +811,7 @@ namespace Memory
                     }
                 }
 
-                this._memory.setInfo(DeviceCapsFactory.getDeviceCaps(devType));
+                this._memory.setInfo(DeviceCapsFactory.GetDeviceCaps(devType));
                 if (onlySetInfo == false)
                 {
                     _devType = devType;

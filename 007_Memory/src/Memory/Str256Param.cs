@@ -1,3 +1,5 @@
+using Configurator.Logic.Device.Memory;
+
 namespace Memory
 {
 

@@ -810,14 +810,14 @@ namespace Memory {
 		public static bool isVibrationOn = false;
 	}
 	public class AT_GPS_ALGCHOICE_TYPE : ByteParam {
-		public AT_GPS_ALGCHOICE_TYPE(byte bValue)
+		public AT_GPS_ALGCHOICE_TYPE(byte bValue = 0)
 			: base(18, bValue) {
 		}
 		public static byte oldAlgorithm = 0;
 		public static byte newAlgorithm = 1;
 	}
 	public class AT_GPS_ACCURACY_TYPE : ByteParam {
-		public AT_GPS_ACCURACY_TYPE(byte bValue)
+		public AT_GPS_ACCURACY_TYPE(byte bValue = 0)
 			: base(19, bValue) {
 		}
 		public static byte accLow = 0;
@@ -825,7 +825,7 @@ namespace Memory {
 		public static byte accHigh = 2;
 	}
 	public class AT_GPS_IGNOREPOINTS_TYPE : ByteParam {
-		public AT_GPS_IGNOREPOINTS_TYPE(byte bValue)
+		public AT_GPS_IGNOREPOINTS_TYPE(byte bValue = 0)
 			: base(20, bValue) {
 		}
 		public static byte MSK_IgnoreRouteTracking = 0x01;

@@ -1,3 +1,4 @@
+using GPRSStateType = Configurator.GPRSStateType;
 using System;
 
 namespace ProgramatorLX

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,10 +10,7 @@ using System.Windows.Forms;
 
 using System.Xml.Serialization;
 using ProgramatorLX.Properties;
-using ProgramatorLX.SMS;
-using ProgramatorLX.Debug;
 using ProgramatorLX.Forms.Controls;
-using ProgramatorLX.Dialogs;
 using System.Management;
 
 
@@ -643,7 +641,7 @@ namespace ProgramatorLX
 
         private void gD302ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ActionNewTemplate(sender, e, Common.ENDeviceType.GD30v2);
+            ActionNewTemplate(sender, e, ENDeviceType.GD30v2);
         }
 
     }

@@ -1,3 +1,4 @@
+using LXEventType = Configurator.Devices.Events.LXEventType;
 using System;
 using System.Globalization;
 using System.Resources;

@@ -1,3 +1,9 @@
+using EFLASH = Configurator.Logic.Device.Memory.EFLASH;
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
+using Configurator.Devices.Wireless;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +18,22 @@ namespace ProgramatorLX
     public class RSSnap
     {
         public delegate void RSSnap_DelegateSetProgress(int iValue);
+
+        /// <summary>
+        /// Request bits of HDB2: W asks the device to answer (acknowledge) the packet.
+        /// </summary>
+        private enum RequestType
+        {
+            W = 0x01
+        };
+
+        /// <summary>
+        /// Size codes of HDB1 (index into SNAP_SIZE_TBL): 0 to 8 data bytes, then 16 to 512.
+        /// </summary>
+        private enum NrOfDataBytes
+        {
+            B0, B1, B2, B3, B4, B5, B6, B7, B8, B16, B32, B64, B128, B256, B512
+        };
 
         public enum ReceivedError
         {
@@ -115,7 +137,7 @@ namespace ProgramatorLX
                 Memory.Common.Copy(p.dta, toSent, SNAP_HEADER_SIZE, iNrOfDataBytesSize);
                 // The CRC covers everything after the sync byte up to the byte before the CRC
                 // itself, so the sync byte is never part of the checksum.
-                toSent[toSent.Length - 1] = (byte)Functions.crc_8(toSent, 1, toSent.Length - 2, SNAP_CRC8_POLY, ((int)0));
+                toSent[toSent.Length - 1] = (byte)new Configurator.Logic.Security.Crc8(toSent, 1, toSent.Length - 2, SNAP_CRC8_POLY, ((int)0)).Value;
                 serialPort.Write(toSent);
             }
             catch (System.Exception e)
@@ -582,7 +604,7 @@ namespace ProgramatorLX
 
         private static bool isSyslogPageNewAndEmpty(byte[] map, int offset, int count, int fifoVersion)
         {
-            int pageSize = EFLASH.getFifoPageSize(fifoVersion);
+            int pageSize = Configurator.Logic.Device.Memory.MemoryMap.getFifoPageSize(fifoVersion);
             // A page counts as new when the read starts on a page boundary or crosses into the
             // next page; it is then empty unless its first byte is 0xAA or it lies past the end of
             // the map.
@@ -648,7 +670,7 @@ namespace ProgramatorLX
 
                     if (readSyslogOptimalization && isSyslogPageNewAndEmpty(map, iAddress - startAddress, iLen, fifoVersion))
                     {
-                        int fifoPageSize = EFLASH.getFifoPageSize(fifoVersion);
+                        int fifoPageSize = Configurator.Logic.Device.Memory.MemoryMap.getFifoPageSize(fifoVersion);
                         // When the page ahead is empty the rest of the current page is skipped by
                         // jumping to the next page boundary; the progress count is advanced by the
                         // chunks skipped, less the one added below.
@@ -1431,7 +1453,7 @@ namespace ProgramatorLX
             // Block numbers wrap modulo 256 through the byte cast.
             packetbuffer[pos++] = (byte)packet;
             packetbuffer[pos++] = (byte)~packet;
-            uint crc = Functions.crc16(packetbuffer, 3, block_size, CRC16_POLY, 0);
+            uint crc = new Configurator.Logic.Security.Crc16(packetbuffer, 3, block_size, CRC16_POLY, 0).Value;
             packetbuffer[packetbuffer.Length - 1] = (byte)crc;
             packetbuffer[packetbuffer.Length - 2] = (byte)(crc >> 8);
             serialPort.Write(packetbuffer);

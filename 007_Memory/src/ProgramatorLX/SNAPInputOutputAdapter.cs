@@ -1,3 +1,4 @@
+using GPRSStateType = Configurator.GPRSStateType;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -103,7 +104,7 @@ namespace ProgramatorLX
                             string xml = GPRSXMLCmd.XmlRequest_sendCSD(m_serverSQ, m_serverSQ, m_serverAnalyzerName, null, m_serverSRC, m_timeout / 1000);
                             // Waits up to twice the adapter timeout (10 s). The reply text is not
                             // used; data comes in through serverRespReceived.
-                            string s = m_Server.SendCommandAndWaitForAnswer(GPRSStateType.SEND_CSD, m_serverSQ, xml, 2 * m_timeout, false);
+                            m_Server.SendCommandAndWaitForAnswer(GPRSStateType.SEND_CSD, m_serverSQ, xml, 2 * m_timeout, false, 0, 0);
                             m_serverLastTimeRead = (DateTime.UtcNow.Ticks) / 10000;
                             m_serverSQ++;
                         }
@@ -150,7 +151,7 @@ namespace ProgramatorLX
             else if (m_Server != null)
             {
                 string xml = GPRSXMLCmd.XmlRequest_sendCSD(m_serverSQ, m_serverSQ, m_serverAnalyzerName, data, m_serverSRC, m_timeout / 1000);
-                string s = m_Server.SendCommandAndWaitForAnswer(GPRSStateType.SEND_CSD, m_serverSQ, xml, 2 * m_timeout, false);
+                m_Server.SendCommandAndWaitForAnswer(GPRSStateType.SEND_CSD, m_serverSQ, xml, 2 * m_timeout, false, 0, 0);
                 m_serverLastTimeRead = (DateTime.UtcNow.Ticks) / 10000;
                 m_serverSQ++;
             }

@@ -1,3 +1,7 @@
+using EFLASH = Configurator.Logic.Device.Memory.EFLASH;
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using GPRSStateType = Configurator.GPRSStateType;
+using Functions = Configurator.Functions;
 using System;
 using System.IO;
 using System.Threading;
@@ -357,7 +361,7 @@ namespace ProgramatorLX
                             UpdateProgressBar(iProgress++);
                             ENDeviceType type = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(strProdID, strProdVer, strProdSoftModules, strFlashSize);
 
-                            if (type == ENDeviceType.DEVICE_UNKNOWN)
+                            if (type == ENDeviceType.NONE)
                             {
                                 strErrorResult = frmProgLX.ResourceConstans.DeviceUnknown;
                             }
@@ -480,7 +484,7 @@ namespace ProgramatorLX
                                                                     if (nvSize >= 0x4000) // bug fix for old cpx devices, wrong endtable address
                                                                     {
                                                                         int mainConfigAddress = readDevice.GetPrimaryConfigHeaderAddress();
-                                                                        if (mainConfigAddress == Memory.EFLASH.FIRST_BLOCK_ADDR)
+                                                                        if (mainConfigAddress == EFLASH.FIRST_BLOCK_ADDR)
                                                                         {
                                                                             curNvStartAddr = nvStartAddress;
                                                                             curNvEndAddr = ((nvStartAddress) + (nvSize / 2));
@@ -759,7 +763,7 @@ namespace ProgramatorLX
 
                     //pobranie danych oraz informacji o urządzeniu
                     ENDeviceType type = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(_strProdIdResult.Substring(_strProdIdResult.IndexOf("0x") + 2), _strProdVerResult.Substring(_strProdVerResult.IndexOf("0x") + 2), _strRetProdSoftModules.Substring(_strRetProdSoftModules.IndexOf("0x") + 2), _strFlashSize.Substring(_strFlashSize.IndexOf("0x") + 2));
-                    if (type == ENDeviceType.DEVICE_UNKNOWN)
+                    if (type == ENDeviceType.NONE)
                     {
                         UpdateStatus(frmProgLX.ResourceConstans.DeviceUnknown, Functions.StatusType.FAIL);
                         return;
@@ -1354,7 +1358,7 @@ namespace ProgramatorLX
                             int startEVENTS = GPRSXMLCmd.ConvertHexToInt(_strRetSysEventsBegin.Substring(_strRetSysEventsBegin.IndexOf("0x") + 2));
                             int endEVENTS = GPRSXMLCmd.ConvertHexToInt(_strRetSysEventsEnd.Substring(_strRetSysEventsEnd.IndexOf("0x") + 2));
                             int fifoVer = _strFifoVer.Length == 0 ? 0 : GPRSXMLCmd.ConvertHexToInt(_strFifoVer.Substring(_strFifoVer.IndexOf("0x") + 2));
-                            int fifoPageSize = Memory.EFLASH.getFifoPageSize(fifoVer);
+                            int fifoPageSize = Configurator.Logic.Device.Memory.MemoryMap.getFifoPageSize(fifoVer);
                             if (startEVENTS % fifoPageSize != 0)
                                 startEVENTS = (startEVENTS / fifoPageSize) * fifoPageSize;
 
@@ -2028,9 +2032,9 @@ namespace ProgramatorLX
                                                 }
                                                 else
                                                 {
-                                                    _lxDevice.ReplaceMap(cmd.bytes, 0, cmd.iEnd - cmd.iBegin, cmd.iBegin + (int)Memory.EFLASH.FIRST_BLOCK_ADDR, true);
+                                                    _lxDevice.ReplaceMap(cmd.bytes, 0, cmd.iEnd - cmd.iBegin, cmd.iBegin + (int)EFLASH.FIRST_BLOCK_ADDR, true);
                                                     if (_MaxFrameAddress == 0)
-                                                        _MaxFrameAddress = _lxDevice.GetBEIntValue((int)Memory.EFLASH.FIRST_BLOCK_ADDR + cmd.iBegin + Memory.EFLASH.CONFIG_HEADER_END_POOL_ADDRESS);
+                                                        _MaxFrameAddress = _lxDevice.GetBEIntValue((int)EFLASH.FIRST_BLOCK_ADDR + cmd.iBegin + EFLASH.CONFIG_HEADER_END_POOL_ADDRESS);
                                                 }
                                             }
                                             state.anserwerReceived = true;

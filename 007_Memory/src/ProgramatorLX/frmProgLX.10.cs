@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System.Windows.Forms;
 using System.Drawing;
 using DraveTra;

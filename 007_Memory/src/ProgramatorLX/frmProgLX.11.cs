@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -16,6 +17,8 @@ namespace ProgramatorLX
 
         private void PopulateGUI(LxDevice device, EX20_1PVExtraData extraDataEx20_1PV)
         {
+            // The controls of the newer generation read the device being edited from here.
+            Memory.Device.ActiveInstance = device;
             try
             {
                 _bLoading = true;
@@ -25,14 +28,14 @@ namespace ProgramatorLX
                 ResetConfiguration(device.getDeviceType());
                 uint uiGlobalOptions = 0;
 
-                DeviceCaps devicecaps = DeviceCapsFactory.getDeviceCaps(device.getDeviceType());
+                Configurator.Logic.Device.DeviceCaps devicecaps = Configurator.Logic.Device.DeviceCapsFactory.GetDeviceCaps(device.getDeviceType());
 
-                if (devicecaps.isEthernetDevice)
+                if (devicecaps.IsEthernetDevice)
                     PopulateGUIAccessEX(device, ref uiGlobalOptions);
                 else
                     PopulateGUIAccessLX(device, ref uiGlobalOptions);
 
-                if (!devicecaps.isEthernetDevice)
+                if (!devicecaps.IsEthernetDevice)
                 {
                     PopulateGUIRestrictionsLX(device);
                 }
@@ -41,7 +44,7 @@ namespace ProgramatorLX
                 GPRS_KEY gprsKey = new GPRS_KEY("");
                 if (device.GetParam(gprsKey))
                 {
-                    txtSecureKeyGPRS.Text = Functions.CheckKey_ConvertToGUI(gprsKey.Get());
+                    txtSecureKeyGPRS.Text = Configurator.Logic.Security.SecurityKey.ConvertToGUI(gprsKey.Get());
                 }
                 chkGPRSKeyDefault.Checked = (txtSecureKeyGPRS.Text.Trim().Length == 0);
 
@@ -49,7 +52,7 @@ namespace ProgramatorLX
                 SMS_KEY smsKey = new SMS_KEY("");
                 if (device.GetParam(smsKey))
                 {
-                    txtSecureKeySMS.Text = Functions.CheckKey_ConvertToGUI(smsKey.Get());
+                    txtSecureKeySMS.Text = Configurator.Logic.Security.SecurityKey.ConvertToGUI(smsKey.Get());
                 }
                 chkSMSKeyDefault.Checked = (txtSecureKeySMS.Text.Trim().Length == 0);
 

@@ -10,7 +10,6 @@ using ZedGraph;
 using ProgramatorLX.Settings;
 using ProgramatorLX.Common;
 using Memory;
-using ProgramatorLX.Utils;
 
 namespace ProgramatorLX
 {

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,9 +9,7 @@ using System.Windows.Forms;
 using System.Collections;
 using ProgramatorLX.Common;
 using ZedGraph;
-using UsbDeviceLX;
 using Memory;
-using ExcelXmlReader;
 using ProgramatorLX;
 using ProgramatorLX.Forms.Controls;
 
@@ -36,7 +35,7 @@ namespace ProgramatorLX
             mem.SetParam(new Memory.DEVICE_TYPE(mem.getDeviceType()));
             // Ethernet devices get the EX20 memory-access layout and the rest get the LX layout.
             // The same capability test is made again further down for the global options.
-            if (DeviceCapsFactory.getDeviceCaps(mem.getDeviceType()).isEthernetDevice)
+            if (Configurator.Logic.Device.DeviceCapsFactory.GetDeviceCaps(mem.getDeviceType()).IsEthernetDevice)
                 CreateMemoryAccessEX20(mem);
             else
                 CreateMemoryAccessLX(mem);
@@ -54,7 +53,7 @@ namespace ProgramatorLX
                 this.epxController.SaveData(mem);
             }
             
-            bool isEthernetDevice = DeviceCapsFactory.getDeviceCaps(mem.getDeviceType()).isEthernetDevice;
+            bool isEthernetDevice = Configurator.Logic.Device.DeviceCapsFactory.GetDeviceCaps(mem.getDeviceType()).IsEthernetDevice;
             if (!isEthernetDevice)
                 CreateMemoryGlobalOptionsLX(mem);
             else
@@ -66,9 +65,9 @@ namespace ProgramatorLX
                 CreateMemoryRestrictonsLX(mem);
             // The GPRS and SMS keys go through the same conversion helper, so both text boxes
             // follow one key format.
-            Memory.GPRS_KEY gprsk = new Memory.GPRS_KEY(Functions.CheckKey_ConvertToMap(this.txtSecureKeyGPRS.Text));
+            Memory.GPRS_KEY gprsk = new Memory.GPRS_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(this.txtSecureKeyGPRS.Text));
             mem.SetParam(gprsk);
-            Memory.SMS_KEY smsk = new Memory.SMS_KEY(Functions.CheckKey_ConvertToMap(this.txtSecureKeySMS.Text));
+            Memory.SMS_KEY smsk = new Memory.SMS_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(this.txtSecureKeySMS.Text));
             mem.SetParam(smsk);
 
             #region INPUT INIT
@@ -1047,7 +1046,7 @@ namespace ProgramatorLX
                 List<Memory.PhoneNumberNamePair> phoneNumberNotify = null;
                 List<string> smsmessages = new List<string>();
                 List<Memory.s_pair> _smstest = new List<s_pair>();
-                List<Memory.s_pair>[] smsevents = Functions.CreateArrayOfArrayList(mem.getEventCount());
+                List<Memory.s_pair>[] smsevents = Array.ConvertAll(new int[mem.getEventCount()], _ => new List<Memory.s_pair>());
                 ushort[] smsstatus = new ushort[mem.getEventCount()];
 
                 // Message 0 is reserved as the empty text, so the real messages start at index 1.

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -6,8 +7,7 @@ using System.Xml.Serialization;
 using System.Management;
 using System.Collections;
 
-using ProgramatorLX.CommDrivers;
-using ProgramatorLX.Memory;
+using Memory;
 using ProgramatorLX.Common;
 
 namespace ProgramatorLX
@@ -18,7 +18,7 @@ namespace ProgramatorLX
         /// Builds the whole CPX parameter set from the form. DEVICE_TYPE is set first, then the
         /// sections, keys, watchdogs and restrictions.
         /// </summary>
-        private Memory.LxDevice CreateMemoryMapForCPX(Common.ENDeviceType CPXType)
+        private Memory.LxDevice CreateMemoryMapForCPX(ENDeviceType CPXType)
         {
             Memory.LxDevice deviceRet = new Memory.LxDevice(CPXType);
 
@@ -36,10 +36,10 @@ namespace ProgramatorLX
 
             {
                 // Both keys are converted from text by CheckKey_ConvertToMap before storage.
-                Memory.CPX_GPRS_KEY paramGPRSKey = new Memory.CPX_GPRS_KEY(Functions.CheckKey_ConvertToMap(txtSecureKeyGPRS.Text));
+                Memory.CPX_GPRS_KEY paramGPRSKey = new Memory.CPX_GPRS_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(txtSecureKeyGPRS.Text));
                 deviceRet.SetParam(paramGPRSKey);
 
-                Memory.CPX_SMS_KEY paramSMSKey = new Memory.CPX_SMS_KEY(Functions.CheckKey_ConvertToMap(txtSecureKeySMS.Text));
+                Memory.CPX_SMS_KEY paramSMSKey = new Memory.CPX_SMS_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(txtSecureKeySMS.Text));
                 deviceRet.SetParam(paramSMSKey);
             }
 

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
@@ -10,7 +11,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml.XPath;
 using ProgramatorLX.Common;
-using ProgramatorLX.Memory;
+using Memory;
 using ProgramatorLX.forms;
 
 namespace ProgramatorLX
@@ -790,7 +791,7 @@ namespace ProgramatorLX
             if (objForm.IsNewConnectionList() == true)
             {
                 Functions.PopulateConnection(
-                    ref _appSettings.Connection,
+                    _appSettings.Connection, null,
                     ref cboFirmChoosePort);
 
                 SaveApplicationSettings();
@@ -806,7 +807,7 @@ namespace ProgramatorLX
                 {
                     object oldSelectedItem = cmb.SelectedItem;
 
-                    Functions.PopulateConnection(ref _appSettings.Connection, ref cmb, false, true, false);
+                    Functions.PopulateConnection(_appSettings.Connection, null, ref cmb, false, true, false);
 
                     if (oldSelectedItem != null && cmb.Items.Contains(oldSelectedItem))
                         cmb.SelectedItem = oldSelectedItem;
@@ -826,6 +827,15 @@ namespace ProgramatorLX
             frmHelp h = new frmHelp();
             h.Init(this, GetCultureInfo());
             h.ShowDialog();
+        }
+
+        /// <summary>The device models of the File > New menu, one a line, for the about box.</summary>
+        internal string SupportedDevicesText()
+        {
+            string text = "";
+            foreach (ToolStripItem item in mFileNew.DropDownItems)
+                text += item.Text + Environment.NewLine;
+            return text;
         }
 
         /// <summary>
@@ -906,7 +916,7 @@ namespace ProgramatorLX
         /// <summary>
         /// History is saved before the binary settings file is written.
         /// </summary>
-        private void SaveApplicationSettings()
+        internal void SaveApplicationSettings()
         {
             this.SaveAllHistory();
             SaveSettingsBinary(ref _appSettings);

@@ -1,3 +1,5 @@
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Functions = Configurator.Functions;
 using System;
 using System.IO.Ports;
 using System.Diagnostics;
@@ -11,9 +13,7 @@ using System.Windows.Forms;
 using ProgramatorLX.Common;
 using ZedGraph;
 using System.Security;
-using ProgramatorLX.Memory;
-using ProgramatorLX.Compression;
-using ProgramatorLX.Hardware;
+using Memory;
 
 namespace ProgramatorLX
 {
@@ -151,7 +151,7 @@ namespace ProgramatorLX
 
         private void PanelButtons_Click(object sender, EventArgs e)
         {
-            if (_currentDeviceType == ProgramatorLX.Common.ENDeviceType.CPX220NWB)
+            if (_currentDeviceType == ENDeviceType.CPX220NWB)
             {
                 cpxInputsOutputs.SetInputData(_lxConfiguration.DeviceType, this);
                 ChangeEventNames(_currentDeviceType);
@@ -190,7 +190,7 @@ namespace ProgramatorLX
         /// </summary>
         public bool IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.ReceivedError recErrMsg, string strError)
         {
-            if ((recErrMsg == RSSnap.ReceivedError.None) || (recErrMsg == RSSnap.ReceivedError.TERMINATE))
+            if ((recErrMsg == RSSnap.ReceivedError.OK) || (recErrMsg == RSSnap.ReceivedError.TERMINATE))
             {
                 if (_bTerminate == true)
                 {
@@ -371,7 +371,7 @@ namespace ProgramatorLX
                 ENDeviceType deviceType = LxDevice.getDeviceTypeUsingProdIDAndProdVer(productIDRead, fwVer, softSystem, flashSize);
                 // An unknown type stops the read before any memory access. The finally block still
                 // closes the port.
-                if (deviceType == ProgramatorLX.Common.ENDeviceType.None)
+                if (deviceType == ENDeviceType.NONE)
                 {
                     DelegateAddMessage(ResourceConstans.DeviceUnknown, Functions.StatusType.FAIL);
                     DelegateAddMessage(ResourceConstans.StepReadWasCanceled, Functions.StatusType.FAIL);
@@ -471,22 +471,22 @@ namespace ProgramatorLX
 
                 switch(deviceType)
                 {
-                    case ProgramatorLX.Common.ENDeviceType.RPX:
+                    case ENDeviceType.RPX:
                         {
                             adam = new AGDevice(_appSettings._AGAllEvents, deviceType, false);
                             _lxConfiguration.hasFingerprintDisabled = true;
                             _lxConfiguration.hasRFIDDisabled = false;
                             break;
                         }
-                    case ProgramatorLX.Common.ENDeviceType.FPX:
+                    case ENDeviceType.FPX:
                         {
                             adam = new AGDevice(_appSettings._AGAllEvents, deviceType, false);
                             _lxConfiguration.hasRFIDDisabled = false;
                             break;
                         }
-                    case ProgramatorLX.Common.ENDeviceType.ActiveGuard:
-                    case ProgramatorLX.Common.ENDeviceType.ActiveTrack:
-                    case ProgramatorLX.Common.ENDeviceType.ActiveTrack2:
+                    case ENDeviceType.ActiveGuard:
+                    case ENDeviceType.ActiveTrack:
+                    case ENDeviceType.ActiveTrack2:
                         {
                             // Bit 0x4000 of the soft-modules word marks RFID as disabled on these
                             // models.
@@ -495,12 +495,12 @@ namespace ProgramatorLX
                             _lxConfiguration.hasRFIDDisabled = rfidDisabled;
                             break;
                         }
-                    case ProgramatorLX.Common.ENDeviceType.GD30:
+                    case ENDeviceType.GD30:
                         {
                             adam = new GD30Device();
                             break;
                         }
-                    case ProgramatorLX.Common.ENDeviceType.GD30v2:
+                    case ENDeviceType.GD30v2:
                         {
                             adam = new GD30v2Device();
                             break;
@@ -541,11 +541,11 @@ namespace ProgramatorLX
                 }
                 CPXUsers cpxUsers = null;
                 bool canCPXReadExtraData = false;
-                if (deviceType.Equals(ProgramatorLX.Common.ENDeviceType.CPX200N)
-                    || deviceType.Equals(ProgramatorLX.Common.ENDeviceType.CPX200NB)
-                    || deviceType.Equals(ProgramatorLX.Common.ENDeviceType.CPX200NW)
-                    || deviceType.Equals(ProgramatorLX.Common.ENDeviceType.CPX200NWB)
-                    || deviceType.Equals(ProgramatorLX.Common.ENDeviceType.CPX220NWB))
+                if (deviceType.Equals(ENDeviceType.CPX200N)
+                    || deviceType.Equals(ENDeviceType.CPX200NB)
+                    || deviceType.Equals(ENDeviceType.CPX200NW)
+                    || deviceType.Equals(ENDeviceType.CPX200NWB)
+                    || deviceType.Equals(ENDeviceType.CPX220NWB))
                 {
                     canCPXReadExtraData = true;
                     cpxUsers = new CPXUsers(new byte[] { });
@@ -556,9 +556,9 @@ namespace ProgramatorLX
                 }
 
                 //read WiLess remotes
-                if(deviceType.Equals(ProgramatorLX.Common.ENDeviceType.CPX200NW) 
-                    || deviceType.Equals(ProgramatorLX.Common.ENDeviceType.CPX200NWB) 
-                    || deviceType.Equals(ProgramatorLX.Common.ENDeviceType.CPX220NWB))
+                if(deviceType.Equals(ENDeviceType.CPX200NW) 
+                    || deviceType.Equals(ENDeviceType.CPX200NWB) 
+                    || deviceType.Equals(ENDeviceType.CPX220NWB))
                 {
                     if (IsRSOperationReadWriteTerminatedOrRaiseError(
                         RSSnap.SnapCommand_GetWiLessInputsList(out WiLessInputs, ref snapIO, ref errMsgRet, ref _bTerminate),
@@ -592,15 +592,15 @@ namespace ProgramatorLX
                 if (readExtraData)
                 {
                     DelegateAddMessage(ResourceConstans.StepReadingExtraData);
-                    if (adam.getDeviceType() == ProgramatorLX.Common.ENDeviceType.CPX200NB
-                        || adam.getDeviceType() == ProgramatorLX.Common.ENDeviceType.CPX200NWB
-                        || adam.getDeviceType() == ProgramatorLX.Common.ENDeviceType.CPX220NWB)
+                    if (adam.getDeviceType() == ENDeviceType.CPX200NB
+                        || adam.getDeviceType() == ENDeviceType.CPX200NWB
+                        || adam.getDeviceType() == ENDeviceType.CPX220NWB)
                     {
                         
                         //read users from EE
                         byte[] readDataCPXUsers = new byte[144];
 
-                        if (RSSnap.SnapCommand_GetCpxUsers(ref snapIO, ref errMsgRet, ref _bTerminate, ref readDataCPXUsers) == RSSnap.ReceivedError.None)
+                        if (RSSnap.SnapCommand_GetCpxUsers(ref snapIO, ref errMsgRet, ref _bTerminate, ref readDataCPXUsers) == RSSnap.ReceivedError.OK)
                         {
                             adam.CpxUsersData = new CPXUsers(readDataCPXUsers, true);
                         }
@@ -619,7 +619,7 @@ namespace ProgramatorLX
                         int iUserEnd = 0;
                         
                         if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_NVTABLE_VERSION, ref snapIO, ref strNVVersion,
-                            ref errMsgRet, ref _bTerminate) == RSSnap.ReceivedError.None
+                            ref errMsgRet, ref _bTerminate) == RSSnap.ReceivedError.OK
                             && strNVVersion != null)
                         {
                             // The NV table version is decimal, while the user range bounds below
@@ -627,14 +627,14 @@ namespace ProgramatorLX
                             iMapFileVersion = int.Parse(strNVVersion);
                         }
                         if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_USERS_BEGIN, ref snapIO, ref strUserBegin,
-                            ref errMsgRet, ref _bTerminate) == RSSnap.ReceivedError.None
+                            ref errMsgRet, ref _bTerminate) == RSSnap.ReceivedError.OK
                             && strUserBegin != null)
                         {
                             iUserBegin = int.Parse(strUserBegin, NumberStyles.HexNumber);
                         }
 
                         if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_USERS_END, ref snapIO, ref strUserEnd, 
-                            ref errMsgRet, ref _bTerminate) == RSSnap.ReceivedError.None
+                            ref errMsgRet, ref _bTerminate) == RSSnap.ReceivedError.OK
                             && strUserEnd != null)
                         {
                             iUserEnd = int.Parse(strUserEnd, NumberStyles.HexNumber);
@@ -676,7 +676,7 @@ namespace ProgramatorLX
                                     if(canReadExtraData && iDataSpace >= 16384)
                                     {
                                         int iFlashPrimConfigAddrType = adam.GetPrimaryConfigHeaderAddress();
-                                        if(iFlashPrimConfigAddrType == (int)EFLASH.FIRST_BLOCK_ADDR)
+                                        if(iFlashPrimConfigAddrType == (int)Configurator.Logic.Device.Memory.EFLASH.FIRST_BLOCK_ADDR)
                                         {
                                             readUserBegin = iUserBegin;
                                             readUserEnd = iUserBegin + iDataSpace / 2;
@@ -795,28 +795,28 @@ namespace ProgramatorLX
 
                 switch (deviceType)
                 {
-                    case ProgramatorLX.Common.ENDeviceType.ActiveGuard:
-                    case ProgramatorLX.Common.ENDeviceType.ActiveTrack:
-                    case ProgramatorLX.Common.ENDeviceType.FPX:
-                    case ProgramatorLX.Common.ENDeviceType.RPX:
-                    case ProgramatorLX.Common.ENDeviceType.ActiveTrack2:
+                    case ENDeviceType.ActiveGuard:
+                    case ENDeviceType.ActiveTrack:
+                    case ENDeviceType.FPX:
+                    case ENDeviceType.RPX:
+                    case ENDeviceType.ActiveTrack2:
                         PopulateGUI_ActiveGuard(adam as AGDevice);
                         break;
-                    case ProgramatorLX.Common.ENDeviceType.GD30:
+                    case ENDeviceType.GD30:
                         PopulateGUI_GD30(adam as GD30Device);
                         break;
-                    case ProgramatorLX.Common.ENDeviceType.GD30v2:
+                    case ENDeviceType.GD30v2:
                         PopulateGUI_GD30v2(adam as GD30v2Device);
                         break;
-                    case ProgramatorLX.Common.ENDeviceType.CPX200N:
-                    case ProgramatorLX.Common.ENDeviceType.CPX200NW:
-                    case ProgramatorLX.Common.ENDeviceType.CPX200NWB:
-                    case ProgramatorLX.Common.ENDeviceType.CPX200NB:
+                    case ENDeviceType.CPX200N:
+                    case ENDeviceType.CPX200NW:
+                    case ENDeviceType.CPX200NWB:
+                    case ENDeviceType.CPX200NB:
                         PopulateGUI_CPX200N(adam);
                         break;
-                    case ProgramatorLX.Common.ENDeviceType.CPX220NWB:
+                    case ENDeviceType.CPX220NWB:
                         PopulateGUI_CPX200N(adam);
-                        ChangeEventNames(ProgramatorLX.Common.ENDeviceType.CPX220NWB);
+                        ChangeEventNames(ENDeviceType.CPX220NWB);
                         break;
                     default:
                         PopulateGUI(adam as LxDevice, ex20_1pvExtraData);
@@ -854,6 +854,8 @@ namespace ProgramatorLX
 
         public void PopulateGUI_CPX200N(Device device)
         {
+            // The controls of the newer generation read the device being edited from here.
+            Memory.Device.ActiveInstance = device;
             try
             {
                 // Set for the whole fill and cleared in finally, even if populating throws.
@@ -863,21 +865,21 @@ namespace ProgramatorLX
 
                 // Passed to PopulateGUIAccessCPX with the value 0.
                 uint devCaps = 0;
-                DeviceCapsFactory.getDeviceCaps(device.getDeviceType());
+                Configurator.Logic.Device.DeviceCapsFactory.GetDeviceCaps(device.getDeviceType());
 
                 PopulateGUIAccessCPX(device, ref devCaps);
 
                 CPX_GPRS_KEY keyGprs = new CPX_GPRS_KEY("");
                 if (device.GetParam(keyGprs))
                 {
-                    this.txtSecureKeyGPRS.Text = Functions.CheckKey_ConvertToGUI(keyGprs.Get());
+                    this.txtSecureKeyGPRS.Text = Configurator.Logic.Security.SecurityKey.ConvertToGUI(keyGprs.Get());
                 }
                 // An empty key field means the default key is in use, so its checkbox is ticked.
                 this.chkGPRSKeyDefault.Checked = this.txtSecureKeyGPRS.Text.Trim().Length == 0;
                 CPX_SMS_KEY keySMS = new CPX_SMS_KEY("");
                 if (device.GetParam(keySMS))
                 {
-                    this.txtSecureKeySMS.Text = Functions.CheckKey_ConvertToGUI(keySMS.Get());
+                    this.txtSecureKeySMS.Text = Configurator.Logic.Security.SecurityKey.ConvertToGUI(keySMS.Get());
                 }
                 this.chkSMSKeyDefault.Checked = this.txtSecureKeySMS.Text.Trim().Length == 0;
 

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System.Windows.Forms;
 
 namespace ProgramatorLX
@@ -129,6 +130,8 @@ namespace ProgramatorLX
 		/// </summary>
 		private void PopulateGUI_GD30v2(Memory.GD30v2Device device)
 		{
+		    // The controls of the newer generation read the device being edited from here.
+		    Memory.Device.ActiveInstance = device;
 			try
 			{
 				_bLoading = true;
@@ -155,7 +158,7 @@ namespace ProgramatorLX
 				Memory.GD30V2_GPRS_KEY gD30V2_GPRS_KEY = new Memory.GD30V2_GPRS_KEY("");
 				if (device.GetParam(gD30V2_GPRS_KEY))
 				{
-					txtSecureKeyGPRS.Text = Functions.CheckKey_ConvertToGUI(gD30V2_GPRS_KEY.Get());
+					txtSecureKeyGPRS.Text = Configurator.Logic.Security.SecurityKey.ConvertToGUI(gD30V2_GPRS_KEY.Get());
 				}
 				// An empty key after conversion is shown as "use default key", including when the
 				// key could not be read.
@@ -163,7 +166,7 @@ namespace ProgramatorLX
 				Memory.GD30V2_SMS_KEY gD30V2_SMS_KEY = new Memory.GD30V2_SMS_KEY("");
 				if (device.GetParam(gD30V2_SMS_KEY))
 				{
-					txtSecureKeySMS.Text = Functions.CheckKey_ConvertToGUI(gD30V2_SMS_KEY.Get());
+					txtSecureKeySMS.Text = Configurator.Logic.Security.SecurityKey.ConvertToGUI(gD30V2_SMS_KEY.Get());
 				}
 				chkSMSKeyDefault.Checked = txtSecureKeySMS.Text.Trim().Length == 0;
 				gd30v2SMS.PopulateGUI(device);

@@ -1,3 +1,6 @@
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Management;
@@ -7,19 +10,10 @@ using System.Threading;
 using System.Timers;
 
 using ProgramatorLX.Konfiguracja;
-using ProgramatorLX.GUI_Controls;
 using ProgramatorLX.Common;
-using ProgramatorLX.Common.Alerts;
 using ProgramatorLX.Devices.Wireless;
-using ProgramatorLX.Devices.Wireless.WiLessOutput;
-using ProgramatorLX.Devices.Wireless.WiLessArm;
-using ProgramatorLX.Devices.Wireless.WiLessLight;
-using ProgramatorLX.Devices.Wireless.ActiveRadio;
 using ProgramatorLX.Forms.Monitor;
-using ProgramatorLX.GPRS;
 using ProgramatorLX.Localization;
-using ProgramatorLX.Devices.PCS.PaChashInput;
-using ProgramatorLX.RSSnap;
 using Memory;
 using System.IO.Ports;
 namespace ProgramatorLX
@@ -37,8 +31,6 @@ namespace ProgramatorLX
         private ToolStripStatusLabel tsDeviceSerial;
         private Button btnCancelLoading;
         private RadioButton rdoSecureProtWithoutEncoding;
-        public List<IWiLessDeviceInfo> WiLessInputs;
-        public List<IWiLessDeviceInfo> WiLessRemotes;
         #region WriteMemory(GSM
         /// <summary>
         /// Writes the saved configuration in device to the unit on rs.PortName. The steps run in
@@ -76,7 +68,7 @@ namespace ProgramatorLX
                 serialPort.PortName = rs.PortName;
                 String strRetProdId = "";
 
-                SNAPInputOutputAdapter inputOutputAdapter = new SNAPInputOutputAdapter(serialPort);
+                SNAPInputOutputAdapter inputOutputAdapter = new SNAPInputOutputAdapter(serialPort, false);
 
                 if (rs.MINIPROG)
                 {
@@ -114,8 +106,8 @@ namespace ProgramatorLX
                     }
                     // The adapter is rebuilt because serialPort may now be the monitor's object
                     // and no longer the one wrapped above.
-                    inputOutputAdapter = new SNAPInputOutputAdapter(serialPort);
-                    RSSnap.RSSnap.Send_SetProgrammingModeRequest(ref inputOutputAdapter, ref strReceivedError);
+                    inputOutputAdapter = new SNAPInputOutputAdapter(serialPort, false);
+                    RSSnap.Send_SetProgrammingModeRequest(ref inputOutputAdapter, ref strReceivedError);
 
                     int y = 0;
                     DelegateAddMessage(ResourceConstans.RS_BT_SWITCH);
@@ -126,9 +118,9 @@ namespace ProgramatorLX
                         //check acces code
                         if (!skipAccessCodeCheckAndDeviceCheck && strPIN != null)
                         {
-                            RSSnap.RSSnap.SnapCommand_CheckPIN(ref inputOutputAdapter, strPIN, ref strReceivedError, ref _bTerminate, out pinChecked);
+                            RSSnap.SnapCommand_CheckPIN(ref inputOutputAdapter, strPIN, ref strReceivedError, ref _bTerminate, out pinChecked);
                         }
-                        RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_ID, ref inputOutputAdapter, ref strRetProdId, ref strReceivedError, ref _bTerminate);
+                        RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_ID, ref inputOutputAdapter, ref strRetProdId, ref strReceivedError, ref _bTerminate);
                         if (strRetProdId != "")
                         {
                             y = 10;
@@ -147,24 +139,24 @@ namespace ProgramatorLX
                     // A plain RS port has no retry or programming-mode switch, so an open failure
                     // goes straight to the outer catch.
                     serialPort.Open();
-                    inputOutputAdapter = new SNAPInputOutputAdapter(serialPort);
+                    inputOutputAdapter = new SNAPInputOutputAdapter(serialPort, false);
                 }
                 //Check Access code
                 if (!skipAccessCodeCheckAndDeviceCheck && strPIN != null)
                 {
                     DelegateAddMessage(ResourceConstans.StepCheckAccessCode);
-                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_CheckPIN(ref inputOutputAdapter, strPIN, ref strReceivedError, ref _bTerminate, out pinChecked), strReceivedError))
+                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_CheckPIN(ref inputOutputAdapter, strPIN, ref strReceivedError, ref _bTerminate, out pinChecked), strReceivedError))
                     {
                         return;
                     }
                 }
                 //Check  product
-                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_ID, ref inputOutputAdapter, ref strRetProdId, ref strReceivedError, ref _bTerminate), strReceivedError))
+                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_ID, ref inputOutputAdapter, ref strRetProdId, ref strReceivedError, ref _bTerminate), strReceivedError))
                 {
                     return;
                 }
                 String strRetProdVer = "";
-                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_VER, ref inputOutputAdapter, ref strRetProdVer, ref strReceivedError, ref _bTerminate), strReceivedError))
+                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_VER, ref inputOutputAdapter, ref strRetProdVer, ref strReceivedError, ref _bTerminate), strReceivedError))
                 {
                     return;
                 }
@@ -173,8 +165,8 @@ namespace ProgramatorLX
                 // is not checked.
                 String strRetModSnap = "0";
                 String strRetFlashSize = "";
-                RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_SNAP_SOFT_MODULES, ref inputOutputAdapter, ref strRetModSnap, ref strReceivedError, ref _bTerminate);
-                RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FLASH_SIZE, ref inputOutputAdapter, ref strRetFlashSize, ref strReceivedError, ref _bTerminate);
+                RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_SNAP_SOFT_MODULES, ref inputOutputAdapter, ref strRetModSnap, ref strReceivedError, ref _bTerminate);
+                RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FLASH_SIZE, ref inputOutputAdapter, ref strRetFlashSize, ref strReceivedError, ref _bTerminate);
                 int snapModules = GPRSXMLCmd.ConvertHexToInt(strRetModSnap);
 
                 ENDeviceType deviceType = LxDevice.getDeviceTypeUsingProdIDAndProdVer(strRetProdId, strRetProdVer, strRetModSnap, strRetFlashSize);
@@ -192,7 +184,7 @@ namespace ProgramatorLX
 
 
                 String strRetMapBlockSize = "";
-                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_MAP_BLOCK_SIZE, ref inputOutputAdapter, ref strRetMapBlockSize, ref strReceivedError, ref _bTerminate), strReceivedError))
+                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_MAP_BLOCK_SIZE, ref inputOutputAdapter, ref strRetMapBlockSize, ref strReceivedError, ref _bTerminate), strReceivedError))
                 {
                     return;
                 }
@@ -253,29 +245,29 @@ namespace ProgramatorLX
                 // The copy carries the type the unit reported, which is then used for archiving.
                 deviceCopy.setDeviceType(deviceType);
                 String strRetAFV = "";
-                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FVERSION, ref inputOutputAdapter, ref strRetAFV, ref strReceivedError, ref _bTerminate), strReceivedError))
+                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FVERSION, ref inputOutputAdapter, ref strRetAFV, ref strReceivedError, ref _bTerminate), strReceivedError))
                 {
                     return;
                 }
 
                 String strRetBoardVer = "";
-                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_BOARD_VER, ref inputOutputAdapter, ref strRetBoardVer, ref strReceivedError, ref _bTerminate), strReceivedError))
+                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_BOARD_VER, ref inputOutputAdapter, ref strRetBoardVer, ref strReceivedError, ref _bTerminate), strReceivedError))
                 {
                     return;
                 }
                 // The board version arrives as hex text. A non-hex reply throws and is reported by
                 // the outer catch.
-                strRetBoardVer = RSSnap.RSSnap.GetFirmware(UInt32.Parse(strRetBoardVer, System.Globalization.NumberStyles.HexNumber));
+                strRetBoardVer = RSSnap.GetFirmware(UInt32.Parse(strRetBoardVer, System.Globalization.NumberStyles.HexNumber));
 
                 String strRetBoardDesc = "";
-                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfoFromBuffer(DeviceInfo.SCMD_ID_BOARD_DESC, ref inputOutputAdapter, ref strRetBoardDesc, ref strReceivedError, 1000 * 2, ref _bTerminate), strReceivedError))
+                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfoFromBuffer(DeviceInfo.SCMD_ID_BOARD_DESC, ref inputOutputAdapter, ref strRetBoardDesc, ref strReceivedError, 1000 * 2, ref _bTerminate), strReceivedError))
                 {
                     return;
                 }
                 setFirmwareAndHardwareVersion(strRetAFV, strRetBoardVer, strRetBoardDesc);
 
                 String strRetSN = "";
-                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_SERIAL, ref inputOutputAdapter, ref strRetSN, ref strReceivedError, ref _bTerminate), strReceivedError))
+                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_SERIAL, ref inputOutputAdapter, ref strRetSN, ref strReceivedError, ref _bTerminate), strReceivedError))
                 {
                     return;
                 }
@@ -315,7 +307,7 @@ namespace ProgramatorLX
                 {
                     // The time is set before any sync or map write. A failure is only logged and
                     // does not stop the write.
-                    RSSnap.ReceivedError setDateStatus = RSSnap.RSSnap.SnapCommand_SetTime(ref inputOutputAdapter, changeDateTime.Value, ref _bTerminate, ref strReceivedError);
+                    RSSnap.ReceivedError setDateStatus = RSSnap.SnapCommand_SetTime(ref inputOutputAdapter, changeDateTime.Value, ref _bTerminate, ref strReceivedError);
                     if (setDateStatus == RSSnap.ReceivedError.OK)
                     {
                         DelegateAddMessage(ResourceConstans.SetTimeOK);
@@ -344,14 +336,14 @@ namespace ProgramatorLX
                     // saved list. Adding happens only when all removals succeeded, so a partial
                     // removal never ends up mixed with new entries. Entries that do not implement
                     // ISupportOldRsSnapWithSnAndLine are left on the unit.
-                    if (RSSnap.RSSnap.SnapCommand_GetWiLessInputsList(out devicesList, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK)
+                    if (RSSnap.SnapCommand_GetWiLessInputsList(out devicesList, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK)
                     {
                         bool removeDevicesSuccessful = true;
                         foreach(IWiLessDeviceInfo info in devicesList)
                         {
-                            if (info is ISupportOldRsSnapWithSnAndLine)
+                            if (info is Configurator.Devices.Wireless.ISupportOldRsSnapWithSnAndLine)
                             {
-                                bool removeDeviceSuccessful = RSSnap.RSSnap.SnapCommand_RemoveWiLessInput((byte)((ISupportOldRsSnapWithSnAndLine)info).LineNum, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == ReceivedError.OK;
+                                bool removeDeviceSuccessful = RSSnap.SnapCommand_RemoveWiLessInput((byte)((Configurator.Devices.Wireless.ISupportOldRsSnapWithSnAndLine)info).LineNum, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK;
                                 if (!removeDeviceSuccessful)
                                 {
                                     removeDevicesSuccessful = false;
@@ -363,9 +355,9 @@ namespace ProgramatorLX
                         {
                             foreach (IWiLessDeviceInfo info in WiLessInputs)
                             {
-                                if (info is ISupportOldRsSnapWithSnAndLine)
+                                if (info is Configurator.Devices.Wireless.ISupportOldRsSnapWithSnAndLine)
                                 {
-                                    bool addDeviceSuccessful = RSSnap.RSSnap.SnapCommand_AddWiLessInput((ISupportOldRsSnapWithSnAndLine)info, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == ReceivedError.OK;
+                                    bool addDeviceSuccessful = RSSnap.SnapCommand_AddWiLessInput((Configurator.Devices.Wireless.ISupportOldRsSnapWithSnAndLine)info, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK;
                                     if (addDeviceSuccessful)
                                     {
                                         DelegateAddMessage("Wireless Device add OK, Sn:" + info.Sn.ToString("X"));
@@ -392,14 +384,14 @@ namespace ProgramatorLX
                     }
                     //---inputs end
                     //---remotes start
-                    if (RSSnap.RSSnap.SnapCommand_GetRemotesList(out devicesList, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK)
+                    if (RSSnap.SnapCommand_GetRemotesList(out devicesList, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK)
                     {
                         bool removeDevicesSuccessful = true;
                         foreach (IWiLessDeviceInfo info in devicesList)
                         {
-                            if (info is ISupportOldRsSnapWithSnAndLine)
+                            if (info is Configurator.Devices.Wireless.ISupportOldRsSnapWithSnAndLine)
                             {
-                                bool removeDeviceSuccessful = RSSnap.RSSnap.SnapCommand_RemoveRemote((byte)((ISupportOldRsSnapWithSnAndLine)info).LineNum, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == ReceivedError.OK;
+                                bool removeDeviceSuccessful = RSSnap.SnapCommand_RemoveRemote((byte)((Configurator.Devices.Wireless.ISupportOldRsSnapWithSnAndLine)info).LineNum, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK;
                                 if (!removeDeviceSuccessful)
                                 {
                                     removeDevicesSuccessful = false;
@@ -411,9 +403,9 @@ namespace ProgramatorLX
                         {
                             foreach (IWiLessDeviceInfo info in WiLessRemotes)
                             {
-                                if (info is ISupportOldRsSnapWithSnAndLine)
+                                if (info is Configurator.Devices.Wireless.ISupportOldRsSnapWithSnAndLine)
                                 {
-                                    bool addDeviceSuccessful = RSSnap.RSSnap.SnapCommand_AddRemote((ISupportOldRsSnapWithSnAndLine)info, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == ReceivedError.OK;
+                                    bool addDeviceSuccessful = RSSnap.SnapCommand_AddRemote((Configurator.Devices.Wireless.ISupportOldRsSnapWithSnAndLine)info, ref inputOutputAdapter, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK;
                                     if (addDeviceSuccessful)
                                     {
                                         DelegateAddMessage("Wireless Remote add OK, Sn:" + info.Sn.ToString("X"));
@@ -445,7 +437,7 @@ namespace ProgramatorLX
                     // On B boards users go through a dedicated command. Non-B wired CPX boards
                     // send them later as extra data after the map.
                     Byte[] usersData = device.getCpxUsersDataArray(true);
-                    ReceivedError statusss = RSSnap.RSSnap.SnapCommand_SetCpxUsers(ref inputOutputAdapter, ref strReceivedError, ref _bTerminate, ref usersData);
+                    RSSnap.ReceivedError statusss = RSSnap.SnapCommand_SetCpxUsers(ref inputOutputAdapter, ref strReceivedError, ref _bTerminate, ref usersData);
                     if (statusss != RSSnap.ReceivedError.OK)
                     {
                         DelegateAddMessage(ResourceConstans.StepReadWriteError);
@@ -484,8 +476,8 @@ namespace ProgramatorLX
                 {
                     lastMapAddress = 90;
                 }
-                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, bMap, 0, ref _bTerminate,
-                    this, new RSSnap.RSSnap_DelegateSetProgress(DelegateChangeProgress), 0, lastMapAddress), strReceivedError))
+                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, bMap, 0, ref _bTerminate,
+                    this, new RSSnap.RSSnap_DelegateSetProgress(DelegateChangeProgress), 0, lastMapAddress, false), strReceivedError))
                 {
                     return;
                 }
@@ -508,15 +500,15 @@ namespace ProgramatorLX
 
                         // A reply that is absent leaves nvVersion, uBegin and uEnd at 0, which
                         // sends control to the fallback or to the empty-range message.
-                        if (RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_NVTABLE_VERSION, ref inputOutputAdapter, ref strRetNvVersion, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK && strRetNvVersion != null)
+                        if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_NVTABLE_VERSION, ref inputOutputAdapter, ref strRetNvVersion, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK && strRetNvVersion != null)
                         {
                             nvVersion = int.Parse(strRetNvVersion);
                         }
-                        if (RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_USERS_BEGIN, ref inputOutputAdapter, ref strRetUBegin, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK && strRetUBegin != null)
+                        if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_USERS_BEGIN, ref inputOutputAdapter, ref strRetUBegin, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK && strRetUBegin != null)
                         {
                             uBegin = int.Parse(strRetUBegin, System.Globalization.NumberStyles.HexNumber);
                         }
-                        if (RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_USERS_END, ref inputOutputAdapter, ref strRetUEnd, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK && strRetUEnd != null)
+                        if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_USERS_END, ref inputOutputAdapter, ref strRetUEnd, ref strReceivedError, ref _bTerminate) == RSSnap.ReceivedError.OK && strRetUEnd != null)
                         {
                             uEnd = int.Parse(strRetUEnd, System.Globalization.NumberStyles.HexNumber);
                         }
@@ -533,11 +525,11 @@ namespace ProgramatorLX
                         {
                             if (uBegin == 0 || uEnd == 0)
                             {
-                                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FLASH_SIZE, ref inputOutputAdapter, ref strRetUBegin, ref strReceivedError, ref _bTerminate), strReceivedError))
+                                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FLASH_SIZE, ref inputOutputAdapter, ref strRetUBegin, ref strReceivedError, ref _bTerminate), strReceivedError))
                                 {
                                     return;
                                 }
-                                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_LX_EFIFO_BEGIN, ref inputOutputAdapter, ref strRetUEnd, ref strReceivedError, ref _bTerminate), strReceivedError))
+                                if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_LX_EFIFO_BEGIN, ref inputOutputAdapter, ref strRetUEnd, ref strReceivedError, ref _bTerminate), strReceivedError))
                                 {
                                     return;
                                 }
@@ -584,7 +576,7 @@ namespace ProgramatorLX
                                     extraData = device.getCpxUsersDataArray();
                                     // Users data is passed through Device.decodeData keyed by the
                                     // serial before sending.
-                                    extraData = Device.decodeData(sn, extraData, 0);
+                                    extraData = Memory.Memory.decodeData(sn, extraData, 0);
                                 }
                                 else
                                 {
@@ -599,12 +591,12 @@ namespace ProgramatorLX
                                 int halfFlashGap = (MAP_1_END - MAP_1_BEGIN) / 2;
                                 if (halfFlashGap >= extraData.Length)
                                 {
-                                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, extraData, MAP_1_BEGIN, ref _bTerminate, this,
+                                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, extraData, MAP_1_BEGIN, ref _bTerminate, this,
                                         new RSSnap.RSSnap_DelegateSetProgress(DelegateChangeProgress), lastMapAddress, 99, false), strReceivedError))
                                     {
                                         return;
                                     }
-                                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, extraData, MAP_1_BEGIN + halfFlashGap, ref _bTerminate, this,
+                                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, extraData, MAP_1_BEGIN + halfFlashGap, ref _bTerminate, this,
                                         new RSSnap.RSSnap_DelegateSetProgress(DelegateChangeProgress), lastMapAddress, CONST_NAVTAB_EMPTY, false), strReceivedError))
                                     {
                                         return;
@@ -637,7 +629,7 @@ namespace ProgramatorLX
                                 else if (cpxWireSyncUsersCB && device.hasCpxUsersData())
                                 {
                                     extraData = device.getCpxUsersDataArray();
-                                    extraData = Device.decodeData(sn, extraData, 0);
+                                    extraData = Memory.Memory.decodeData(sn, extraData, 0);
                                 }
                                 else {
                                     extraData = new Byte[0];
@@ -646,12 +638,12 @@ namespace ProgramatorLX
                                 if (halfFlashGap >= extraData.Length)
                                 {
 
-                                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, extraData, MAP_1_BEGIN, ref _bTerminate, this,
+                                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, extraData, MAP_1_BEGIN, ref _bTerminate, this,
                                         new RSSnap.RSSnap_DelegateSetProgress(DelegateChangeProgress), lastMapAddress, 99, false), strReceivedError))
                                     {
                                         return;
                                     }
-                                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, extraData, MAP_1_BEGIN + halfFlashGap, ref _bTerminate, this,
+                                    if (IsRSOperationReadWriteTerminatedOrRaiseError(RSSnap.SnapCommand_SendMap(ref inputOutputAdapter, ref strReceivedError, extraData, MAP_1_BEGIN + halfFlashGap, ref _bTerminate, this,
                                         new RSSnap.RSSnap_DelegateSetProgress(DelegateChangeProgress), lastMapAddress, CONST_NAVTAB_EMPTY, false), strReceivedError))
                                     {
                                         return;
@@ -682,7 +674,7 @@ namespace ProgramatorLX
                 }
                 // The unit is returned to diagnostic mode before success is reported, and its
                 // result is not checked.
-                RSSnap.RSSnap.Send_SetDiagnosticModeRequest(ref inputOutputAdapter, ref strReceivedError);
+                RSSnap.Send_SetDiagnosticModeRequest(ref inputOutputAdapter, ref strReceivedError);
 
                 wirteDataSuccess(null);
             }

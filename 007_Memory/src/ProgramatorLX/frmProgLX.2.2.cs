@@ -3,22 +3,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
-using ProgramatorLX.Bluetooth;
-using ProgramatorLX.CustomerData;
-using ProgramatorLX.Engineer;
 using ProgramatorLX.Firmware;
 using ProgramatorLX.Forms;
-using ProgramatorLX.GSMDevices;
-using ProgramatorLX.Localize;
-using ProgramatorLX.Memory;
-using ProgramatorLX.Protocols.LX2Family;
-using ProgramatorLX.Protocols.LX2;
-using ProgramatorLX.Protocols.LX3Family.ExtendedPhones;
-using ProgramatorLX.Protocols.LX3Family.ExtGroups;
-using ProgramatorLX.Protocols.LX3Family.GlobalSettings;
-using ProgramatorLX.Protocols.LX3Family.GSMStatDaily;
-using ProgramatorLX.Protocols.LX3Family.Outputs;
-using ProgramatorLX.Protocols.LX3Family.SMSNew;
+using Memory;
 
 namespace ProgramatorLX
 {

@@ -5,9 +5,7 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ProgramatorLX.RS232;
 using ProgramatorLX.Common;
-using ProgramatorLX.Security;
 using System.Text;
 
 namespace ProgramatorLX
@@ -496,7 +494,7 @@ namespace ProgramatorLX
             cpxMonitoring.InitTab();
             cpxSmsNotification.InitTab();
             cpxUsers.InitTab();
-            cpxSystemOptions.SetOptionsForDeviceType(ENDeviceType.CPX200N);
+            cpxSystemOptions.InitTab(Configurator.Logic.Device.Factory.DeviceModelFactory.GetDeviceModel(ENDeviceType.CPX200N));
             PrepareTabSMSLX20(evtConTable);
             PrepareTabAdvanced_CPX();
             PrepareTabRS232();
@@ -529,7 +527,7 @@ namespace ProgramatorLX
             // CPX200NB and CPX200NWB call users InitTab with true; CPX200N and CPX200NW use the
             // default overload.
             cpxUsers.InitTab(true);
-            cpxSystemOptions.SetOptionsForDeviceType(ENDeviceType.CPX200NB);
+            cpxSystemOptions.InitTab(Configurator.Logic.Device.Factory.DeviceModelFactory.GetDeviceModel(ENDeviceType.CPX200NB));
             PrepareTabSMSLX20(evtConTable);
             PrepareTabAdvanced_CPX();
             PrepareTabRS232();
@@ -558,7 +556,7 @@ namespace ProgramatorLX
             cpxMonitoring.InitTab();
             cpxSmsNotification.InitTab();
             cpxUsers.InitTab();
-            cpxSystemOptions.SetOptionsForDeviceType(ENDeviceType.CPX200NW);
+            cpxSystemOptions.InitTab(Configurator.Logic.Device.Factory.DeviceModelFactory.GetDeviceModel(ENDeviceType.CPX200NW));
             PrepareTabSMSLX20(evtConTable);
             PrepareTabAdvanced_CPX();
             PrepareTabRS232();
@@ -587,7 +585,7 @@ namespace ProgramatorLX
             cpxMonitoring.InitTab();
             cpxSmsNotification.InitTab();
             cpxUsers.InitTab(true);
-            cpxSystemOptions.SetOptionsForDeviceType(ENDeviceType.CPX200NWB);
+            cpxSystemOptions.InitTab(Configurator.Logic.Device.Factory.DeviceModelFactory.GetDeviceModel(ENDeviceType.CPX200NWB));
             PrepareTabSMSLX20(evtConTable);
             PrepareTabAdvanced_CPX();
             PrepareTabRS232();
@@ -619,7 +617,7 @@ namespace ProgramatorLX
             cpxInputsOutputs.SelectTabsForDeviceType(_lxConfiguration.DeviceType);
             cpxSmsNotification.InitTab();
             cpxUsers.InitTab(true);
-            cpxSystemOptions.SetOptionsForDeviceType(ENDeviceType.CPX220NWB);
+            cpxSystemOptions.InitTab(Configurator.Logic.Device.Factory.DeviceModelFactory.GetDeviceModel(ENDeviceType.CPX220NWB));
             PrepareTabSMSLX20(evtConTable);
             PrepareTabAdvanced_CPX();
             PrepareTabRS232();

@@ -1,9 +1,11 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Memory;
 using ProgramatorLX.Common;
+using ProgramatorLX.Konfiguracja;
 using ProgramatorLX.Forms;
 
 
@@ -354,7 +356,7 @@ namespace ProgramatorLX
 		public bool DelegatShowCSDMessage(string phone)
 		{
 			// Yes means the user agreed to the CSD call to the given phone number.
-			return DialogResult.Yes == Functions.ShowWarningMessageWithQuestion(frmProgLX.ResourceConstans.TCP_SERVER_CSD_QUESTION.Replace("{0}", phone), "GPRS");
+			return Functions.ShowWarningMessageWithQuestion(frmProgLX.ResourceConstans.TCP_SERVER_CSD_QUESTION.Replace("{0}", phone), "GPRS");
 		}
 
 		public string DelegatAskAboutSOLTAZOPassword()
@@ -635,7 +637,7 @@ namespace ProgramatorLX
 					GPRS gprs;
 					ProgramatorLX.Common.RS232 rs;
 					this._connType = Functions.GetConnection(ref this._appSettings.Connection, this.cboFirmChoosePort.Text, out gprs, out rs);
-					if (this._connType == Functions.ConnType.NONE)
+					if (this._connType == Functions.ConnType.None)
 					{
 						this._bIsFirmwareFunctionExecute = false;
 						this._bIsFirmwareLoading = false;
@@ -746,7 +748,7 @@ namespace ProgramatorLX
 			// any other size skips straight to the efi2 check.
 			if ((long)((ulong)(bootInfo.header_len + bootInfo.plain.encrypted_len)) == (long)bytesFile.Length)
 			{
-				Functions.Crc32 crc = new Functions.Crc32();
+				Configurator.Logic.Security.Crc32 crc = new Configurator.Logic.Security.Crc32();
 				crc.Reset();
 				// The header CRC covers the header from byte 4 onward, since the first four bytes
 				// hold the CRC itself.
@@ -771,7 +773,7 @@ namespace ProgramatorLX
 			string format = new string(header.format);
 			if (header.referenceKey.Length > 0 && format.Contains("efi2"))
 			{
-				Functions.Crc32 crc2 = new Functions.Crc32();
+				Configurator.Logic.Security.Crc32 crc2 = new Configurator.Logic.Security.Crc32();
 				crc2.Reset();
 				// The encrypted-header CRC covers bytes 416 to 1023, and the encrypted body starts
 				// at byte 1024.
@@ -854,7 +856,7 @@ namespace ProgramatorLX
 
 		private bool IsRSFirmwareTerminatedOrRaiseError(RSSnap.ReceivedError recErrMsg, string strError)
 		{
-			if (recErrMsg != RSSnap.ReceivedError.NO_ERROR && recErrMsg != RSSnap.ReceivedError.TERMINATE)
+			if (recErrMsg != RSSnap.ReceivedError.OK && recErrMsg != RSSnap.ReceivedError.TERMINATE)
 			{
 				this.DelegateAddFirmwareMessage(strError, Functions.StatusType.FAIL);
 				this.DelegateAddFirmwareMessage(frmProgLX.ResourceConstans.OPERATION_CANCELED, Functions.StatusType.FAIL);

@@ -1,12 +1,9 @@
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Functions = Configurator.Functions;
 using ProgramatorLX.Common;
 using ProgramatorLX.Connection.MODEM;
-using ProgramatorLX.Connection.MODEM.ATCommand;
-using ProgramatorLX.Connection.MODEM.PDUCommand;
-using ProgramatorLX.Connection.RS232;
-using ProgramatorLX.Connection.TCP;
-using ProgramatorLX.Memory;
+using Memory;
 using ProgramatorLX.Monitor;
-using ProgramatorLX.PLL485DM;
 using ProgramatorLX.Tabs;
 using System;
 using System.Collections;
@@ -19,7 +16,6 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Tmxpader;
 using ZedGraph;
 
 namespace ProgramatorLX
@@ -836,7 +832,7 @@ namespace ProgramatorLX
             {
                 if ((tabControl.SelectedTab != null) && (tabControl.SelectedTab.Controls.Count > 0))
                 {
-                    this._lastTab = tabControl.SelectedTab.Controls[0] as IConfigurationTab;
+                    this._lastTab = tabControl.SelectedTab.Controls[0] as Configurator.Tabs.IConfigurationTab;
                 }
                 // Ctrl (+Shift) tab cycling wraps around the hidden tail pages from tabPageEmpty01
                 // on. Forward wraps to the first page, and backward from tabPageLast lands on the

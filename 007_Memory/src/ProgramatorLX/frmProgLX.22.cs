@@ -1,10 +1,10 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using KonfiguratorLX.Tools;
 using System.Drawing.Printing;
 using System.Management;
 

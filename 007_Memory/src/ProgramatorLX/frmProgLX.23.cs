@@ -1,10 +1,12 @@
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Functions = Configurator.Functions;
 using System;
 using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using ProgramatorLX.Memory;
+using Memory;
 
 using System.Drawing;
 using ZedGraph;
@@ -131,7 +133,7 @@ namespace ProgramatorLX
         /// <param name="e">Argumenty.</param>
         private void linkIOOutputSab_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (_currentDeviceType == Common.ENDeviceType.EPX400)
+            if (_currentDeviceType == ENDeviceType.EPX400)
                 tabControl.SelectedTab = tabEpxLinkControl;
             else
                 tabControl.SelectedTab = tabAdvanced;
@@ -169,19 +171,19 @@ namespace ProgramatorLX
         {
             tabControl.SelectedTab = tabPageDeviceCustomization;
             object cmbSelVal = cmbDevCustReadRS232.SelectedItem;
-            Functions.PopulateConnection(ref _appSettings.Connection, ref cmbDevCustReadRS232, false, true, false);
+            Functions.PopulateConnection(_appSettings.Connection, null, ref cmbDevCustReadRS232, false, true, false);
             // Repopulating the list loses the selection, so the previous item is restored only if
             // it still exists after the refresh.
             if ((cmbSelVal != null) && cmbDevCustReadRS232.Items.Contains(cmbSelVal))
                 cmbDevCustReadRS232.SelectedItem = cmbSelVal;
 
             cmbSelVal = cmbDevCustReadModem.SelectedItem;
-            Functions.PopulateConnection(ref _appSettings.Connection, ref cmbDevCustReadModem, false, false, true);
+            Functions.PopulateConnection(_appSettings.Connection, null, ref cmbDevCustReadModem, false, false, true);
             if ((cmbSelVal != null) && cmbDevCustReadModem.Items.Contains(cmbSelVal))
                 cmbDevCustReadModem.SelectedItem = cmbSelVal;
 
             cmbSelVal = cmbDevCustWrite.SelectedItem;
-            Functions.PopulateConnection(ref _appSettings.Connection, ref cmbDevCustWrite, true, false, false);
+            Functions.PopulateConnection(_appSettings.Connection, null, ref cmbDevCustWrite, true, false, false);
             if ((cmbSelVal != null) && cmbDevCustWrite.Items.Contains(cmbSelVal))
                 cmbDevCustWrite.SelectedItem = cmbSelVal;
 
@@ -310,9 +312,9 @@ namespace ProgramatorLX
                                                   DeviceInfo.SCMD_ID_FLASH_SIZE, ref io,
                                                   ref strFlashSize, ref strError, ref _bTerminate);
 
-                Common.ENDeviceType type = LxDevice.getDeviceTypeUsingProdIDAndProdVer(strProdID, strProdVer, strSoftModules, strFlashSize);
+                ENDeviceType type = LxDevice.getDeviceTypeUsingProdIDAndProdVer(strProdID, strProdVer, strSoftModules, strFlashSize);
                 // Without a recognised type, the version and serial steps are not attempted.
-                if (type == Common.ENDeviceType.Unknown )
+                if (type == ENDeviceType.NONE )
                 {
                     DelegateAddMessageDevCust(ResourceConstans.DeviceUnknown);
                     DelegateAddMessageDevCust(ResourceConstans.StepReadWasCanceled);
@@ -858,7 +860,7 @@ namespace ProgramatorLX
                         // The connectors are read once when the connection opens. Later refreshes
                         // match devices against this list, so connectors added afterwards are not
                         // seen.
-                        if (_soltazoConn.State == DraveTra.Driver.Connection.ConnectionState.Opened)
+                        if (_soltazoConn.State == DraveTra.Driver.Connection.ConnectionState.Open)
                         {
                             SOLTAZOConnectionStateChanged(true);
                             SOLTAZOCommandHelper helper = new SOLTAZOCommandHelper(_soltazoConn.Reader);
@@ -981,7 +983,7 @@ namespace ProgramatorLX
                             SOLTAZOCommandHelper helper = new SOLTAZOCommandHelper(_soltazoConn.Reader);
                             // The serial must parse as an unsigned number. A parse error is not an
                             // SOLTAZOCommandHelperException, so it is not handled in this method.
-                            SOLTAZODevice dev = helper.queryDevice(SOLTAZODeviceType.SDI2000Type, uint.Parse(txtDevCustOSMSN.Text.Trim()), true);
+                            SOLTAZODevice dev = helper.queryDevice(SOLTAZODeviceType.MODEM, uint.Parse(txtDevCustOSMSN.Text.Trim()), true);
                             dgvDevCustSOLTAZO.Rows.Clear();
                             if (dev != null)
                             {
@@ -1031,7 +1033,7 @@ namespace ProgramatorLX
                             // Column 4 stores whether the connect message was already logged for
                             // that row, so it is not repeated on every tick.
                             bool connectInfoShowed = true.Equals(row.Cells[4].Value);
-                            SOLTAZODevice dev = helper.queryDevice(SOLTAZODeviceType.SDI2000Type, uint.Parse(serial.Trim()), true);
+                            SOLTAZODevice dev = helper.queryDevice(SOLTAZODeviceType.MODEM, uint.Parse(serial.Trim()), true);
                             if (dev != null)
                             {
                                 int index = dgvDevCustManySOLTAZO.Rows.Add(dev.SerialNumber, dev.PhoneNumber, 
@@ -1069,7 +1071,7 @@ namespace ProgramatorLX
                 {
                     // A command error closes the connection only if it is no longer open.
                     // Otherwise the next tick simply tries again.
-                    if (_soltazoConn.State != DraveTra.Driver.Connection.ConnectionState.Opened)
+                    if (_soltazoConn.State != DraveTra.Driver.Connection.ConnectionState.Open)
                     {
                         cleanUpSOLTAZOConn();
                         SOLTAZOConnectionStateChanged(false);

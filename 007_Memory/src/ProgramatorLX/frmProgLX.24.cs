@@ -1,3 +1,5 @@
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -163,7 +165,7 @@ namespace ProgramatorLX
                 RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FLASH_SIZE, ref snapAdapter, ref flashSize, ref strError, ref _bTerminate);
 
                 ENDeviceType type = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prodType, prodVersion, snapSoftModule, flashSize);
-                if (type == ENDeviceType.UNKNOWN)
+                if (type == ENDeviceType.NONE)
                 {
                     DelegateAddMessageDevCust(ResourceConstans.DeviceUnknown);
                     DelegateAddMessageDevCust(ResourceConstans.StepReadWasCanceled);
@@ -361,7 +363,7 @@ namespace ProgramatorLX
         {
             // TERMINATE is not treated as an error here. Cancellation is detected only through the
             // _bTerminate flag below.
-            if ((recErrMsg != RSSnap.ReceivedError.ERR_OK) &&
+            if ((recErrMsg != RSSnap.ReceivedError.OK) &&
               (recErrMsg != RSSnap.ReceivedError.TERMINATE))
             {
                 DelegateAddMessageDevCust(strError);
@@ -599,7 +601,7 @@ namespace ProgramatorLX
                 RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FLASH_SIZE, ref snapAdapter, ref flashSize, ref strError, ref _bTerminate);
 
                 ENDeviceType type = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prodType, prodVersion, snapSoftModule, flashSize);
-                if (type == ENDeviceType.UNKNOWN)
+                if (type == ENDeviceType.NONE)
                 {
                     DelegateAddMessageDevCust(ResourceConstans.DeviceUnknown);
                     DelegateAddMessageDevCust(ResourceConstans.StepReadWasCanceled);
@@ -766,7 +768,7 @@ namespace ProgramatorLX
                     String strError = "";
                     // Only ERR_OK counts as success. Any other result, including termination, is
                     // shown as a set-time error.
-                    if (RSSnap.SnapCommand_SetTime(ref snapAdapter, dt, ref _bTerminate, ref strError) == RSSnap.ReceivedError.ERR_OK)
+                    if (RSSnap.SnapCommand_SetTime(ref snapAdapter, dt, ref _bTerminate, ref strError) == RSSnap.ReceivedError.OK)
                         MessageBox.Show(ResourceConstans.SetTimeOK, ResourceConstans.SetTime, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     else
                         MessageBox.Show(ResourceConstans.SetTimeError, ResourceConstans.SetTime, MessageBoxButtons.OK, MessageBoxIcon.Error);

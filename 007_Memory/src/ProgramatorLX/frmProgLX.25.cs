@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Drawing;
 using System.IO;
@@ -466,7 +467,7 @@ namespace ProgramatorLX
 
         private void btnAGAccAccessPointAdd_Click(object sender, EventArgs e)
         {
-            forms.frmAccessPointHistoryAdd frm = new forms.frmAccessPointHistoryAdd();
+            Configurator.forms.frmAccessPointHistoryAdd frm = new Configurator.forms.frmAccessPointHistoryAdd();
             frm.Init(this);
             frm.SetMessage(ref _appSettings.TabAccess.AccAccessPointParamsListHistory);
             frm.ShowDialog();

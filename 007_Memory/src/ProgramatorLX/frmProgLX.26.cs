@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System.IO.Ports;
 
 using ProgramatorLX.Settings;

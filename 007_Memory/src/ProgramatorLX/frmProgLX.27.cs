@@ -1,19 +1,15 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common.Serial;
-using DRATATEC.LX.Lib.CSharp.DRATATEC;
-using DRATATEC.LX.Lib.CSharp.DRATATEC.Device;
 
-using Welvatia.FusionToolkit.TabPageSwitcher;
-using Functions = ProgramatorLX.Functions;
 
 namespace ProgramatorLX
 {
 	public partial class frmProgLX : System.Windows.Forms.Form
 	{
 		#region FIRST PART OF ACTIVE GUARD MEMORY
-		private Memory.AGDevice CreateMemoryMapForActiveGuard(bool isAT, bool isFPX, bool platformCModule, Common.ENDeviceType deviceType)
+		private Memory.AGDevice CreateMemoryMapForActiveGuard(bool isAT, bool isFPX, bool platformCModule, ENDeviceType deviceType)
 		{
 			Memory.AGDevice agDevice = null;
             // Picks the device type written into the map. A non-FPX device with the C-module
@@ -22,15 +18,15 @@ namespace ProgramatorLX
             // as enabled.
             if (!isFPX && platformCModule == true)
             {
-                agDevice = new ProgramatorLX.Memory.AGDevice(_appSettings._AGAllEvents, Common.ENDeviceType.ActiveTrack2, _lxConfiguration.hasRFIDDisabled);
+                agDevice = new Memory.AGDevice(_appSettings._AGAllEvents, ENDeviceType.ActiveTrack2, _lxConfiguration.hasRFIDDisabled);
             }
             else if (!isFPX)
             {
-                agDevice = new ProgramatorLX.Memory.AGDevice(_appSettings._AGAllEvents, (isAT) ? Common.ENDeviceType.ActiveTrack : Common.ENDeviceType.ActiveGuard, _lxConfiguration.hasRFIDDisabled);
+                agDevice = new Memory.AGDevice(_appSettings._AGAllEvents, (isAT) ? ENDeviceType.ActiveTrack : ENDeviceType.ActiveGuard, _lxConfiguration.hasRFIDDisabled);
             }
             else
             {
-                agDevice = new ProgramatorLX.Memory.AGDevice(_appSettings._AGAllEvents, deviceType, false);
+                agDevice = new Memory.AGDevice(_appSettings._AGAllEvents, deviceType, false);
             }
             // The type parameter is taken from the constructed device, so it follows the choice
             // made above and not the deviceType argument.
@@ -142,7 +138,7 @@ namespace ProgramatorLX
             }
             else
             {
-				Memory.AG_MANDOWN_ACCELERATION agMandownAcceleration = new Memory.AG_MANDOWN_ACCELERATION((short)0);
+				Memory.AG_MANDOWN_ACCELERATION agMandownAcceleration = new Memory.AG_MANDOWN_ACCELERATION((ushort)0);
 				agDevice.SetParam(agMandownAcceleration);
             }
 
@@ -234,11 +230,11 @@ namespace ProgramatorLX
 
 			// The signed axis values are stored as ushort bit patterns, so -1000 is written as
 			// 64536. The device must read them back as signed.
-			Memory.AG_POSITION_X agXPostion = new ProgramatorLX.Memory.AG_POSITION_X((ushort)positionX);
+			Memory.AG_POSITION_X agXPostion = new Memory.AG_POSITION_X((ushort)positionX);
 			agDevice.SetParam(agXPostion);
-			Memory.AG_POSITION_Y agYPostion = new ProgramatorLX.Memory.AG_POSITION_Y((ushort)positionY);
+			Memory.AG_POSITION_Y agYPostion = new Memory.AG_POSITION_Y((ushort)positionY);
 			agDevice.SetParam(agYPostion);
-			Memory.AG_POSITION_Z agZPostion = new ProgramatorLX.Memory.AG_POSITION_Z((ushort)positionZ);
+			Memory.AG_POSITION_Z agZPostion = new Memory.AG_POSITION_Z((ushort)positionZ);
 			agDevice.SetParam(agZPostion);
 			
 			if (chkAGDeviceParamsAkcelerometrTILT.Checked)
@@ -296,7 +292,7 @@ namespace ProgramatorLX
             byte serverLostStatus;
             // The LED-off timeout and the server-lost indication only apply to these three types.
             // Any other type gets 0 for both.
-            if (agDevice.getDeviceType() == Common.ENDeviceType.ActiveGuard || agDevice.getDeviceType() == Common.ENDeviceType.ActiveTrack|| agDevice.getDeviceType() == Common.ENDeviceType.ActiveTrack2)
+            if (agDevice.getDeviceType() == ENDeviceType.ActiveGuard || agDevice.getDeviceType() == ENDeviceType.ActiveTrack|| agDevice.getDeviceType() == ENDeviceType.ActiveTrack2)
             {
                 // A checked box gives 1000 units of 10 ms, which is 10 s.
                 turnOffLeds = (uint)((chkAGDeviceParamsAdvancedOtherTurnOffLeds.Checked)?1000:0);
@@ -387,7 +383,7 @@ namespace ProgramatorLX
 
 			// The event options are rebuilt from the same settings that chose the device type, so
 			// the monitoring grid maps onto the matching event list.
-			Memory.AG_EVENT_OPTION agOPtion = new Memory.AG_EVENT_OPTION(ProgramatorLX.Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, agDevice.getDeviceType(), _lxConfiguration.hasRFIDDisabled).PrepareMemory(dgvAGMonitoring));
+			Memory.AG_EVENT_OPTION agOPtion = new Memory.AG_EVENT_OPTION(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, agDevice.getDeviceType(), _lxConfiguration.hasRFIDDisabled).PrepareMemory(dgvAGMonitoring));
 			agOPtion.PrepareValue();
 			agDevice.SetParam(agOPtion);
 			
@@ -460,9 +456,9 @@ namespace ProgramatorLX
 
 			#region Security
 			// Keys are checked and converted by CheckKey_ConvertToMap before they are stored.
-			Memory.AG_GPRS_KEY agGPRSKey = new Memory.AG_GPRS_KEY(Functions.CheckKey_ConvertToMap(txtAGSecureKeyGPRS.Text));
+			Memory.AG_GPRS_KEY agGPRSKey = new Memory.AG_GPRS_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(txtAGSecureKeyGPRS.Text));
 			agDevice.SetParam(agGPRSKey);
-			Memory.AG_SMS_KEY agSMSKey = new Memory.AG_SMS_KEY(Functions.CheckKey_ConvertToMap(txtAGSecureKeySMS.Text));
+			Memory.AG_SMS_KEY agSMSKey = new Memory.AG_SMS_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(txtAGSecureKeySMS.Text));
 			agDevice.SetParam(agSMSKey);
 			
 			#endregion

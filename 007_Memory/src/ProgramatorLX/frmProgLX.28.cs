@@ -1,13 +1,11 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Management;
-using ThinkSoftware;
 using Memory;
-using Communication;
-using ControlsLX;
 using ProgramatorLX.Localization;
 
 namespace ProgramatorLX
@@ -23,6 +21,8 @@ namespace ProgramatorLX
         /// </summary>
         private void PopulateGUI_GD30(GD30Device device)
         {
+            // The controls of the newer generation read the device being edited from here.
+            Memory.Device.ActiveInstance = device;
             try
             {
                 // While _bLoading is true, other handlers can tell form changes come from loading

@@ -1,27 +1,16 @@
+using Functions = Configurator.Functions;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using ProgramatorLX.Devices.SerialCommand;
 using ProgramatorLX.Common;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Media;
-using ProgramatorLX.Propertys;
-using System.Deployment.Application;
-using ProgramatorLX.Devices.Programator;
 using Microsoft.Win32;
-using ProgramatorLX.Protocol;
 using ProgramatorLX.Forms;
-using KonfiguratorLX.Common;
 using System.Management;
 using System.Drawing.Imaging;
-using ProgramatorLX.Devices.SerialCommand.DeviceResponse;
 using System.Net.NetworkInformation;
-using ProgramatorLX.Devices.Extensions;
-using ProgramatorLX.Devices.SerialCommand.DeviceCommand;
-using ProgramatorLX.Memory.Definitions;
-using KonfiguratorLX.Helpers;
-using ProgramatorLX.Devices.ES868;
 using System.Runtime.CompilerServices;
 using Memory;
 
@@ -68,6 +57,8 @@ namespace ProgramatorLX
         /// <param name="device">Opis urządzenia</param>
         private void PopulateGUI_ActiveGuard(Memory.AGDevice device)
         {
+            // The controls of the newer generation read the device being edited from here.
+            Memory.Device.ActiveInstance = device;
             try
             {
                 // While _bLoading is true, chkAGRestMaxSMS_CheckedChanged does not overwrite the
@@ -175,13 +166,13 @@ namespace ProgramatorLX
                 //Sekcja Ustawienia klucza
                 AG_GPRS_KEY sKeyGPRS = new AG_GPRS_KEY("");
                 if (device.GetParam(sKeyGPRS))
-                    txtAGSecureKeyGPRS.Text = Functions.CheckKey_ConvertToGUI(sKeyGPRS.Get());
+                    txtAGSecureKeyGPRS.Text = Configurator.Logic.Security.SecurityKey.ConvertToGUI(sKeyGPRS.Get());
                 // An empty key is shown as the default key being used.
                 chkAGGPRSKeyDefault.Checked = (txtAGSecureKeyGPRS.Text.Trim().Length == 0);
 
                 AG_SMS_KEY sKeySMS = new AG_SMS_KEY("");
                 if (device.GetParam(sKeySMS))
-                    txtAGSecureKeySMS.Text = Functions.CheckKey_ConvertToGUI(sKeySMS.Get());
+                    txtAGSecureKeySMS.Text = Configurator.Logic.Security.SecurityKey.ConvertToGUI(sKeySMS.Get());
                 // The same rule applies to the SMS key.
                 chkAGSMSKeyDefault.Checked = (txtAGSecureKeySMS.Text.Trim().Length == 0);
 
@@ -302,7 +293,7 @@ namespace ProgramatorLX
 
                 // This group is shown only for ActiveGuard and the ActiveTrack models. For other
                 // types, it is hidden and its checkboxes are cleared so no stale state remains.
-                if (device.getDeviceType() == Common.ENDeviceType.ActiveGuard || device.getDeviceType() == Common.ENDeviceType.ActiveTrack || device.getDeviceType() == Common.ENDeviceType.ActiveTrack2)
+                if (device.getDeviceType() == ENDeviceType.ActiveGuard || device.getDeviceType() == ENDeviceType.ActiveTrack || device.getDeviceType() == ENDeviceType.ActiveTrack2)
                 {
                     grpAGDeviceParamsAdvancedOther.Visible = true;
 
@@ -344,7 +335,7 @@ namespace ProgramatorLX
                 PopulateGUI_setTxtBoxValue(device, new AG_ENERGENCY(""), txtAGPhonesCallMe);
                 PopulateGUI_setTxtBoxValue(device, new AG_AUTH(""), txtAGPhonesAutorizedSMSNumber);
 
-                if (device.getDeviceType().Equals(ProgramatorLX.Common.ENDeviceType.ActiveTrack) || device.getDeviceType().Equals(ProgramatorLX.Common.ENDeviceType.ActiveTrack2))
+                if (device.getDeviceType().Equals(ENDeviceType.ActiveTrack) || device.getDeviceType().Equals(ENDeviceType.ActiveTrack2))
                 {
                     PopulateGUI_setTxtBoxValue(device, new AT_POSITION_SMS_NUMBER(""), tbATNofifyNumber);
                     PopulateGUI_setTxtBoxValue(device, new AT_POSITION_SMS_TEXT(""), tbATNofifyText);
@@ -433,17 +424,17 @@ namespace ProgramatorLX
                 }
 
                 //tutaj ustawić Ważność SMS na serwer zdarzenia
-                AG_EVENT_VP param1 = new AG_EVENT_VP("");
-                if (device.GetParam(param1))
+                AG_EVENT_VP param5 = new AG_EVENT_VP("");
+                if (device.GetParam(param5))
                 {
-                    setSMSValidyPeriodCombo(this.cmbAGSMSValidityPeriodServerEvents, param1.Get());
+                    setSMSValidyPeriodCombo(this.cmbAGSMSValidityPeriodServerEvents, param5.Get());
                 }
 
                 //tutaj ustawić Ważność SMS odpowiedzi na polecenia
-                AG_RESPONSE_VP param2 = new AG_RESPONSE_VP("");
-                if (device.GetParam(param2))
+                AG_RESPONSE_VP param6 = new AG_RESPONSE_VP("");
+                if (device.GetParam(param6))
                 {
-                    setSMSValidyPeriodCombo(this.cmbAGSMSValidityPeriodCommandAnswers, param2.Get());
+                    setSMSValidyPeriodCombo(this.cmbAGSMSValidityPeriodCommandAnswers, param6.Get());
                 }
 
                 // The limit checkbox follows the reset counter only. Its handler then enables or
@@ -532,11 +523,11 @@ namespace ProgramatorLX
 
         #region Aplikacje pomocnicze Active Guard
 
-        private void PrepareAGNotifications(ProgramatorLX.Common.ENDeviceType deviceType)
+        private void PrepareAGNotifications(ENDeviceType deviceType)
         {
-            bool AT = deviceType == ProgramatorLX.Common.ENDeviceType.ActiveTrack || deviceType == ProgramatorLX.Common.ENDeviceType.ActiveTrack2;
+            bool AT = deviceType == ENDeviceType.ActiveTrack || deviceType == ENDeviceType.ActiveTrack2;
             // The SMS restriction tab is hidden for FPX and RPX.
-            showHideTabs(tabControlSMSEvent, tabSubTabAGSMSNotifyRestriction, deviceType != ProgramatorLX.Common.ENDeviceType.FPX && deviceType != ProgramatorLX.Common.ENDeviceType.RPX);
+            showHideTabs(tabControlSMSEvent, tabSubTabAGSMSNotifyRestriction, deviceType != ENDeviceType.FPX && deviceType != ENDeviceType.RPX);
 
             grpATSMSNotify.Visible = AT;
             tbATNofifyNumber.Text = "";

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -19,7 +20,7 @@ namespace ProgramatorLX
 			// epxController.
 			epxController.InitTabs();
 
-			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(Common.ENDeviceType.EPX400, true);
+			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(ENDeviceType.EPX400, true);
 
 			PrepareTabInputOutputEPX400(convTable, true, true, true, 9, 3);
 			
@@ -49,7 +50,7 @@ namespace ProgramatorLX
         {
 			PrepareTabAccess(true, false);
 
-            ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(Common.ENDeviceType.LX20GL, true);
+            ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(ENDeviceType.LX20GL, true);
 
             PrepareTabInputOutputLX20(convTable, true, true, 2, false);
 
@@ -78,7 +79,7 @@ namespace ProgramatorLX
             // The event conversion table is chosen per model and passed to every tab that lists
             // events, so all of them use the same event set.
             ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(isPx200NB 
-                ? Common.ENDeviceType.PX200NB : Common.ENDeviceType.PX200N, true);
+                ? ENDeviceType.PX200NB : ENDeviceType.PX200N, true);
 
 			// PX200NB gets a reduced security tab, and plain PX200N gets the full one.
 			if (isPx200NB)
@@ -134,7 +135,7 @@ namespace ProgramatorLX
         private void PrepareTabs_Px100D()
         {
 			PrepareTabAccess(false, false);
-			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(Common.ENDeviceType.PX100D, true);
+			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(ENDeviceType.PX100D, true);
             PrepareTabInputOutputLX10(convTable, true);
 			PrepareTabSMSLX10(convTable, true);
 			PrepareTabMonitoring(convTable, true, true, true);
@@ -148,7 +149,7 @@ namespace ProgramatorLX
 			PrepareTabCustom();
         }
         
-        private void PrepareTabs_ActiveGuard(Common.ENDeviceType deviceType)
+        private void PrepareTabs_ActiveGuard(ENDeviceType deviceType)
         {
 			PrepareTabAccess(false, false);
 			// PrepareTabAccess still runs for the ActiveGuard family, so the shared access
@@ -158,31 +159,31 @@ namespace ProgramatorLX
 			// Both ActiveTrack models use the ActiveTrack event set. The RFID options and events
 			// are shown only when the configuration has RFID enabled, and only these models
 			// prepare the GPS parameters tab.
-			if (deviceType == Common.ENDeviceType.ActiveTrack || deviceType == Common.ENDeviceType.ActiveTrack2)
+			if (deviceType == ENDeviceType.ActiveTrack || deviceType == ENDeviceType.ActiveTrack2)
 			{
 				PrepareAGTabDeviceParameter(true, !_lxConfiguration.hasRFIDDisabled, false, true);
-				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, Common.ENDeviceType.ActiveTrack, _lxConfiguration.hasRFIDDisabled), true);
+				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, ENDeviceType.ActiveTrack, _lxConfiguration.hasRFIDDisabled), true);
 				atGPSParams.InitTab();
 			}
-			else if (deviceType == Common.ENDeviceType.FPX)
+			else if (deviceType == ENDeviceType.FPX)
 			{
 				PrepareAGTabDeviceParameter(true, true, true, false);
-				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, Common.ENDeviceType.FPX, false), false);
+				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, ENDeviceType.FPX, false), false);
 			}
-			else if (deviceType == Common.ENDeviceType.RPX)
+			else if (deviceType == ENDeviceType.RPX)
 			{
 				PrepareAGTabDeviceParameter(true, true, true, false);
-				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, Common.ENDeviceType.RPX, false), false);
+				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, ENDeviceType.RPX, false), false);
 			}
-			else if (deviceType == Common.ENDeviceType.ActiveGuard)
+			else if (deviceType == ENDeviceType.ActiveGuard)
 			{
 				PrepareAGTabDeviceParameter(false, true, false, true);
-				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, Common.ENDeviceType.ActiveGuard, false), false);
+				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, ENDeviceType.ActiveGuard, false), false);
 			}
 			else
 			{
 				PrepareAGTabDeviceParameter(false, true, false, false);
-				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, Common.ENDeviceType.ActiveGuard, false), false);
+				PrepareAGTabMonitoring(Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, ENDeviceType.ActiveGuard, false), false);
 			}
 			PrepareAGTabRestrictions();
 			PrepareAGNotifications(deviceType);
@@ -195,7 +196,7 @@ namespace ProgramatorLX
 			// EX-20 and EX-10 have their own access fields, which are filled from the same history
 			// lists as the shared access tab.
 			PrepareTabAccessEX20();
-			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(Common.ENDeviceType.EX20, true);
+			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(ENDeviceType.EX20, true);
             PrepareTabInputOutputLX20(convTable, false, false, 4, false);
 			PrepareTabMonitoring(convTable, false, false, false);
 			PrepareTabAdvanced(false, false, true);
@@ -210,7 +211,7 @@ namespace ProgramatorLX
         {
 			PrepareTabAccess(false, false);
 			PrepareTabAccessEX20();
-			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(Common.ENDeviceType.EX10, true);
+			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(ENDeviceType.EX10, true);
 			PrepareTabInputOutputLX10(convTable, false);
 			PrepareTabMonitoring(convTable, false, false, false);
 			PrepareTabAdvanced(false, false, true);
@@ -395,7 +396,7 @@ namespace ProgramatorLX
         /// </summary>
         private void btnAccAccessPointAdd_Click(object sender, EventArgs e)
         {
-            forms.frmAccessPointHistoryAdd f = new forms.frmAccessPointHistoryAdd();
+            Configurator.forms.frmAccessPointHistoryAdd f = new Configurator.forms.frmAccessPointHistoryAdd();
             f.Init(this);
             f.SetMessage(ref _appSettings.TabAccess.AccAccessPointParamsListHistory);
             f.ShowDialog();

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 namespace ProgramatorLX
 {
     using System;
@@ -16,16 +17,9 @@ namespace ProgramatorLX
     using ZedGraph;
 
     using ProgramatorLX.Common;
-    using ProgramatorLX.Compare;
-    using ProgramatorLX.Controls;
     using ProgramatorLX.forms;
-    using ProgramatorLX.Frames;
-    using ProgramatorLX.incoming;
-    using ProgramatorLX.outgoing;
-    using ProgramatorLX.Memory;
+    using Memory;
     using ProgramatorLX.Settings;
-    using ProgramatorLX.Common.Wheel;
-    using ProgramatorLX.Converter;
     using ProgramatorLX.Forms;
     using System.Net.Sockets;
 
@@ -526,7 +520,7 @@ namespace ProgramatorLX
             int iRow, iColumn;
             // The event row is looked up by its type and number pair. If no row matches, the tab
             // still switches but the selection is left unchanged.
-            if (Memory.EventOptions.GetIndexByTypeAndNumber(dgvAGMonitoring, 20, 6, out iRow, out iColumn))
+            if (EventOptions.GetIndexByTypeAndNumber(dgvAGMonitoring, 20, 6, out iRow, out iColumn))
                 dgvAGMonitoring.CurrentCell = dgvAGMonitoring.Rows[iRow].Cells[0];
         }
         /// <summary>
@@ -537,7 +531,7 @@ namespace ProgramatorLX
             tabControl.SelectedTab = tabAGMonitoring;
             tabControlAGMonitoring.SelectedTab = tabSubTabAGMonitoringEvents;
             int iRow, iColumn;
-            if (Memory.EventOptions.GetIndexByTypeAndNumber(dgvAGMonitoring, 20, 7, out iRow, out iColumn))
+            if (EventOptions.GetIndexByTypeAndNumber(dgvAGMonitoring, 20, 7, out iRow, out iColumn))
                 dgvAGMonitoring.CurrentCell = dgvAGMonitoring.Rows[iRow].Cells[0];
         }
 
@@ -579,7 +573,7 @@ namespace ProgramatorLX
         {
             // The monitoring grid is rebuilt from the event options for the current device type
             // and RFID setting.
-            Memory.AGDevice.getEventOptions(_appSettings._AGAllEvents, _lxConfiguration.DeviceType, _lxConfiguration.hasRFIDDisabled).Initialize_Grid_GUI(dgvAGMonitoring, _ResourceManager,GetCultureInfo());
+            AGDevice.getEventOptions(_appSettings._AGAllEvents, _lxConfiguration.DeviceType, _lxConfiguration.hasRFIDDisabled).Initialize_Grid_GUI(dgvAGMonitoring, _ResourceManager,GetCultureInfo());
         }
 
         private void frmProgLX_Shown(object sender, EventArgs e)
@@ -665,7 +659,7 @@ namespace ProgramatorLX
                         if (arrMode.Length == 2)
                         {
                             ENDeviceType type = ENDeviceTypeConverter.ToDeviceType(arrMode[0]);
-                            if (type != ENDeviceType.RF)
+                            if (type != ENDeviceType.NONE)
                             {
                                 long l;
                                 if (long.TryParse(arrMode[1], out l))

@@ -1,3 +1,4 @@
+using LXEventType = Configurator.Devices.Events.LXEventType;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
@@ -51,7 +52,7 @@ namespace ProgramatorLX
         /// Returns -1 when neither the on pair nor the off pair matches. Callers must treat -1 as
         /// not found.
         /// </summary>
-        private int findEventIdWithTypeAndNo(ArrayList list, LXEventType type, byte nr)
+        private int findEventIdWithTypeAndNo(ArrayList list, Configurator.Devices.Events.LXEventType type, byte nr)
         {
             foreach (event_info evt in list)
             {

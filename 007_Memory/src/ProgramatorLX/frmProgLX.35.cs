@@ -1,3 +1,4 @@
+using LXEventType = Configurator.Devices.Events.LXEventType;
 using System;
 using System.Linq;
 using System.Text;
@@ -7,16 +8,11 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Data;
 
-using ProgramatorLX.Common.PLXComms;
-using ProgramatorLX.Memory;
+using Memory;
 using ZedGraph;
 using ProgramatorLX.Common;
-using ProgramatorLX.Upgrade;
 
 using System.IO.Ports;
-using SQLMob;
-using ProgramatorLX.SOLTAZO;
-using ProgramatorLX.SOLTAZO.Cpx200;
 using System.Net.NetworkInformation;
 using System.Management;
 
@@ -24,7 +20,6 @@ namespace ProgramatorLX
 {
     using Tabs.Cpx;
     using Localization;
-    using PLXFomrs.SelfCheck;
     
     public partial class frmProgLX : Form
     {
@@ -143,7 +138,6 @@ namespace ProgramatorLX
             public ef_encrypted_header encryptedHeader;
         }
 
-        public delegate void setDevCustPhoneNumberDelegateType(string num);
 
         /// <summary>
         /// Metoda modyfikuje listę przypisanych zdarzeń na zasadzie odświeżenia powiązań

@@ -9,11 +9,7 @@ using System.Media;
 using ProgramatorLX.Forms;
 using ProgramatorLX.Forms.Controls;
 using ProgramatorLX.Forms.Controls.InputsOutputs;
-using ProgramatorLX.Forms.Controls.LX16;
-using ProgramatorLX.Forms.Controls.LX2N;
-using ProgramatorLX.Forms.Controls.LX2NB;
-using ProgramatorLX.Forms.Controls.IntegraMultiMenuControl;
-using ProgramatorLX.Memory;
+using Memory;
 using ZedGraph;
 
 namespace ProgramatorLX

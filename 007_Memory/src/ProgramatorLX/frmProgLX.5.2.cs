@@ -1,10 +1,7 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Windows.Forms;
-using ProgramatorLX.Drawing;
-using ProgramatorLX.Protocols.LX2Family;
-using ProgramatorLX.Protocols.LX2;
-using ProgramatorLX.Localize;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX
 {

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using ProgramatorLX;
 using ProgramatorLX.Localization;
 using ProgramatorLX.Settings;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ProgramatorLX.Drawing;
 using System.Drawing.Printing;
 
 namespace ProgramatorLX

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -44,30 +45,30 @@ namespace ProgramatorLX
 			cmbPhone2Protocol.Items.Clear();
 			// Contact ID is always the first item, so SelectedIndex 0 below always picks it
 			// whatever other protocols the model adds.
-			cmbPhone1Protocol.Items.Add(new Memory.PstnProtocolType(Memory.ProtoType.ContactID));
-			cmbPhone2Protocol.Items.Add(new Memory.PstnProtocolType(Memory.ProtoType.ContactID));
+			cmbPhone1Protocol.Items.Add(new Memory.PstnProtocolType(Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.ContactID));
+			cmbPhone2Protocol.Items.Add(new Memory.PstnProtocolType(Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.ContactID));
 			if (showAdemcoFast)
 			{
-				cmbPhone1Protocol.Items.Add(new Memory.PstnProtocolType(Memory.ProtoType.AdemcoFast));
-				cmbPhone2Protocol.Items.Add(new Memory.PstnProtocolType(Memory.ProtoType.AdemcoFast));
+				cmbPhone1Protocol.Items.Add(new Memory.PstnProtocolType(Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.AdemcoFast));
+				cmbPhone2Protocol.Items.Add(new Memory.PstnProtocolType(Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.AdemcoFast));
 			}
 			if (showExtLine)
 			{
 				// DTMF is offered only when the model has an external line as well.
 				if (showDTMF)
 				{
-					cmbPhone1Protocol.Items.Add(new Memory.PstnProtocolType(Memory.ProtoType.DTMF));
-					cmbPhone2Protocol.Items.Add(new Memory.PstnProtocolType(Memory.ProtoType.DTMF));
+					cmbPhone1Protocol.Items.Add(new Memory.PstnProtocolType(Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.DTMF));
+					cmbPhone2Protocol.Items.Add(new Memory.PstnProtocolType(Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.DTMF));
 				}
 			}
 
 			if (showSIA)
 			{
-				cmbPhone1Protocol.Items.Add(new Memory.PstnProtocolType(Memory.ProtoType.SIA));
-				cmbPhone2Protocol.Items.Add(new Memory.PstnProtocolType(Memory.ProtoType.SIA));
+				cmbPhone1Protocol.Items.Add(new Memory.PstnProtocolType(Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.SIA));
+				cmbPhone2Protocol.Items.Add(new Memory.PstnProtocolType(Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.SIA));
 			}
 			// For EPX400 caller ID on PSTN is always disabled and the user cannot change it.
-			if (_currentDeviceType == ProgramatorLX.Common.ENDeviceType.EPX400)
+			if (_currentDeviceType == ENDeviceType.EPX400)
 			{
 				this.chkPhoneLineDisableCallIdPSTNLX20G.Checked = true;
 				this.chkPhoneLineDisableCallIdPSTNLX20G.Visible = false;
@@ -134,7 +135,7 @@ namespace ProgramatorLX
 				// differently for EPX400; without them the third path defaults to none.
 				if(showServerOptions)
 				{
-                    if (_currentDeviceType == ProgramatorLX.Common.ENDeviceType.EPX400)
+                    if (_currentDeviceType == ENDeviceType.EPX400)
                     {
                         cmbPhoneCP1LX20G.Items.AddRange(new object[] {
 						ResourceConstans.NoneEmpty,
@@ -225,7 +226,7 @@ namespace ProgramatorLX
 					this.linkPhoneLineNum1.Visible = true;
 					this.linkPhoneLineNum2.Visible = true;
 
-					if (_currentDeviceType == ProgramatorLX.Common.ENDeviceType.LX20G)
+					if (_currentDeviceType == ENDeviceType.LX20G)
 					{
 						chkNonVolatileCPMessagesFIFO.Visible = true;
 					}
@@ -397,7 +398,7 @@ namespace ProgramatorLX
 		private void tabFirmware_Enter(object sender, System.EventArgs e)
 		{
 			// naplneni moznosti pripojeni
-			Functions.PopulateConnection(ref _appSettings.Connection, ref cboFirmChoosePort);
+			Functions.PopulateConnection(_appSettings.Connection, null, ref cboFirmChoosePort);
 		}
 
 		private void PrepareTabCustom()
@@ -449,13 +450,13 @@ namespace ProgramatorLX
 
 				// Only EX20 acts as master; any other type is treated as slave, and the master
 				// fields are disabled.
-				rbtEX201PVIsMaster.Checked = (_lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.EX20);
-				rbtEX201PVIsSlave.Checked = !(_lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.EX20);
+				rbtEX201PVIsMaster.Checked = (_lxConfiguration.DeviceType == ENDeviceType.EX20);
+				rbtEX201PVIsSlave.Checked = !(_lxConfiguration.DeviceType == ENDeviceType.EX20);
 
-				grpEX201PVMaster.Enabled = (_lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.EX20);
-				lblEX201PVUserCount.Enabled = txtEX201PVUserCount.Enabled = (_lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.EX20);
-				lblEX201PVFirstTimeCount.Enabled = txtEX201PVFirstTimeCount.Enabled = (_lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.EX20);
-				lblEX201PVEmergencyCount.Enabled = txtEX201PVEmergencyCount.Enabled = (_lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.EX20);
+				grpEX201PVMaster.Enabled = (_lxConfiguration.DeviceType == ENDeviceType.EX20);
+				lblEX201PVUserCount.Enabled = txtEX201PVUserCount.Enabled = (_lxConfiguration.DeviceType == ENDeviceType.EX20);
+				lblEX201PVFirstTimeCount.Enabled = txtEX201PVFirstTimeCount.Enabled = (_lxConfiguration.DeviceType == ENDeviceType.EX20);
+				lblEX201PVEmergencyCount.Enabled = txtEX201PVEmergencyCount.Enabled = (_lxConfiguration.DeviceType == ENDeviceType.EX20);
 			
 				txtEX201PVFirstTimeCount.Text = 
 					txtEX201PVEmergencyCount.Text =

@@ -1,7 +1,6 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Windows.Forms;
-using ProgramatorLX.Drawing;
-using ProgramatorLX.Localize;
 
 namespace ProgramatorLX
 {

@@ -1,4 +1,5 @@
-using Logger;
+using LXEventType = Configurator.Devices.Events.LXEventType;
+using Functions = Configurator.Functions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,22 +11,14 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using MemorysLibrary;
 using Memory;
 using ProgramatorLX.Common;
-using ProgramatorLX.Common.Localization;
-using ProgramatorLX.Connectivity;
-using ProgramatorLX.Exception;
 using ProgramatorLX.Konfiguracja;
 using ProgramatorLX.Localization;
 using ProgramatorLX.Model;
 using ProgramatorLX.Model.EPX;
-using ProgramatorLX.Resource.Core.View;
-using ProgramatorLX.Services.MDB;
 using ProgramatorLX.Settings;
-using ProgramatorLX.UI;
-using ProgramatorLX.VIN;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX
 {
@@ -656,7 +649,7 @@ namespace ProgramatorLX
                 (   this.chkIOOutputSabNoServ.Checked && !this.dgvOutputsControl.Rows[selectedIdxGsm].Cells[1].Value.Equals(_bsOutputsControl[0]) ||
                     this.chkIOOutputAux1NoServ.Checked && !this.dgvOutputsControl.Rows[selectedIdxGsm].Cells[2].Value.Equals(_bsOutputsControl[0]) ||
                     this.chkIOOutputAux2NoServ.Checked && !this.dgvOutputsControl.Rows[selectedIdxGsm].Cells[3].Value.Equals(_bsOutputsControl[0]))) {
-                if (System.Windows.Forms.DialogResult.No == Functions.ShowWarningMessageWithQuestion(ResourceConstans.ValidateIOServerDuplicateControl, ResourceConstans.Save)) {
+                if (!Functions.ShowWarningMessageWithQuestion(ResourceConstans.ValidateIOServerDuplicateControl, ResourceConstans.Save)) {
                     if (this.tabControl.SelectedTab != this.tabInputOutput) {
                         this.tabControl.SelectedTab = this.tabInputOutput;
                     }
@@ -670,7 +663,7 @@ namespace ProgramatorLX
                 (   this.chkIOOutputSabNoGSM.Checked && !this.dgvOutputsControl.Rows[selectedIdxServer].Cells[1].Value.Equals(_bsOutputsControl[0]) ||
                     this.chkIOOutputAux1NoGSM.Checked && !this.dgvOutputsControl.Rows[selectedIdxServer].Cells[2].Value.Equals(_bsOutputsControl[0]) ||
                     this.chkIOOutputAux2NoGSM.Checked && !this.dgvOutputsControl.Rows[selectedIdxServer].Cells[3].Value.Equals(_bsOutputsControl[0]))) {
-                if (System.Windows.Forms.DialogResult.No == Functions.ShowWarningMessageWithQuestion(ResourceConstans.ValidateIOServerDuplicateControl, ResourceConstans.Save)) {
+                if (!Functions.ShowWarningMessageWithQuestion(ResourceConstans.ValidateIOServerDuplicateControl, ResourceConstans.Save)) {
                     if (this.tabControl.SelectedTab != this.tabInputOutput) {
                         this.tabControl.SelectedTab = this.tabInputOutput;
                     }

@@ -1,14 +1,8 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using ProgramatorLX.Drawing;
-using ProgramatorLX.Engineer;
-using ProgramatorLX.Localize;
-using ProgramatorLX.Memory;
-using ProgramatorLX.Protocols.LX3Family.ExtendedPhones;
-using ProgramatorLX.Protocols.LX3Family.ExtGroups;
-using ProgramatorLX.Protocols.LX3Family.SMSNew;
-using ProgramatorLX.Protocols.LX3Family.Outputs;
+using Memory;
 
 namespace ProgramatorLX
 {

@@ -1,3 +1,5 @@
+using LXEventType = Configurator.Devices.Events.LXEventType;
+using Functions = Configurator.Functions;
 using System;
 using System.IO;
 using System.Xml.Xsl;
@@ -16,8 +18,6 @@ using System.Collections;
 using ProgramatorLX.Forms;
 using System.Reflection.Emit;
 using ProgramatorLX.Forms.Monitor;
-using ProgramatorLX.Memory.Devices;
-using ProgramatorLX.FSM;
 
 namespace ProgramatorLX {
   public partial class frmProgLX : Form {
@@ -28,7 +28,7 @@ namespace ProgramatorLX {
       // Ethernet devices are checked against the EX20 access fields instead of the working-mode
       // combo. The three first checks cover every empty combination of primary IP and port so each
       // case shows its own message and highlights only the missing field.
-      if (Memory.DeviceCapsFactory.getDeviceCaps(_lxConfiguration.DeviceType).isEthernetDevice)
+      if (Configurator.Logic.Device.DeviceCapsFactory.GetDeviceCaps(_lxConfiguration.DeviceType).IsEthernetDevice)
       {
         if (txtAccIPEX20.Text.Trim().Length == 0 && txtAccServerPortEX20.Text.Trim().Length == 0)
         {
@@ -165,8 +165,8 @@ namespace ProgramatorLX {
       // output grid rows for those events can be compared against the no-service and no-GSM output
       // checkboxes.
       ArrayList events=Memory.LxDevice.getEvtConTableForDevice(_lxConfiguration.DeviceType, false);
-      int evtId1 = findEventIdWithTypeAndNo(events,Memory.LXEventType.BEARER_LOST, 2);
-      int evtId2 = findEventIdWithTypeAndNo(events,Memory.LXEventType.BEARER_LOST, 0);
+      int evtId1 = findEventIdWithTypeAndNo(events,Configurator.Devices.Events.LXEventType.BEARER_LOST, 2);
+      int evtId2 = findEventIdWithTypeAndNo(events,Configurator.Devices.Events.LXEventType.BEARER_LOST, 0);
       int idx1=-1;
       int idx2=-1;
       int evtId;
@@ -197,7 +197,7 @@ namespace ProgramatorLX {
         {
           // Answering No cancels the save and shows the I/O tab; Yes continues, so the warning
           // never forces a failure by itself.
-          if (DialogResult.No == Functions.ShowWarningMessageWithQuestion(ResourceConstans.ValidateIOServerDuplicateControl, ResourceConstans.Save))
+          if (!Functions.ShowWarningMessageWithQuestion(ResourceConstans.ValidateIOServerDuplicateControl, ResourceConstans.Save))
           {
             if (tabControl.SelectedTab != tabInputOutput) { tabControl.SelectedTab = tabInputOutput; }
             return false;
@@ -210,7 +210,7 @@ namespace ProgramatorLX {
             || (chkIOOutputAux1NoGSM.Checked && !dgvOutputsControl.Rows[idx2].Cells[2].Value.Equals(_bsOutputsControl[0]))
             || (chkIOOutputAux2NoGSM.Checked && !dgvOutputsControl.Rows[idx2].Cells[3].Value.Equals(_bsOutputsControl[0])))
         {
-          if (DialogResult.No == Functions.ShowWarningMessageWithQuestion(ResourceConstans.ValidateIOServerDuplicateControl, ResourceConstans.Save))
+          if (!Functions.ShowWarningMessageWithQuestion(ResourceConstans.ValidateIOServerDuplicateControl, ResourceConstans.Save))
           {
             if (tabControl.SelectedTab != tabInputOutput) { tabControl.SelectedTab = tabInputOutput; }
             return false;
@@ -709,7 +709,7 @@ namespace ProgramatorLX {
         
         if (serialPortDeviceMonitor == null || !serialPortDeviceMonitor.IsOpen) {
           ComboBox cbo = currentDeviceMonitor.getPortGroupBox().cmbPorts;
-          Functions.PopulateConnection(ref _appSettings.Connection, ref cbo, false, true, false);
+          Functions.PopulateConnection(_appSettings.Connection, null, ref cbo, false, true, false);
 
           if (selectedPort != null && cbo.Items.Contains(selectedPort)) {
             cbo.SelectedItem = selectedPort;
@@ -721,7 +721,7 @@ namespace ProgramatorLX {
     }
 
     private void ActionRestoreDefaults(object sender, EventArgs e) {
-      if (DialogResult.Yes != Functions.ShowWarningMessageWithQuestion(ResourceConstans.RestoreDefaultWarning, ResourceConstans.RestoreDefault))
+      if (!Functions.ShowWarningMessageWithQuestion(ResourceConstans.RestoreDefaultWarning, ResourceConstans.RestoreDefault))
         return;
       
       ProgramatorLX.forms.frmReadWrite frmReadWite = new ProgramatorLX.forms.frmReadWrite();

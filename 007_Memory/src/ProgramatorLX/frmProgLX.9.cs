@@ -1,4 +1,9 @@
+using LXEventType = Configurator.Devices.Events.LXEventType;
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
+using Functions = Configurator.Functions;
 using System;
+using ProgramatorLX.Konfiguracja;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,27 +24,10 @@ using Memory;
 using ProgramatorLX;
 using ProgramatorLX.forms;
 using ProgramatorLX.Forms;
-using ProgramatorLX.Errors;
-using ProgramatorLX.Tools;
 using ProgramatorLX.Common;
-using ProgramatorLX.Common.Crypto;
-using ProgramatorLX.Viper;
-using ProgramatorLX.Viper.Tabs;
 
 using ProgramatorLX.Devices;
 using ProgramatorLX.Devices.Wireless;
-using ProgramatorLX.Devices.Wireless.Airflow;
-using ProgramatorLX.Devices.Wireless.Desk;
-using ProgramatorLX.Devices.Wireless.Boat;
-using ProgramatorLX.Devices.Wireless.Keyfob;
-using ProgramatorLX.Devices.Wireless.IndoorRepeater;
-using ProgramatorLX.Devices.Wireless.OutdoorRepeater;
-using ProgramatorLX.Devices.Wireless.WiLess;
-using ProgramatorLX.Devices.Wireless.WiLessPilot;
-using ProgramatorLX.Devices.Wireless.WiLessRepeater;
-using ProgramatorLX.Devices.Wireless.QuattroRepeater;
-using ProgramatorLX.Devices.Wireless.WiLessNetwork;
-using ProgramatorLX.Devices.Wireless.WiLessKeypad;
 using ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceXmlSerialization;
 
 namespace ProgramatorLX {
@@ -403,7 +391,7 @@ namespace ProgramatorLX {
                 wiLessDevices.Add(wiLess_pilot);
             }
 
-            var configuration = new XmlFileConfiguration
+            var configuration = new Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceXmlSerialization.XmlFileConfiguration
             {
                 Devices = wiLessDevices,
             };
@@ -762,7 +750,7 @@ namespace ProgramatorLX {
         /// Within a panel, the given picture and label are always shown opposite to all the other
         /// controls.
         /// </summary>
-        private void showPanelHideLabel(Panel pnl, PictureBox pic, Label labelToSkip, bool showPanelControls) {
+        private void showPanelHideLabel(Panel pnl, PictureBox pic, System.Windows.Forms.Label labelToSkip, bool showPanelControls) {
             foreach (Control c in pnl.Controls) {
                 if (c == labelToSkip || c == pic) {
                     c.Visible = !showPanelControls;

@@ -1,3 +1,5 @@
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Functions = Configurator.Functions;
 using System;
 using System.Linq;
 using System.Management;
@@ -7,11 +9,9 @@ using ProgramatorLX;
 using ProgramatorLX.Settings;
 using ProgramatorLX.Localization;
 using ProgramatorLX.Connection.MODEM;
-using ProgramatorLX.Memory;
+using Memory;
 using ProgramatorLX.Common;
-using ProgramatorLX.Configuration.Converter;
-using ProgramatorLX.ArchivizationManagment;
-using ProgramatorLX.Configuration.Xml;
+using ProgramatorLX.Konfiguracja;
 
 namespace ProgramatorLX
 {
@@ -67,7 +67,7 @@ namespace ProgramatorLX
 
                 // sResult is passed here as the feature value read by the query above. hardVer is
                 // still an empty string at this point.
-                ENDeviceType device = ProgramatorLX.Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prod_id, prod_ver, sResult, hardVer);
+                ENDeviceType device = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prod_id, prod_ver, sResult, hardVer);
                 if (device == ENDeviceType.NONE)
                 {
                     DelegateAddMessage(ResourceConstans.DeviceUnknown, Functions.StatusType.FAIL);
@@ -223,7 +223,7 @@ namespace ProgramatorLX
                             {
                                 // SMSExt dual bank mode ON
                                 int primaryAddress = dv.GetPrimaryConfigHeaderAddress();
-                                if (primaryAddress == EFLASH.FIRST_BLOCK_ADDR)
+                                if (primaryAddress == Configurator.Logic.Device.Memory.EFLASH.FIRST_BLOCK_ADDR)
                                 {
                                     fromAddress = eepromSizeBytes;
                                     toAddress = eepromSizeBytes + (int)(fifoSizeBytes / 2);
@@ -433,7 +433,7 @@ namespace ProgramatorLX
                 
                 int iCustomFeatures = GPRSXMLCmd.ConvertHexToInt(hardVer);
 
-                ENDeviceType identifiedDevice = ProgramatorLX.Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prod_id, prod_ver, hardVer, temp_hwVer);
+                ENDeviceType identifiedDevice = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prod_id, prod_ver, hardVer, temp_hwVer);
                 // Writing is refused when the connected model differs from the model the
                 // configuration was made for.
                 if (identifiedDevice != device.getDeviceType())
@@ -501,7 +501,7 @@ namespace ProgramatorLX
                 // Whether or not the clock is set, the write goes on. A failure is only reported.
                 if (changeDateTime.HasValue && (changeDateTime != null))
                 {
-                    if (RSSnap.SnapCommand_SetTime(ref snapIO, changeDateTime.Value, ref _bTerminate, ref rs_error) == RSSnap.RSResultStatus.SnapCommand_Finished)
+                    if (RSSnap.SnapCommand_SetTime(ref snapIO, changeDateTime.Value, ref _bTerminate, ref rs_error) == RSSnap.ReceivedError.OK)
                     {
                         DelegateAddMessage(ResourceConstans.SetTimeOK);
                     } else

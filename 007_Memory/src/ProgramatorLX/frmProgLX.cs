@@ -1,5 +1,6 @@
-using ProgramatorLX.Controls;
-using ProgramatorLX.Modem;
+using FocusChanger = Configurator.Common.FocusChanger;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
+using Functions = Configurator.Functions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,9 +16,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ProgramatorLX.Forms.Monitor;
-using ProgramatorLX.Forms.EventSimulation;
 using System.Xml.Serialization;
-using ProgramatorLX.Tabs.TabMonitoring;
 using ProgramatorLX.Model;
 using ProgramatorLX.Model.EPX;
 using ProgramatorLX.Common;
@@ -26,17 +25,11 @@ using ProgramatorLX.Konfiguracja;
 using System.Management;
 using ZedGraph;
 using System.Windows.Forms.VisualStyles;
-using ProgramatorLX.Memory;
-using ProgramatorLX.GestaltDriver;
-using ProgramatorLX.Tabs.TabGD30User;
+using Memory;
 using System.Security.Principal;
-using ProgramatorLX.Devices.Modem;
 using System.Media;
 using ProgramatorLX.Forms;
-using ProgramatorLX.Tabs.TabAdvanced;
 using ProgramatorLX.Devices.Wireless;
-using ProgramatorLX.Forms.Wireless;
-using ProgramatorLX.JPN;
 using System.Collections.Concurrent;
 
 namespace ProgramatorLX
@@ -54,8 +47,8 @@ namespace ProgramatorLX
         string _currentHardware = "";
         string _currentHardwareName = "";
 
-        public List<ProgramatorLX.Devices.Wireless.IWiLessDeviceInfo> WiLessInputs = new List<Devices.Wireless.IWiLessDeviceInfo>();
-        public List<ProgramatorLX.Devices.Wireless.IWiLessDeviceInfo> WiLessRemotes = new List<Devices.Wireless.IWiLessDeviceInfo>();
+        public List<IWiLessDeviceInfo> WiLessInputs = new List<IWiLessDeviceInfo>();
+        public List<IWiLessDeviceInfo> WiLessRemotes = new List<IWiLessDeviceInfo>();
 
         string _LastGridStringValue = "";
 
@@ -64,11 +57,58 @@ namespace ProgramatorLX
         public int CONST_PROGRESS_TAB_INDEX = 8;
         ENLastOp _lastOperation = ENLastOp.ENLO_WRITE;
         string _FirmwareFile = "";
-        ProgramatorLX.Memory.TextBoxBinaryDataHelper txtBoxBinaryHelper = new ProgramatorLX.Memory.TextBoxBinaryDataHelper();
+        Memory.TextBoxBinaryDataHelper txtBoxBinaryHelper = new Memory.TextBoxBinaryDataHelper();
 
         private string _devCustLastDeviceConnectedToSOLTAZO = "";
         private DateTime _dateTimeDevCustATDCommand = DateTime.UtcNow;
         private string _modemDevCustInputBuffer = "";
+
+        // State of the window, read and set across its pieces.
+        Button[] _aryNavigatorButtons;
+        public ResourceManager _ResourceManager;
+        public ProgramatorLX.Settings.LxConfiguration _lxConfiguration;
+        public ENDeviceType _currentDeviceType;
+        EPXController epxController;
+        FocusChanger focusChangerLX10;
+        FocusChanger focusChangerLX20;
+        public bool _bLoading;
+        bool _bBlockMainForm;
+        bool _bCancelAction;
+        bool _bIsFirmwareFunctionExecute;
+        bool _bIsFirmwareLoading;
+        bool _bIsSMSTableChanged;
+        bool _isSMSNotificationsChecking;
+        public bool _isClosing;
+        bool _inPanelButtons_Click;
+        bool _intabControl_SelectedIndexChanged;
+        bool inDialerEventCellValueChanged;
+        bool dgvPhoneNotifyEventsExt_CellValueChanging;
+        bool skipTxtRS232TestMessageChangedForEcCounters;
+        bool installerViewMode;
+        bool desiredInstallerViewMode;
+        int _intLastUsedTab;
+        int _DevCustRingCount;
+        string _strLastPINCode = "";
+        object _ConnSettings;
+        Functions.ConnType _connType;
+        ProgramatorLX.Connection.MODEM.GSMModem _modem;
+        ProgramatorLX.Connection.MODEM.GSMModem _modemDevCust;
+        TCPServer _tcpServer;
+        Thread _thread_tcpserver;
+        DraveTra.Driver.Connection.SOLTAZOConnection _soltazoConn;
+        DraveTra.Driver.Helpers.SOLTAZOConnector[] _soltazoConnectors;
+        SerializablePrinterSettings _DevCustPrinterSettings;
+        ProgramatorLX.Settings.LxConfiguration.SPhoneRing _LastPhoneAndRing;
+        TreeNode _SMS_LastNode;
+        DataGridViewTextBoxEditingControl editingControl;
+        Configurator.Tabs.IConfigurationTab _lastTab;
+        BindingSource bsOutputs = new BindingSource();
+        BindingSource _bsOutputsControl = new BindingSource();
+        BindingSource _bsVolume = new BindingSource();
+        public Memory.CPX_EVENT_OPTIONS _CPXoptions;
+
+        /// <summary>Column indexes of the grid of phones allowed to call (dgvAGPhonesPhonesToReceivedAutCall).</summary>
+        enum ColumnsDataGridPhonesPhonesToReceivedAutCall { PHONE, RINGS }
 
         public frmProgLX()
         {
@@ -252,7 +292,7 @@ namespace ProgramatorLX
             }
             catch (Exception ex)
             {
-                ProgramatorLX.Functions.ShowError(ex, "Init Main Form");
+                Functions.ShowError(ex, "Init Main Form");
             }
         }
 
@@ -405,19 +445,19 @@ namespace ProgramatorLX
             string cul = "";
             switch (_appSettings.Language)
             {
-                case ENLanguage.Angielski:
+                case ProgramatorLX.Common.Language.English:
                     cul = "en-GB"; mFileLanguageEnglish.Checked = toolLanguageEnglish.Checked = true;
                     break;
-                case ENLanguage.Chinski:
+                case ProgramatorLX.Common.Language.Chinese:
                     cul = "zh-CN"; mFileLanguageChinese.Checked = toolLanguageChinese.Checked = true;
                     break;
-                case ENLanguage.Hiszpanski:
+                case ProgramatorLX.Common.Language.Spanish:
                     cul = "es-ES"; mFileLanguageSpanish.Checked = toolLanguageSpanish.Checked = true;
                     break;
-                case ENLanguage.Rosyjski:
+                case ProgramatorLX.Common.Language.Russian:
                     cul = "ru-RU"; mFileLanguageRussian.Checked = toolLanguageRussian.Checked = true;
                     break;
-                case ENLanguage.Czeski:
+                case ProgramatorLX.Common.Language.Czech:
                     cul = "cs-CZ"; mFileLanguageCzech.Checked = toolLanguageCzech.Checked = true;
                     break;
                 default:
@@ -457,7 +497,7 @@ namespace ProgramatorLX
         {
             // Screen redraw is frozen while every page is removed and added again, to avoid
             // flicker. The finally block always releases it, even if a page insert throws.
-            ProgramatorLX.Memory.Common.LockWindowUpdate(this.Handle);
+            Memory.Common.LockWindowUpdate(this.Handle);
             try
             {
                 chkAdvWatchGSMWyjSab.Visible = true;
@@ -681,7 +721,7 @@ namespace ProgramatorLX
             }
             finally
             {
-                ProgramatorLX.Memory.Common.LockWindowUpdate(IntPtr.Zero);
+                Memory.Common.LockWindowUpdate(IntPtr.Zero);
             }
         }
 
@@ -695,28 +735,49 @@ namespace ProgramatorLX
             {
                 case "mFileLanguagePolish":
                 case "toolLanguagePolish":
-                    _appSettings.Language = ENLanguage.Polski; break;
+                    _appSettings.Language = ProgramatorLX.Common.Language.Polish; break;
                 case "mFileLanguageEnglish":
                 case "toolLanguageEnglish":
-                    _appSettings.Language = ENLanguage.Angielski; break;
+                    _appSettings.Language = ProgramatorLX.Common.Language.English; break;
                 case "mFileLanguageChinese":
                 case "toolLanguageChinese":
-                    _appSettings.Language = ENLanguage.Chinski; break;
+                    _appSettings.Language = ProgramatorLX.Common.Language.Chinese; break;
                 case "mFileLanguageSpanish":
                 case "toolLanguageSpanish":
-                    _appSettings.Language = ENLanguage.Hiszpanski; break;
+                    _appSettings.Language = ProgramatorLX.Common.Language.Spanish; break;
                 case "mFileLanguageRussian":
                 case "toolLanguageRussian":
-                    _appSettings.Language = ENLanguage.Rosyjski; break;
+                    _appSettings.Language = ProgramatorLX.Common.Language.Russian; break;
                 case "mFileLanguageCzech":
                 case "toolLanguageCzech":
-                    _appSettings.Language = ENLanguage.Czeski; break;
+                    _appSettings.Language = ProgramatorLX.Common.Language.Czech; break;
             }
             // _bLoading is set around the relabelling so that change handlers, such as
             // chkAccTestSMS_CheckedChanged, do not overwrite values while controls are refreshed.
             _bLoading = true;
             ChangeLanguage();
             _bLoading = false;
+        }
+
+        /// <summary>
+        /// Applies the chosen language: every control, menu item and grid column of the window
+        /// whose name is a key of the resources takes that text; then the navigator buttons are
+        /// relabelled for the current model's tabs.
+        /// </summary>
+        private void ChangeLanguage()
+        {
+            CultureInfo cul = GetCultureInfo();
+            foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                object item = field.GetValue(this);
+                if (!(item is Control) && !(item is ToolStripItem) && !(item is DataGridViewColumn)) continue;
+                string text = _ResourceManager.GetString(field.Name, cul);
+                if (text == null) continue;
+                if (item is Control) ((Control)item).Text = text;
+                else if (item is ToolStripItem) ((ToolStripItem)item).Text = text;
+                else ((DataGridViewColumn)item).HeaderText = text;
+            }
+            RenameNavigatorButtons(cul, false);
         }
 
         #endregion

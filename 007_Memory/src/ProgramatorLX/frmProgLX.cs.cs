@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Drawing;
 using System.IO.Ports;
@@ -10,12 +11,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZedGraph;
 using Memory;
-using Memory.Int64Range;
 using Microsoft.Win32;
 
-using ProgramatorLX.Exception;
-using ProgramatorLX.Utils;
-using ProgramatorLX.Protocol;
 using ProgramatorLX.Forms;
 
 namespace ProgramatorLX
@@ -676,7 +673,7 @@ namespace ProgramatorLX
 
         private void TextServerPort_TextChanged(object sender, EventArgs e) { TextBox txtBox = (TextBox)sender; Functions.TextFormatPort(ref txtBox); }
 
-        private void TextIP_TextChanged(object sender, EventArgs e) { TextBox txtBox = (TextBox)sender; Functions.TextFormatIP(ref txtBox); }
+        private void TextIP_TextChanged(object sender, EventArgs e) { TextBox txtBox = (TextBox)sender; Functions.TextFormatIP(txtBox); }
 
         private void TextASCI_TextChanged(object sender, EventArgs e) { TextBox txtBox = (TextBox)sender; Functions.TextFormatASCI(ref txtBox); }
 

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Drawing;
 using System.IO.Ports;
@@ -7,7 +8,6 @@ using System.Xml.Serialization;
 using ProgramatorLX.Properties;
 using System.Globalization;
 using System.Security.Cryptography;
-using DraveTra.Supervisor;
 
 namespace ProgramatorLX
 {
@@ -339,27 +339,27 @@ namespace ProgramatorLX
             // The selected item must be a PstnProtocolType. With no selection, or another item
             // type, cmProtocolType is null and the next line throws.
             var cmProtocolType = cmbPhoneNProtocol.SelectedItem as Memory.PstnProtocolType;
-            var enabled = cmProtocolType.ProtocolType == ProgramatorLX.Memory.ProtoType.Automatic ||
-                    cmProtocolType.ProtocolType == ProgramatorLX.Memory.ProtoType.AdemcoFast;
+            var enabled = cmProtocolType.ProtocolType == Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.AutoCID ||
+                    cmProtocolType.ProtocolType == Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.AdemcoFast;
             return enabled;
         }
 
         private static bool PhoneLineDTMFGrpBoxEnabled(ComboBox cmbPhoneNProtocol)
         {
             var cmProtocolType = cmbPhoneNProtocol.SelectedItem as Memory.PstnProtocolType;
-            var enabled = cmProtocolType.ProtocolType == ProgramatorLX.Memory.ProtoType.DTMF;
+            var enabled = cmProtocolType.ProtocolType == Configurator.Logic.Device.Memory.Parameters.LX.ProtoType.DTMF;
             return enabled;
         }
 
         private void cmbPhoneLineGenDialtone_TextChanged(object sender, EventArgs e)
         {
             // Dial-tone time is numeric text capped at 2000.
-            Functions.TextFormatNumericComboMaxValue(ref cmbPhoneLineGenDialtone, 2000);
+            Functions.TextFormatNumericComboMaxValue(cmbPhoneLineGenDialtone, 2000);
         }
 
         private void cmbPhoneLineGenDialtoneLX20G_TextChanged(object sender, EventArgs e)
         {
-            Functions.TextFormatNumericComboMaxValue(ref cmbPhoneLineGenDialtoneLX20G, 2000);
+            Functions.TextFormatNumericComboMaxValue(cmbPhoneLineGenDialtoneLX20G, 2000);
         }
 
         /// <summary>
@@ -420,10 +420,10 @@ namespace ProgramatorLX
         private void customToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The custom tab is refused for these device types.
-            if (_lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.ActiveGuard ||
-                _lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.ActiveTrack ||
-                _lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.ActiveTrack2 ||
-                _lxConfiguration.DeviceType == ProgramatorLX.Common.ENDeviceType.GD30v2)
+            if (_lxConfiguration.DeviceType == ENDeviceType.ActiveGuard ||
+                _lxConfiguration.DeviceType == ENDeviceType.ActiveTrack ||
+                _lxConfiguration.DeviceType == ENDeviceType.ActiveTrack2 ||
+                _lxConfiguration.DeviceType == ENDeviceType.GD30v2)
             {
                 MessageBox.Show("jeszcze nie zaimplementowane");
                 return;

@@ -65,4 +65,46 @@ namespace TalteRel
 		HidePrefix				= 0x10_0000, // DT_HIDEPREFIX          
 		PrefixOnly				= 0x20_0000, // DT_PREFIXONLY          
 	}
+	/// <summary>
+	/// Win32 EDGE_* values (BDR_* inner and outer bits) passed to DrawThemeEdge.
+	/// </summary>
+	internal enum ThemeEdge : uint
+	{
+		Raised	= 0x0005, // EDGE_RAISED
+		Sunken	= 0x000A, // EDGE_SUNKEN
+		Etched	= 0x0006, // EDGE_ETCHED
+		Bump	= 0x0009, // EDGE_BUMP
+	}
+	/// <summary>
+	/// Part numbers of the "spin" theme class (SPNP_*), passed as iPartId.
+	/// </summary>
+	internal enum SpinPart
+	{
+		Up = 1,
+		Down,
+		UpHorz,
+		DownHorz,
+	}
+	/// <summary>
+	/// States of a spin button part (UPS_*, DNS_*: the same numbers for every part).
+	/// </summary>
+	internal enum SpinState
+	{
+		Normal = 1,
+		Hot,
+		Pressed,
+		Disabled,
+	}
+	/// <summary>
+	/// States of the edit-text part of the "edit" theme class (ETS_*).
+	/// </summary>
+	internal enum EditThemeStates
+	{
+		Normal = 1,
+		Hot,
+		Selected,
+		Disabled,
+		Focused,
+		ReadOnly,
+	}
 }

@@ -10,6 +10,7 @@ namespace DraveTra.Driver.Helpers
         LX,
         PX_EX,
         AT,
-        CP
+        CP,
+        MODEM
     }
 }

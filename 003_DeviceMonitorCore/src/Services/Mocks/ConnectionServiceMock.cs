@@ -8,10 +8,8 @@ using DeviceMonitor.Core.Models;
 using Domain.Connection;
 using Prism.Mvvm;
 using System.Windows;
-using DeviceMonitor.Core.Properties;
 using Configurator.Logic.Device;
 using Configurator.Logic.Device.Factory;
-using Domain.Connection.Interfaces;
 
 namespace DeviceMonitor.Core.Services.Mocks
 {
@@ -52,7 +50,7 @@ namespace DeviceMonitor.Core.Services.Mocks
 
             var connection = new Connection
             {
-                DeviceModel = DeviceModelFactory.GetDeviceModel(DeviceType.Phantom2g),
+                DeviceModel = DeviceModelFactory.GetDeviceModel(DeviceType.CPX200NWB),
                 SerialPort = new SerialPort(portName, 115200, Parity.None, 8, StopBits.One),
                 Type = ConnectionType.Bluetooth
             };

@@ -58,7 +58,7 @@ namespace DeviceMonitor.Core.Services.Mocks
         /// </summary>
         public Configurator.Logic.Device.DeviceType GetDeviceType(MonitorEvent monitorEvent)
         {
-            var deviceType = Configurator.Logic.Device.DeviceType.Unknown;
+            var deviceType = Configurator.Logic.Device.DeviceType.NONE;
 
             if (monitorEvent is MonitorEventDesc)
             {
@@ -71,7 +71,7 @@ namespace DeviceMonitor.Core.Services.Mocks
 
         public void Execute(MonitorEvent monitorEvent)
         {
-            deviceEventManager.LoadEventsListForDevice(Configurator.Logic.Device.DeviceType.Phantom2g);
+            deviceEventManager.LoadEventsListForDevice(Configurator.Logic.Device.DeviceType.CPX200NWB);
 
             try
             {
@@ -120,20 +120,20 @@ namespace DeviceMonitor.Core.Services.Mocks
             var monitorEventEvent = monitorEvent as MonitorEventEvent;
             switch (monitorEventEvent.Type)
             {
-                case Configurator.Logic.Monitor.EventDataType.ViolationBegin:
+                case Configurator.Logic.Monitor.EventDataType.InputArm:
                     // Event numbers are 1-based while the list is 0-based; a number of 0 or above
                     // the input count throws.
                     inputsViewModel.Inputs[monitorEventEvent.Number - 1].State = InputState.Violation;
                     break;
-                case Configurator.Logic.Monitor.EventDataType.LockBegin:
+                case Configurator.Logic.Monitor.EventDataType.InputLock:
                     inputsViewModel.Inputs[monitorEventEvent.Number - 1].State = InputState.Lock;
                     break;
-                case Configurator.Logic.Monitor.EventDataType.Tamper:
+                case Configurator.Logic.Monitor.EventDataType.InputTamper:
                     inputsViewModel.Inputs[monitorEventEvent.Number - 1].State = InputState.Tamper;
                     break;
-                case Configurator.Logic.Monitor.EventDataType.ViolationEnd:
-                case Configurator.Logic.Monitor.EventDataType.LockEnd:
-                case Configurator.Logic.Monitor.EventDataType.TamperEnd:
+                case Configurator.Logic.Monitor.EventDataType.InputDisarm:
+                case Configurator.Logic.Monitor.EventDataType.InputUnlock:
+                case Configurator.Logic.Monitor.EventDataType.TamperRestore:
                     inputsViewModel.Inputs[monitorEventEvent.Number - 1].State = InputState.NoViolation;
                     break;
                 case Configurator.Logic.Monitor.EventDataType.ViolationBeginBypass:
@@ -175,12 +175,12 @@ namespace DeviceMonitor.Core.Services.Mocks
             var monitorEventWireless = monitorEvent as MonitorEventWireless;
             switch (monitorEventWireless.Type)
             {
-                case Configurator.Logic.Monitor.EventDataType.ViolationBegin:
-                case Configurator.Logic.Monitor.EventDataType.ViolationEnd:
-                case Configurator.Logic.Monitor.EventDataType.LockBegin:
-                case Configurator.Logic.Monitor.EventDataType.LockEnd:
-                case Configurator.Logic.Monitor.EventDataType.Tamper:
-                case Configurator.Logic.Monitor.EventDataType.TamperEnd:
+                case Configurator.Logic.Monitor.EventDataType.InputArm:
+                case Configurator.Logic.Monitor.EventDataType.InputDisarm:
+                case Configurator.Logic.Monitor.EventDataType.InputLock:
+                case Configurator.Logic.Monitor.EventDataType.InputUnlock:
+                case Configurator.Logic.Monitor.EventDataType.InputTamper:
+                case Configurator.Logic.Monitor.EventDataType.TamperRestore:
                     // Only input-related wireless events carry a signal level worth showing for
                     // that input.
                     inputsViewModel.Inputs[monitorEventWireless.Number - 1].SignalStrength = monitorEventWireless.SignalLevel;
@@ -292,17 +292,17 @@ namespace DeviceMonitor.Core.Services.Mocks
                 // ZoneMultiStatus branch runs.
                 var package2 = new Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.Package
                 {
-                Type = Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ZoneMultiStatus,
+                Type = Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ZoneStatus,
                 Data = new ZoneMultiStatus
                 {
                    SerialNumber = 68301362,
                    SecondsFromLastUpdate = 43,
                    DatabaseIdx = 23,
                    Zone = 5,
-                   ZoneMode = new InputZoneModeWirelessDecorator(new InputZoneModeWiredDecorator(new InputZoneMode { Type = InputZoneModeType.AlarmPanic })),
+                   ZoneMode = new InputZoneModeWirelessDecorator(new InputZoneModeWiredDecorator(new InputZoneMode { Type = InputZoneModeType.Wireless })),
                    ZoneOptions = 5,
                    ZonePartitions = 4,
-                   ZoneType = new InputResponseTypeModel{ Type = InputResponseType.Key},
+                   ZoneType = new InputResponseTypeModel{ Type = InputResponseType.ArmDisarm},
                    SignalStrength = 12,
                    ZoneStatusByte = new ZoneStatusByte{ Value = 255},
                    ExtraData = new ExtraData("T\t25.6\nP\t23")
@@ -313,7 +313,7 @@ namespace DeviceMonitor.Core.Services.Mocks
 
                 switch (package2.Type)
                 {
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Violations:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Alarms:
                         // Same layout as the status event: input n maps to bit n, starting at
                         // value 2.
                         var mask = 2ul;
@@ -330,7 +330,7 @@ namespace DeviceMonitor.Core.Services.Mocks
                         }
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Locks:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Lock:
                         mask = 2ul;
                         foreach (var input in inputsViewModel.Inputs)
                         {
@@ -340,7 +340,7 @@ namespace DeviceMonitor.Core.Services.Mocks
                         }
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Tampers:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Tamper:
                         mask = 2ul;
                         foreach (var input in inputsViewModel.Inputs)
                         {
@@ -350,7 +350,7 @@ namespace DeviceMonitor.Core.Services.Mocks
                         }
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Outputs:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.OutputsAlarms:
                         {
                         var bitDataOutputs = (ulong)package2.Data;
                         int bitCounterOutputs = 2;
@@ -365,11 +365,11 @@ namespace DeviceMonitor.Core.Services.Mocks
                         }
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.Battery:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.BatteryVoltage:
                         statusViewModel.Status.Battery.Value = (ulong)package2.Data / 1000.0;
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.AcVoltage:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ACVoltage:
                         statusViewModel.Status.AC.Value = (ulong)package2.Data / 1000.0;
                         break;
 
@@ -377,11 +377,11 @@ namespace DeviceMonitor.Core.Services.Mocks
                         statusViewModel.Status.Signal.MobileTech = (MobileTechType)(int)((ulong)package2.Data);
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ServerConnection:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ServerConn:
                         statusViewModel.Status.Server.ServerStatusType = ((ulong)package2.Data) > 0 ? ServerStatusType.Connected : ServerStatusType.Disconnected;
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ArmingMode:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.PartitionStatus:
                         // The low nibble holds the first partition's mode, the high nibble the
                         // second, e.g. 0x21 gives 1 and 2.
                         var armingMode1 = (ulong)package2.Data & 0x0f;
@@ -412,7 +412,7 @@ namespace DeviceMonitor.Core.Services.Mocks
                         }
                         break;
 
-                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ZoneMultiStatus:
+                    case Domain.Monitor.MonitorTypes.MonitorEventMultiStatus.DataType.ZoneStatus:
                         var zoneMultiStatus = (ZoneMultiStatus)package2.Data;
                         // The zone number is used directly as a 0-based index, unlike event
                         // numbers, which are 1-based.

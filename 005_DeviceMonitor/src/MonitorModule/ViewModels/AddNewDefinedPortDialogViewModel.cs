@@ -189,10 +189,10 @@ namespace DeviceMonitor.MonitorModule.ViewModels
 
             if (connectionType == ConnectionType.Auto || connectionType == ConnectionType.PositiveLogic)
             {
-                // Auto and PositiveLogic show the same ports: those whose type is Auto,
-                // PositiveLogic or Both. Other connection types leave the list unchanged.
+                // Auto and PositiveLogic show the same ports: those whose type is RS232,
+                // USB or Bluetooth. Other connection types leave the list unchanged.
                 SelectedAvailablePorts = availablePorts
-                    .Where(avaliablePort => avaliablePort.PortType == PortType.Auto || avaliablePort.PortType == PortType.PositiveLogic || avaliablePort.PortType == PortType.Both)
+                    .Where(avaliablePort => avaliablePort.PortType == PortType.RS232 || avaliablePort.PortType == PortType.USB || avaliablePort.PortType == PortType.Bluetooth)
                     .ToList();
             }
         }

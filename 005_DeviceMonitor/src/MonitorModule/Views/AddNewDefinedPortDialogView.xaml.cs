@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using DeviceMonitor.Core.Utils;
+using DeviceMonitor.MonitorModule.ViewModels;
 using MahApps.Metro.SimpleChildWindow;
 using MahApps.Metro;
 
@@ -38,6 +39,14 @@ namespace DeviceMonitor.MonitorModule.Views
             }
 
             changingAddButton.Update(e as ValidationErrorEventArgs);
+        }
+
+        /// <summary>
+        /// Loads the port list when the dialog opens, if the view model has none yet.
+        /// </summary>
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            ((DataContext as AddNewDefinedPortDialogViewModel)?.InitCommand)?.Execute(null);
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using DeviceMonitor.Core.Utils;
 using Configurator.Logic;
+using DeviceMonitor.MonitorModule.ViewModels;
 using MahApps.Metro;
 
 namespace DeviceMonitor.MonitorModule.Views
@@ -91,6 +92,14 @@ namespace DeviceMonitor.MonitorModule.Views
         private void ClearErrorsCount()
         {
             changingAcceptButton.Clear();
+        }
+
+        /// <summary>
+        /// Hands each row's own-name box to the view model, which re-checks them when the list changes.
+        /// </summary>
+        private void OwnNameTextBoxLoaded(object sender, RoutedEventArgs e)
+        {
+            ((DataContext as DefinedPortsConfigurationViewModel)?.AddOwnNameTextBoxCommand)?.Execute(sender);
         }
     }
 }

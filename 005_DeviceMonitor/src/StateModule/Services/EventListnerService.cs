@@ -89,7 +89,7 @@ namespace DeviceMonitor.StateModule.Services
             monitorState.Clear();
             RefreshCultureInfo();
             this.cancellationToken = cancellationToken;
-            DeviceType deviceType = DeviceType.None;
+            DeviceType deviceType = DeviceType.NONE;
 
             try
             {
@@ -97,7 +97,7 @@ namespace DeviceMonitor.StateModule.Services
                 foreach (var serialEvent in Listen(connection))
                 {
                     deviceType = eventExecutorService.GetDeviceType(serialEvent);
-                    if (deviceType != DeviceType.None)
+                    if (deviceType != DeviceType.NONE)
                     {
                         monitorEvent = serialEvent;
                         break;
@@ -129,7 +129,7 @@ namespace DeviceMonitor.StateModule.Services
             if (monitorEventDesc.SerialNumber > 0)
             {
                 var oldDeviceModel = deviceInfoService.GetDeviceModel();
-                DeviceType oldDeviceType = oldDeviceModel != null ? oldDeviceModel.DeviceType : DeviceType.None;
+                DeviceType oldDeviceType = oldDeviceModel != null ? oldDeviceModel.DeviceType : DeviceType.NONE;
                 DeviceType newDeviceType = DeviceTypeRecognition.GetDeviceTypeUsingBasicInfo(monitorEventDesc);
 
                 if (newDeviceType != oldDeviceType)
@@ -216,7 +216,7 @@ namespace DeviceMonitor.StateModule.Services
                             eventAggregator.GetEvent<ShowStateDialogEvent>().Publish(new LabelDialogView() { DataContext = new ErrorMessage() { Text = deviceException.Message } });
                             eventAggregator.GetEvent<StopConnectionEvent>().Publish();
                         });
-                        mode = ListenMode.Retry;
+                        mode = ListenMode.Pause;
                     }
                     Reconnect(connection);
                     continue;
@@ -375,7 +375,7 @@ namespace DeviceMonitor.StateModule.Services
             {
                 // Marks listening as disabled so that after a restart the first described event
                 // switches back to Play.
-                mode = ListenMode.Disabled;
+                mode = ListenMode.Stop;
                 throw new TaskCanceledException();
             }
         }
@@ -391,7 +391,7 @@ namespace DeviceMonitor.StateModule.Services
             // closes the error dialog and signals that the connection has restarted.
             if (monitorEvent is MonitorEventDesc)
             {
-                if (mode == ListenMode.Retry)
+                if (mode == ListenMode.Pause)
                 {
                     Application.Current.Dispatcher.Invoke(() =>
                     {

@@ -1,6 +1,5 @@
 using Configurator.Logic.Device;
 using Configurator.Logic.Device.Factory.Family;
-using DeviceMonitor.Core.Extensions;
 using DeviceMonitor.Core.Interfaces;
 using DeviceMonitor.Core.Utils;
 using DeviceMonitor.StateModule.Views;

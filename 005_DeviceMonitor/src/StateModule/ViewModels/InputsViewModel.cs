@@ -42,7 +42,7 @@ namespace DeviceMonitor.StateModule.ViewModels
             return new Input(DeviceHas.A1A8InputName(deviceType))
             {
                 Id = id,
-                State = InputState.Undefind,
+                State = InputState.NoInformation,
                 Known = false
             };
         }

@@ -7,7 +7,6 @@ using DeviceMonitor.Core.Interfaces;
 using DeviceMonitor.Core.Models;
 using DeviceMonitor.Core.Services;
 using DeviceMonitor.Core.Utils;
-using Domain.Utils;
 
 namespace DeviceMonitor.StateModule.ViewModels
 {
@@ -63,7 +62,7 @@ namespace DeviceMonitor.StateModule.ViewModels
         /// </summary>
         private OutputWireless GetDefaultWirelessOutput(int id)
         {
-            // Default zone settings are normally open with single end of line and a status byte of
+            // Default zone settings are normally open with an instant response and a status byte of
             // zero until the device reports.
             ZoneMultiStatus zoneMultiStatus = new ZoneMultiStatus()
             {
@@ -73,7 +72,7 @@ namespace DeviceMonitor.StateModule.ViewModels
                 },
                 ZoneType = new InputResponseTypeModel() 
                 { 
-                    Type = InputResponseType.EOL_SINGLE
+                    Type = InputResponseType.Instant
                 },
                 ZoneStatusByte = new ZoneStatusByte()
                 {
@@ -84,7 +83,7 @@ namespace DeviceMonitor.StateModule.ViewModels
             OutputWireless output = new OutputWireless(new Input(false)
             {
                 Id = id,
-                State = InputState.Undefind,
+                State = InputState.NoInformation,
                 Known = false,
                 ZoneMultiStatus = zoneMultiStatus
             })

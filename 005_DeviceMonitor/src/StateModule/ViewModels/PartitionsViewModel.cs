@@ -1,7 +1,7 @@
 using System.Security.RightsManagement;
 using Configurator.Logic.Device;
 using Prism.Mvvm;
-using Microsoft.Practices.Unity;
+using Unity;
 using DeviceMonitor.Core.Interfaces;
 using DeviceMonitor.Core.Models;
 using DeviceMonitor.Core.Utils;

@@ -21,7 +21,7 @@ using Domain.Common;
 using Domain.Models;
 using Domain.Services;
 using MahApps.Metro.SimpleChildWindow;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Commands;
 using Prism.Events;
 using Prism.Mvvm;

@@ -207,7 +207,7 @@ namespace Configurator.Devices.Events
         /// Filters event types per device, resolves shared detail lists and extra-data schemes, and
         /// turns the SettingsList into a key/value map.
         /// </summary>
-        static private DeviceEventManager LoadFromText(string text, DeviceType deviceType)
+        static public DeviceEventManager LoadFromText(string text, DeviceType deviceType)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(DeviceEventManager));
             string deviceName = deviceType.ToString();
@@ -390,7 +390,7 @@ namespace Configurator.Devices.Events
         {
             // Falls back to "[code]" when the resource key is missing, and to an empty string when
             // the code is empty.
-            string output = Configurator.Resources.Resource.ResourceManager.GetString(prefix + code);
+            string output = Resources.Resource.ResourceManager.GetString(prefix + code);
             if (output == null)
             {
                 return (code != "") ? "[" + code + "]" : code;
@@ -500,7 +500,7 @@ namespace Configurator.Devices.Events
                     }
                     if (transName != null)
                     {
-                        transName = Configurator.Resources.Resource.ResourceManager.GetString(resourcePrefix + transName);
+                        transName = Resources.Resource.ResourceManager.GetString(resourcePrefix + transName);
                         if (transName != null)
                         {
                             // A resource that has no "{1}" is used as it stands, and no detail is
@@ -510,7 +510,7 @@ namespace Configurator.Devices.Events
                     }
                     if (transDetailName != null)
                     {
-                        string transDetailName2 = Configurator.Resources.Resource.ResourceManager.GetString(resourcePrefix + transDetailName);
+                        string transDetailName2 = Resources.Resource.ResourceManager.GetString(resourcePrefix + transDetailName);
                         if (transDetailName2 != null)
                         {
                             detailPart = transDetailName2;

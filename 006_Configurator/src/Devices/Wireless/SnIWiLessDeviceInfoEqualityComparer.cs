@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Configurator.DeviceSettings.Wireless;
 
 namespace Configurator.Devices.Wireless
 {

@@ -1,4 +1,3 @@
-using Configurator.Devices.Extension;
 using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
 
 namespace Configurator.Devices.Wireless

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Configurator.DeviceSettings.Wireless;
 using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
 using System.Text.RegularExpressions;
 using System.Reflection;

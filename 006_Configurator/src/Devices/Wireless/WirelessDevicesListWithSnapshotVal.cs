@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Configurator.DeviceSettings.Wireless;
 using System.Diagnostics.Contracts;
 
 namespace Configurator.Devices.Wireless

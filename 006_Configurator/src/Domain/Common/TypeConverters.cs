@@ -23,7 +23,7 @@ namespace Domain.Common
             return value + "%";
         }
 
-        public static Color BrushToColor(Brush brush)
+        public static Color BrushToColor(this Brush brush)
         {
             if (brush == null)
                 throw new ArgumentNullException("BrushToColor");

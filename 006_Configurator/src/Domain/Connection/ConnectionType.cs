@@ -12,6 +12,9 @@ namespace Domain.Connection
         GPRS,
         [Description("MINI-PROG")]
         MiniProg,
-        Modem
+        Modem,
+        Auto,
+        PositiveLogic,
+        Bluetooth
     }
 }

@@ -439,7 +439,7 @@ namespace Configurator.Logic.Common
         /// <summary>
         /// Produces the value in big-endian byte order on a little-endian host.
         /// </summary>
-        internal static byte[] ConvertDWordToBytes(UInt32 uintValue)
+        public static byte[] ConvertDWordToBytes(UInt32 uintValue)
         {
             return ObjToBytes(Functions.ReverseBytes(uintValue));
         }
@@ -521,12 +521,12 @@ namespace Configurator.Logic.Common
             return (dta[offset]);
         }
 
-        internal static uint ConvertBytesToDWord(byte[] bytes)
+        public static uint ConvertBytesToDWord(byte[] bytes)
         {
             return ReverseBytes((uint)BytesToObj(bytes, typeof(uint)));
         }
 
-        internal static byte[] ConvertWordToBytes(ushort ushortValue)
+        public static byte[] ConvertWordToBytes(ushort ushortValue)
         {
             return ObjToBytes(Functions.ReverseBytes(ushortValue));
         }
@@ -580,7 +580,7 @@ namespace Configurator.Logic.Common
             return ((iCurrentLengthArrayOfBytes / iBlockSize) + ((iCurrentLengthArrayOfBytes % iBlockSize) > 0 ? 1 : 0)) * iBlockSize;
         }
 
-        internal static ushort ConvertBytesToWord(byte[] bytes)
+        public static ushort ConvertBytesToWord(byte[] bytes)
         {
             return ReverseBytes((ushort)BytesToObj(bytes, typeof(ushort)));
         }
@@ -589,7 +589,7 @@ namespace Configurator.Logic.Common
         /// Reads a big-endian uint at iStartIndex. iLength only feeds the bounds check, and 0 comes
         /// back when the range does not fit.
         /// </summary>
-        internal static uint GetUIntWithReverseFromByteTable(int iStartIndex, int iLength, byte[] table)
+        public static uint GetUIntWithReverseFromByteTable(int iStartIndex, int iLength, byte[] table)
         {
             uint value = 0;
 
@@ -599,7 +599,7 @@ namespace Configurator.Logic.Common
             return value;
         }
 
-        internal static ushort GetUshortWithReverseFromByteTable(int iStartIndex, int iLength, byte[] table)
+        public static ushort GetUshortWithReverseFromByteTable(int iStartIndex, int iLength, byte[] table)
         {
             ushort value = 0;
 
@@ -609,7 +609,7 @@ namespace Configurator.Logic.Common
             return value;
         }
 
-        internal static short GetShortWithReverseFromByteTable(int iStartIndex, int iLength, byte[] table)
+        public static short GetShortWithReverseFromByteTable(int iStartIndex, int iLength, byte[] table)
         {
             short value = 0;
 

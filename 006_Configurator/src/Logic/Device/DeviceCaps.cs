@@ -2,7 +2,7 @@ namespace Configurator.Logic.Device
 {
     using Configurator.Logic.Device.Factory;    
     using System;
-    using Configurator.Domain.Common;
+    using Domain.Common;
 
     /// <summary>
     /// Controller capabilities

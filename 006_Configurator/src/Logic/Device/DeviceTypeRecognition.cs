@@ -118,7 +118,7 @@ namespace Configurator.Logic.Device
             }
             else
             {
-                deviceType = hasPlatformCBasedModule ? DeviceType.CPX200B : DeviceType.CPX200;                                
+                deviceType = hasPlatformCBasedModule ? DeviceType.CPX200NB : DeviceType.CPX200N;                                
             }
 
             return deviceType;

@@ -60,5 +60,14 @@ namespace Configurator.Logic.Monitor
         InputServiceEnd,
         InputMalfunctionBegin,
         InputMalfunctionEnd,
+        OpenViolation,
+        OpenViolationEnd,
+        DoorsClosingCountdown,
+        DoorsClosingEnd,
+        ServerEvent,
+        ViolationBeginBypass,
+        ViolationEndBypass,
+        ViolationBeginAlarm,
+        ViolationEndAlarm,
     }
 }

@@ -39,6 +39,7 @@ namespace Configurator.Logic.Monitor
         DescEx,
         DebugMultistringEx,
         WirelessInputEvent,
+        LogReport,
         EventReportEth = 34,
         Eth,
         MultiStatus = 36

@@ -7,6 +7,7 @@ namespace Configurator.Logic.Monitor
     {
         General = 0,
         PSTN = 1,
-        InHas = 2
+        InHas = 2,
+        NetworkStatus = 3
     }
 }

@@ -37,7 +37,7 @@ namespace Configurator.Logic.Security
 		/// Bitwise CRC-8 processed LSB first over bytes[iOffset .. iOffset+len-1]; only the low
 		/// byte of poly and init is used.
 		/// </summary>
-		public Crc8(byte[] bytes, int iOffset, int len, int poly, int init)
+		public Crc8(byte[] bytes, int iOffset, int len, int poly, int init = 0)
 		{
 			var crc = (byte)init;
 			for (int i = iOffset; i < iOffset + len; ++i)

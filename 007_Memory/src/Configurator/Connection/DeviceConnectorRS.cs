@@ -115,7 +115,7 @@ namespace Configurator.Connection {
                             try {
                                 authResult = this.snapCommands.CheckPIN(passwordConfirm.GetPinCode());
                             } catch (Exception) { //intentional
-                                authResult = AuthUser.UserNotAuthorised;
+                                authResult = AuthUser.USER_NONE;
                             }
 
                             // Only auth results 1 and 2 count as accepted; anything else aborts as
@@ -126,7 +126,7 @@ namespace Configurator.Connection {
                                 }
                             }
                             else {
-                                throw new SnapException(SnapException.ErrorStatus.InvalidCode);
+                                throw new SnapException(SnapException.ErrorStatus.PinWrong, "", "");
                             }
                         } else {
                             throw new OperationCanceledException();
@@ -149,11 +149,11 @@ namespace Configurator.Connection {
                     writeSuccess = true;
                 } catch (SnapException ex) {
                     switch (ex.Status) {
-                        case SnapException.ErrorStatus.InvalidCode: //wrong code entered, no more retries
+                        case SnapException.ErrorStatus.PinWrong: //wrong code entered, no more retries
                             retryNeeded = false;
                             break;
 
-                        case SnapException.ErrorStatus.AccessDenied: //device responded with access denied
+                        case SnapException.ErrorStatus.AuthorizationRequired: //device responded with access denied
                             if (!bcsUsed) {
                                 if (writeMapInfo.UseBcsIfConfigurationLocksSet) {
                                     retryNeeded = true;
@@ -294,14 +294,14 @@ namespace Configurator.Connection {
             }
         }
         /// <summary>
-        /// Reports a Snap error and runs the cancel actions. Any status except OperationCancelled
-        /// always counts as terminated. OperationCancelled counts only if the user actually
+        /// Reports a Snap error and runs the cancel actions. Any status except Terminate (cancelled)
+        /// always counts as terminated. Terminate (cancelled) counts only if the user actually
         /// cancelled.
         /// </summary>
         private bool IsRSOperationReadWriteTerminatedOrRaiseError(SnapException.ErrorStatus recErrMsg, string strError) {
-            if (recErrMsg != SnapException.ErrorStatus.OperationCancelled) {
+            if (recErrMsg != SnapException.ErrorStatus.Terminate) {
                 if (strError != null) {
-                    if (recErrMsg == SnapException.ErrorStatus.ConnectionOpenningFailed) {
+                    if (recErrMsg == SnapException.ErrorStatus.NoneCarrier) {
                         Message(LocalResource.RS_WRONG_RESPONSE);
                     }
                     else if (strError != "") {
@@ -309,7 +309,7 @@ namespace Configurator.Connection {
                     } else {
                         Message(LocalResource.RS_WRONG_RESPONSE);
                     }
-                } else if (recErrMsg == SnapException.ErrorStatus.Success) {
+                } else if (recErrMsg == SnapException.ErrorStatus.None) {
                     Message(LocalResource.RS_WRONG_RESPONSE);
                 }
 

@@ -17,7 +17,7 @@ namespace Configurator.Model
         public ICollection<Int32> Steps { get; set; }
         public WriteMapInfo()
         {
-            OperationType = DeviceOperationType.Unknown;
+            OperationType = DeviceOperationType.None;
             SendWithConfigurationBuffer = false;
             UseBcsIfConfigurationLocksSet = false;
             Step = -1;

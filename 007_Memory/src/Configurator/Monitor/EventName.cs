@@ -1,6 +1,6 @@
 using Configurator.Logic.Device;
-using BurnmanProtocolImplementation.Memory.Element;
-using Configurator.Util.Types;
+using Configurator.Logic.Device.Events;
+using ProgramatorLX.Monitor;
 
 namespace Configurator.Monitor
 {

@@ -3,8 +3,8 @@ using System;
 using Configurator.Resources;
 using Configurator.Logic.Device;
 using Configurator.Logic.Device.Events;
+using ProgramatorLX.Monitor;
 using Configurator.Logic.Device.Memory;
-using Configurator.Logic.Session;
 
 namespace Configurator.Monitor
 {

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.ComponentModel;
 
 using Configurator.Resources;
-using Configurator.MonitoringEvent;
 using Configurator.Localization;
 using Memory;
 using Configurator.Common;

@@ -2,8 +2,7 @@ using System;
 using System.Collections;
 
 
-using Configurator.Memory;
-using Configurator.Mini;
+using Memory;
 using Configurator.Resources;
 using Configurator.Devices.Events;
 using Configurator.Logic.Device;

@@ -1,7 +1,6 @@
 using System.Collections;
 
-using Configurator.Memory;
-using Configurator.Mini;
+using Memory;
 using Configurator.Resources;
 using Configurator.Devices.Events;
 using Configurator.Logic.Device;

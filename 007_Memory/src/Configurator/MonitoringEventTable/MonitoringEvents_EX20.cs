@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using Configurator.Resources;
 
-using Configurator.Memory;
+using Memory;
 using Configurator.Devices.Events;
 using Configurator.Logic.Device;
 

@@ -2,10 +2,9 @@ using System.Collections;
 using System.Windows.Forms;
 
 using Configurator.Resources;
-using Configurator.Memory;
+using Memory;
 using Configurator.Devices.Events;
 using Configurator.Logic.Device;
-using Configurator.Logic.Authorization;
 
 namespace Configurator.MonitoringEventTable
 {

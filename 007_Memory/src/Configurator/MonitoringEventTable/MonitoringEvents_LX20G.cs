@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using Configurator.Devices.Events;
 using System.Collections;
-using Configurator.Memory;
+using Memory;
 using Configurator.Logic.Device;
 
 namespace Configurator.MonitoringEventTable

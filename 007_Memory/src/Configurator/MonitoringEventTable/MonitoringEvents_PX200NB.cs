@@ -3,7 +3,6 @@ using System.Collections;
 using System.Globalization;
 using Configurator.Logic.Device;
 using Memory;
-using Configurator.Devices.Model;
 using Configurator.Resources;
 using Events = Configurator.Devices.Events;
 

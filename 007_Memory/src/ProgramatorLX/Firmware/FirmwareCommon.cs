@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -129,7 +130,7 @@ namespace ProgramatorLX.Firmware
         /// version. Also returns true for an efi2 image whose CRCs match and whose reference key is
         /// not empty, setting firmwareSignature. type is never written on the efi2 path.
         /// </summary>
-        public static bool isProperFirmwareFile(byte[] bytesFile, ref ProgramatorLX.Common.ENDeviceType type, ref string firmwareSignature)
+        public static bool isProperFirmwareFile(byte[] bytesFile, ref ENDeviceType type, ref string firmwareSignature)
         {
             // Cleared first, so every false return leaves an empty signature.
             firmwareSignature = "";
@@ -138,14 +139,14 @@ namespace ProgramatorLX.Firmware
                 // A file shorter than the struct gets an all-zero header, which fails the
                 // header_len check and falls through to the efi2 test.
                 boot_file_info_t firmwareHeader = bytesFile.Length >= Marshal.SizeOf(typeof(boot_file_info_t))
-                    ? (boot_file_info_t)ProgramatorLX.Memory.Common.BytesToObj(bytesFile, typeof(boot_file_info_t), 0)
+                    ? (boot_file_info_t)Memory.Common.BytesToObj(bytesFile, typeof(boot_file_info_t), 0)
                     : default(boot_file_info_t);
-                Functions.Crc32 crc = null;
+                Configurator.Logic.Security.Crc32 crc = null;
                 // header_len >= 4 keeps the CRC length header_len - 4 from going negative. The sum
                 // must equal the file length exactly, so trailing bytes reject the image.
                 if (firmwareHeader.header_len >= 4 && (firmwareHeader.header_len + firmwareHeader.plain.encrypted_len) == bytesFile.Length)
                 {
-                    crc = new Functions.Crc32();
+                    crc = new Configurator.Logic.Security.Crc32();
                     crc.Reset();
                     // Skips the 4-byte header_crc field itself.
                     crc.Update(bytesFile, 4, firmwareHeader.header_len - 4);
@@ -155,7 +156,7 @@ namespace ProgramatorLX.Firmware
                         crc.Update(bytesFile, firmwareHeader.header_len, (int)firmwareHeader.plain.encrypted_len);
                         if (crc.Value == firmwareHeader.plain.encrypted_crc)
                         {
-                            type = ProgramatorLX.Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer((int)firmwareHeader.plain.product_id, (int)firmwareHeader.plain.product_version, ProgramatorLX.Memory.LxDevice.SOFT_MODULES_INFO_NOT_AVAILABLE, "0");
+                            type = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer((int)firmwareHeader.plain.product_id, (int)firmwareHeader.plain.product_version, Memory.LxDevice.SOFT_MODULES_INFO_NOT_AVAILABLE, "0");
                             return true;
                         }
                     }
@@ -167,11 +168,11 @@ namespace ProgramatorLX.Firmware
                     return false;
                 }
 
-                ef_header firmwareHeaderEfi2 = (ef_header)ProgramatorLX.Memory.Common.BytesToObj(bytesFile, typeof(ef_header), 0);
+                ef_header firmwareHeaderEfi2 = (ef_header)Memory.Common.BytesToObj(bytesFile, typeof(ef_header), 0);
                 string format = new string(firmwareHeaderEfi2.format);
                 if (firmwareHeaderEfi2.referenceKey.Length > 0 && format.Contains("efi2"))
                 {
-                    crc = new Functions.Crc32();
+                    crc = new Configurator.Logic.Security.Crc32();
                     crc.Reset();
                     // Covers exactly the 608-byte encrypted header at offset 416, ending where the
                     // payload starts.
@@ -207,7 +208,7 @@ namespace ProgramatorLX.Firmware
             if (bytesFile.Length > 128)
             {
                 boot_file_info_t firmwareHeader = bytesFile.Length >= Marshal.SizeOf(typeof(boot_file_info_t))
-                    ? (boot_file_info_t)ProgramatorLX.Memory.Common.BytesToObj(bytesFile, typeof(boot_file_info_t), 0)
+                    ? (boot_file_info_t)Memory.Common.BytesToObj(bytesFile, typeof(boot_file_info_t), 0)
                     : default(boot_file_info_t);
                 // Only the sizes are compared here, with no CRC check; a match alone returns
                 // false.
@@ -221,12 +222,12 @@ namespace ProgramatorLX.Firmware
                     return false;
                 }
 
-                ef_header firmwareHeaderEfi2 = (ef_header)ProgramatorLX.Memory.Common.BytesToObj(bytesFile, typeof(ef_header), 0);
+                ef_header firmwareHeaderEfi2 = (ef_header)Memory.Common.BytesToObj(bytesFile, typeof(ef_header), 0);
                 string format = new string(firmwareHeaderEfi2.format);
 
                 if (firmwareHeaderEfi2.referenceKey.Length > 0 && format.Contains("efi2"))
                 {
-                    Functions.Crc32 crc = new Functions.Crc32();
+                    Configurator.Logic.Security.Crc32 crc = new Configurator.Logic.Security.Crc32();
                     crc.Reset();
                     crc.Update(bytesFile, 416, 608);
                     if (crc.Value == firmwareHeaderEfi2.encHeaderCrc && firmwareHeaderEfi2.encryptedLen <= (uint)(bytesFile.Length - 1024))

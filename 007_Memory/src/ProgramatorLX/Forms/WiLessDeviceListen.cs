@@ -1,3 +1,7 @@
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
+using Configurator.Devices.Wireless;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,9 +9,8 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using ProgramatorLX.Common;
-using ProgramatorLX.Converters;
 using ProgramatorLX.Devices.Wireless;
-using ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses;
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses;
 using ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails;
 
 namespace ProgramatorLX.Forms
@@ -78,6 +81,18 @@ namespace ProgramatorLX.Forms
         /// </summary>
         private class DiffSensorPilotVisitor : WiLessDeviceInfoVisitor
         {
+            // Device types this listener does not know are reported as unknown.
+            public override void VisitGs11(Gs11DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs12(Gs12DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs21(Gs21DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs22(Gs22DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitKp2w(Kp2wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitMd10(Md10DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGb10(Gb10DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitBm8000w(Bm8000c2wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitBm8000c3w(Bm8000c3wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitUnknownWiLessInputSensor(UnknownWiLessInputDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitUnknownWiLessRemote(UnknownWiLessRemoteDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
             public bool IsSensor{ get; private set; }
             public override void VisitFl10(Fl10DeviceInfo wdi) { VisitDefault(); }
             public override void VisitGs10(Gs10DeviceInfo wdi) { VisitDefault(); }
@@ -90,7 +105,7 @@ namespace ProgramatorLX.Forms
             public override void VisitRc10(Rc10DeviceInfo wdi) { IsSensor = false; }
             public override void VisitSd10(Sd10DeviceInfo wdi) { VisitDefault(); }
             public override void VisitSd20(Sd20DeviceInfo wdi) { VisitDefault(); }
-            public override void VisitUnknown(UnknownDeviceInfo wdi) { VisitDefault(); }
+            public override void VisitUnknownWilessDevice(UnknownDeviceInfo wdi) { VisitDefault(); }
             void VisitDefault() { IsSensor = true; }
         }
         /// <summary>
@@ -600,6 +615,18 @@ namespace ProgramatorLX.Forms
         /// </summary>
         private class FindInputDeviceTypeFillControlsVisitor : WiLessDeviceInfoVisitor
         {
+            // Device types this listener does not know are reported as unknown.
+            public override void VisitGs11(Gs11DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs12(Gs12DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs21(Gs21DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs22(Gs22DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitKp2w(Kp2wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitMd10(Md10DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGb10(Gb10DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitBm8000w(Bm8000c2wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitBm8000c3w(Bm8000c3wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitUnknownWiLessInputSensor(UnknownWiLessInputDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitUnknownWiLessRemote(UnknownWiLessRemoteDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
             private readonly WiLessDeviceListen context;
             public FindInputDeviceTypeFillControlsVisitor(WiLessDeviceListen context)
             {
@@ -723,7 +750,7 @@ namespace ProgramatorLX.Forms
                 ProgressBarFinish(true);
             }
 
-            public override void VisitUnknown(UnknownDeviceInfo det)
+            public override void VisitUnknownWilessDevice(UnknownDeviceInfo det)
             {
                 textBoxStatus.AppendText(resManager.GetString("errorTag", currentCulture) + resManager.GetString("SERIALerror", currentCulture) + Environment.NewLine);
                 AddButtonEnable(true);
@@ -748,6 +775,18 @@ namespace ProgramatorLX.Forms
         /// </summary>
         private class FindRemoteDeviceTypeFillControlsVisitor : WiLessDeviceInfoVisitor
         {
+            // Device types this listener does not know are reported as unknown.
+            public override void VisitGs11(Gs11DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs12(Gs12DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs21(Gs21DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGs22(Gs22DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitKp2w(Kp2wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitMd10(Md10DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitGb10(Gb10DeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitBm8000w(Bm8000c2wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitBm8000c3w(Bm8000c3wDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitUnknownWiLessInputSensor(UnknownWiLessInputDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
+            public override void VisitUnknownWiLessRemote(UnknownWiLessRemoteDeviceInfo wdi) { VisitUnknownWilessDevice(null); }
             private readonly WiLessDeviceListen context;
             public FindRemoteDeviceTypeFillControlsVisitor(WiLessDeviceListen context)
             {
@@ -788,7 +827,7 @@ namespace ProgramatorLX.Forms
                 ProgressBarFinish(true);
             }
 
-            public override void VisitUnknown(UnknownDeviceInfo det)
+            public override void VisitUnknownWilessDevice(UnknownDeviceInfo det)
             {
                 textBoxStatus.AppendText(resManager.GetString("errorTag", currentCulture) + resManager.GetString("SERIALerror", currentCulture) + Environment.NewLine);
                 ProgressBarFinish(false);

@@ -151,7 +151,7 @@ namespace ProgramatorLX.Forms
             // 
             // btnReadHistFromFile
             // 
-            this.btnReadHistFromFile.Image = global::ProgramatorLX.Properties.Resources.open;
+            this.btnReadHistFromFile.Image = global::Configurator.Properties.Resources.open;
             this.btnReadHistFromFile.Location = new System.Drawing.Point(643, 11);
             this.btnReadHistFromFile.Name = "btnReadHistFromFile";
             this.btnReadHistFromFile.Size = new System.Drawing.Size(36, 24);

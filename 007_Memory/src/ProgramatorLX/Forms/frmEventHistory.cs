@@ -1,3 +1,6 @@
+using EFLASH = Configurator.Logic.Device.Memory.EFLASH;
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Functions = Configurator.Functions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,7 +33,7 @@ namespace ProgramatorLX.Forms
         CultureInfo cul;
 
         private AppSettings _appSettings;
-        Common.ENDeviceType _deviceType;
+        ENDeviceType _deviceType;
         bool _bTerminateRS232;
         byte[] _gprsData;
         long _gprsReadStart;
@@ -64,7 +67,7 @@ namespace ProgramatorLX.Forms
 
 
         bool _isReading;
-        public void InitForm(ref AppSettings appSettings, ref SerialPort serialPort, Common.ENDeviceType deviceType)
+        public void InitForm(ref AppSettings appSettings, ref SerialPort serialPort, ENDeviceType deviceType)
         {
             _appSettings = appSettings;
             this.serialPort = serialPort;
@@ -135,7 +138,7 @@ namespace ProgramatorLX.Forms
         private void frmEventHistory_Load(object sender, EventArgs e)
         {
             Functions.PopulateConnection(
-                ref _appSettings.Connection,
+                _appSettings.Connection, null,
                 ref this.cboRWConnection,
                 true,
                 true,
@@ -242,7 +245,7 @@ namespace ProgramatorLX.Forms
                 txtRWPIN.Text,
                 null, null, //firmware
                 TCPServerWorkingMode.History,
-                Common.ENDeviceType.NONE,
+                ENDeviceType.NONE,
                 false,
                 this._appSettings
             );
@@ -320,7 +323,7 @@ namespace ProgramatorLX.Forms
 
                 if (_bTerminateRS232) return;
 
-                Common.ENDeviceType eNDeviceTypeResult = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(strProdID, strProdVer, struiNSnapSoftModules, struiFlashSize);
+                ENDeviceType eNDeviceTypeResult = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(strProdID, strProdVer, struiNSnapSoftModules, struiFlashSize);
 
                 if (eNDeviceTypeResult == ENDeviceType.NONE)
                 {
@@ -378,7 +381,7 @@ namespace ProgramatorLX.Forms
                 int.TryParse(strFifoVersion, System.Globalization.NumberStyles.HexNumber,
                             System.Globalization.NumberFormatInfo.InvariantInfo, out fifoVersion);
 
-                if (((strFifoBegin.Length > 0) && (strFifoEnd.Length > 0)) && (Memory.EFLASH.isFifoVersionValid(fifoVersion)))
+                if (((strFifoBegin.Length > 0) && (strFifoEnd.Length > 0)) && (Configurator.Logic.Device.Memory.MemoryMap.isFifoVersionValid(fifoVersion)))
                 {
                     int iFifoBegin = int.Parse(strFifoBegin, System.Globalization.NumberStyles.HexNumber);
                     int iFifoEnd = int.Parse(strFifoEnd, System.Globalization.NumberStyles.HexNumber);
@@ -536,7 +539,7 @@ namespace ProgramatorLX.Forms
 
                 if (_bTerminateRS232) return;
 
-                Common.ENDeviceType eNDeviceTypeResult = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(strProdID, strProdVer, struiNSnapSoftModules, struiFlashSize);
+                ENDeviceType eNDeviceTypeResult = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(strProdID, strProdVer, struiNSnapSoftModules, struiFlashSize);
 
                 if (eNDeviceTypeResult == ENDeviceType.NONE)
                 {
@@ -594,7 +597,7 @@ namespace ProgramatorLX.Forms
                 int.TryParse(strFifoVersion, System.Globalization.NumberStyles.HexNumber,
                             System.Globalization.NumberFormatInfo.InvariantInfo, out fifoVersion);
 
-                if (((strFifoBegin.Length > 0) && (strFifoEnd.Length > 0)) && (Memory.EFLASH.isFifoVersionValid(fifoVersion)))
+                if (((strFifoBegin.Length > 0) && (strFifoEnd.Length > 0)) && (Configurator.Logic.Device.Memory.MemoryMap.isFifoVersionValid(fifoVersion)))
                 {
                     int iFifoBegin = int.Parse(strFifoBegin, System.Globalization.NumberStyles.HexNumber);
                     int iFifoEnd = int.Parse(strFifoEnd, System.Globalization.NumberStyles.HexNumber);
@@ -772,7 +775,7 @@ namespace ProgramatorLX.Forms
                 lblHistTimeLeft.Text = manager.GetString("EventHistoryTimeLessThanMinuteLeft", cul);
         }
 
-        public void DelegateSetTypeVersionAndSN(Common.ENDeviceType type, string strSN, string strFirmwareVersion, string strHardwareVersion, string strHardwareName)
+        public void DelegateSetTypeVersionAndSN(ENDeviceType type, string strSN, string strFirmwareVersion, string strHardwareVersion, string strHardwareName)
         {
             if (strSN != null)
             {
@@ -899,7 +902,7 @@ namespace ProgramatorLX.Forms
         {
             setLastFifoMap(map, deviceType, fifoVer);
 
-            HistoryParser hpPar = new HistoryParser(Memory.EFLASH.getFifoPageSize(fifoVer), deviceType, fifoVer, chkDontMerge.Checked);
+            HistoryParser hpPar = new HistoryParser(Configurator.Logic.Device.Memory.MemoryMap.getFifoPageSize(fifoVer), deviceType, fifoVer, chkDontMerge.Checked);
             hpPar.feed(map, fifoVer);
             hpPar.resetIteration();
 
@@ -1116,7 +1119,7 @@ namespace ProgramatorLX.Forms
         private void handleExtendedCSVWrite(StreamWriter sw, byte[] map, ENDeviceType deviceType, int fifoVer)
         {
             sw.WriteLine("DEVICE DATE AND TIME;CSQ;BER;BAT_VOL;POWER;ACCEL;GSM;GPRS;SRV;SMS;DATA_CALL;VOICE_CALL;LOW_POWER;LOW_BATT;VERY_LOW_BATT;CHARGING;CHARGER;SERVICE;EVENT;EVENT ADDITIONAL INFO");
-            HistoryParser hpPar = new HistoryParser(Memory.EFLASH.getFifoPageSize(fifoVer), deviceType, fifoVer, chkDontMerge.Checked);
+            HistoryParser hpPar = new HistoryParser(Configurator.Logic.Device.Memory.MemoryMap.getFifoPageSize(fifoVer), deviceType, fifoVer, chkDontMerge.Checked);
             hpPar.feed(map, fifoVer);
             HistoryPage page = null;
             hpPar.resetIteration();
@@ -1481,7 +1484,7 @@ namespace ProgramatorLX.Forms
                 pp[i] = new PointPairList();
             }
 
-            HistoryParser hpPar = new HistoryParser(Memory.EFLASH.getFifoPageSize(_lastFifoMap.fifoVer),
+            HistoryParser hpPar = new HistoryParser(Configurator.Logic.Device.Memory.MemoryMap.getFifoPageSize(_lastFifoMap.fifoVer),
                 _lastFifoMap.deviceType, _lastFifoMap.fifoVer, chkDontMerge.Checked);
             hpPar.feed(_lastFifoMap.map, _lastFifoMap.fifoVer);
             HistoryPage page = null;
@@ -1624,7 +1627,7 @@ namespace ProgramatorLX.Forms
         private void btnApplyFilter_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            HistoryParser hpPar = new HistoryParser(Memory.EFLASH.getFifoPageSize(_lastFifoMap.fifoVer),
+            HistoryParser hpPar = new HistoryParser(Configurator.Logic.Device.Memory.MemoryMap.getFifoPageSize(_lastFifoMap.fifoVer),
                 _lastFifoMap.deviceType, _lastFifoMap.fifoVer, chkDontMerge.Checked);
             hpPar.feed(_lastFifoMap.map, _lastFifoMap.fifoVer);
             HistoryPage page = null;

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -80,12 +81,12 @@ namespace ProgramatorLX.forms {
         {
             _lastComboPosition = val;
         }
-        public static void setLastDeviceType(Common.ENDeviceType type, long serial)
+        public static void setLastDeviceType(ENDeviceType type, long serial)
         {
             _lastSerialNumber = serial.ToString();
             switch (type)
             {
-                case Common.ENDeviceType.ActiveGuard: _lastDeviceType = 1; break;
+                case ENDeviceType.ActiveGuard: _lastDeviceType = 1; break;
                 // Only ActiveGuard maps to 1; every other type falls back to 0, so 2 and 3 come
                 // only from the user's choice.
                 default: _lastDeviceType = 0; break;
@@ -151,7 +152,7 @@ namespace ProgramatorLX.forms {
                 cmbDeviceType.Enabled = cmbDeviceType.Visible = false;
                 lblDeviceType.Enabled = lblDeviceType.Visible = false;
 
-                Functions.PopulateConnection(ref _communication, ref cboRWConnection, false, true, false); //  używane dla resetu
+                Functions.PopulateConnection(_communication, null, ref cboRWConnection, false, true, false); //  używane dla resetu
 
                 // A reset restores only the stored position, without the name or mode lookup.
                 if( _lastComboPosition < cboRWConnection.Items.Count ) {
@@ -166,7 +167,7 @@ namespace ProgramatorLX.forms {
 
                 // Must stay within the four designer items, 0 to 3.
                 cmbDeviceType.SelectedIndex = _lastDeviceType;
-                Functions.PopulateConnection(ref _communication, ref cboRWConnection, true, true, true);
+                Functions.PopulateConnection(_communication, null, ref cboRWConnection, true, true, true);
 
                 setConn(_lastConn, _lastMode, cboRWConnection);
 

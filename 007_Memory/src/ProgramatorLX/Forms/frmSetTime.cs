@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Windows.Forms;
 using ProgramatorLX.Konfiguracja;
@@ -35,7 +36,7 @@ namespace ProgramatorLX.Forms
         {
             lblRWConnection.Text = frmProgLX.ResourceConstans.ChooseConnection;
 
-            Functions.PopulateConnection(ref _communication, ref cboRWConnection, false, true, false);
+            Functions.PopulateConnection(_communication, null, ref cboRWConnection, false, true, false);
 
             // The static position is shared by all instances and applied only while still within
             // the list.

@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -237,8 +238,8 @@ namespace ProgramatorLX.Forms {
             SetGroup(0, ref group, 8, 4, 13, "POOL PTR");
             SetGroup(0, ref group, 12, 4, 13, "END PTR");
 
-            var pool_ptr = Functions.getBEUint(Mem, 8);
-            var mem_end_ptr = Functions.getBEUint(Mem, 12);
+            var pool_ptr = Configurator.Logic.Common.Functions.getBEUint(Mem, 8);
+            var mem_end_ptr = Configurator.Logic.Common.Functions.getBEUint(Mem, 12);
             
             SetGroup(1, ref group, 20, 88, -1, "Param Table");
             
@@ -275,14 +276,14 @@ namespace ProgramatorLX.Forms {
                     if (i == 9)
                     {
                         //DTA param
-                        var pp = Functions.getBEInt(Mem, x2l + z);
+                        var pp = Configurator.Logic.Common.Functions.getBEInt(Mem, x2l + z);
                         // A DTA slot holds a pointer into the pool. It is followed only when it
                         // lands between POOL PTR and END PTR minus 8, so the two 4-byte size words
                         // it points at are inside the pool.
                         if ( pp >= pool_ptr && pp <= mem_end_ptr - 8)
                         {                            
-                            var l = Functions.getBEInt(Mem, pp);
-                            var l1 = Functions.getBEInt(Mem, pp + 4);
+                            var l = Configurator.Logic.Common.Functions.getBEInt(Mem, pp);
+                            var l1 = Configurator.Logic.Common.Functions.getBEInt(Mem, pp + 4);
                             // The first word at the target is the allocated size and the second
                             // the used length. A block is outlined only when allocated >= used and
                             // the whole allocation ends by END PTR. Example: pp=0x400, l=16, l1=10
@@ -624,10 +625,10 @@ namespace ProgramatorLX.Forms {
                             value = Mem[start];
                             break;
                         case 1: //Short
-                            value = (UInt32)Functions.getBEUshort(Mem, start);
+                            value = (UInt32)Configurator.Logic.Common.Functions.getBEUshort(Mem, start);
                             break;
                         case 2: //Int
-                            value = (UInt32)Functions.getBEUint(Mem, start);
+                            value = (UInt32)Configurator.Logic.Common.Functions.getBEUint(Mem, start);
                             break;
                         default:
                             break;
@@ -650,7 +651,7 @@ namespace ProgramatorLX.Forms {
                 case 7: //C32
                 case 8: //C64
                     
-                    string val = Functions.ConvertBytesToString(Mem, len, start);
+                    string val = Configurator.Logic.Common.Functions.ConvertBytesToString(Mem, len, start);
 
                     str += "len: " + val.Length.ToString() + nl;
 
@@ -680,7 +681,7 @@ namespace ProgramatorLX.Forms {
                 case 13: //PTR
                 case 14: //SIZE
                     UInt32 value2 = 0;
-                    value2 = Functions.getBEUint(Mem, start);
+                    value2 = Configurator.Logic.Common.Functions.getBEUint(Mem, start);
                     str += "0x" + value2.ToString("X4") + nl;
                     str += value2.ToString() + nl;
 
@@ -688,8 +689,8 @@ namespace ProgramatorLX.Forms {
                 // The element count is only valid when extra is the element width, which the range
                 // entries pass in. Both bounds must be non-zero, or the entry counts as unused.
                 case 12: //DDWORD x2 (Param Table range)
-                    var ptb = Functions.getBEUint(Mem, start);
-                    var pte = Functions.getBEUint(Mem, start + 4);
+                    var ptb = Configurator.Logic.Common.Functions.getBEUint(Mem, start);
+                    var pte = Configurator.Logic.Common.Functions.getBEUint(Mem, start + 4);
                     if ( ptb > 0 && pte > 0)
                     {
                         str += "No of params: " + ((pte - ptb) / extra).ToString() + nl;
@@ -702,7 +703,7 @@ namespace ProgramatorLX.Forms {
                     }
                     break;
                 case 15:
-                    Functions.getBEUint(Mem, start);
+                    Configurator.Logic.Common.Functions.getBEUint(Mem, start);
                     str += "Bytes: " + len.ToString() + nl;
                     break;
                 default:

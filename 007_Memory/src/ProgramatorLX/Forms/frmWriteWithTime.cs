@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Windows.Forms;
 
@@ -95,7 +96,7 @@ namespace ProgramatorLX.forms
                 txtRWPIN.Visible = false;
                 txtPhoneNumber.Visible = false;
 
-                Functions.PopulateConnection(ref _communication, ref cboRWConnection, false, true, false);
+                Functions.PopulateConnection(_communication, null, ref cboRWConnection, false, true, false);
 
                 // The remembered index is applied only if the list is still long enough; selecting
                 // it raises SelectedIndexChanged, which sets _ConnType.
@@ -110,7 +111,7 @@ namespace ProgramatorLX.forms
                 lblSerialNumber.Text = frmProgLX.ResourceConstans.SerialNumber;
                 btnCancel.Text = frmProgLX.ResourceConstans.Cancel;
 
-                Functions.PopulateConnection(ref _communication, ref cboRWConnection, true, true, true);
+                Functions.PopulateConnection(_communication, null, ref cboRWConnection, true, true, true);
 
                 if(frmReadWrite.getLastConn()< cboRWConnection.Items.Count){
                     cboRWConnection.SelectedIndex = frmReadWrite.getLastConn();

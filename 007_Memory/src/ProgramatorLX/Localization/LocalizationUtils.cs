@@ -1,3 +1,4 @@
+using Configurator.Localization;
 using System;
 using System.ComponentModel;
 using System.Globalization;

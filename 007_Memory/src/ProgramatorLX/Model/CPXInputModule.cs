@@ -1,3 +1,4 @@
+using LXInputZoneMode = Domain.Device.Inputs.ZoneMode.InputZoneModeType;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using LXInputZoneMode = Domain.Device.Inputs.ZoneMode.InputZoneModeType;
 using System.Windows.Forms;
 using ProgramatorLX.Tabs.Cpx;
 using ProgramatorLX.Common;

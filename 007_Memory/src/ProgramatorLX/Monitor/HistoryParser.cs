@@ -1,7 +1,9 @@
+using EFLASH = Configurator.Logic.Device.Memory.EFLASH;
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX.Monitor
 {
@@ -24,12 +26,12 @@ namespace ProgramatorLX.Monitor
         private byte[] _currentPage;
         private int _currentPageMark;
         private int _fifoVer;
-        private Functions.Crc32 _CRC32 = new Functions.Crc32();
+        private Configurator.Logic.Security.Crc32 _CRC32 = new Configurator.Logic.Security.Crc32();
         //iterator state
         private int _hpCurrentEntry;
         private IEnumerator<KeyValuePair<long, HistoryPage>> _hpEnumerator;
 
-        public HistoryParser(int pageSize, ProgramatorLX.Common.ENDeviceType deviceType, int fifoVer, bool dontMerge)
+        public HistoryParser(int pageSize, ENDeviceType deviceType, int fifoVer, bool dontMerge)
         {
             // The 4 bytes of page mark are not stored, so the buffer holds the rest of the page.
             _pageSize = pageSize - 4;
@@ -46,7 +48,7 @@ namespace ProgramatorLX.Monitor
         /// </summary>
         public void feed(byte[] data, int fifoVersion)
         {
-            int fifo_page_size = EFLASH.getFifoPageSize(fifoVersion);
+            int fifo_page_size = Configurator.Logic.Device.Memory.MemoryMap.getFifoPageSize(fifoVersion);
             for (int i = 0; i < data.Length; i++)
             {
                 feed(data[i]);

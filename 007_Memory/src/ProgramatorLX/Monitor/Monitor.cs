@@ -1,3 +1,4 @@
+using MixedMessageType = Configurator.Logic.Monitor.MixedMessageType;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

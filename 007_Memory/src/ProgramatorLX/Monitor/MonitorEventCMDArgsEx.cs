@@ -1,3 +1,4 @@
+using MixedMessageType = Configurator.Logic.Monitor.MixedMessageType;
 using System;
 
 namespace ProgramatorLX.Monitor

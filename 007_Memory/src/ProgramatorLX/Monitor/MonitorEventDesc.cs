@@ -17,17 +17,17 @@ namespace ProgramatorLX.Monitor
             // Shorter records leave every field at zero.
             if (input.Length >= offset + 22)
             {
-                part = Common.getLEUshort(input, offset + 0);
-                serial_number = Common.getLEUint(input, offset + 2);
-                product_id = Common.getLEUint(input, offset + 6);
-                product_version = Common.getLEUint(input, offset + 10);
-                firmware_version = Common.getLEUint(input, offset + 14);
-                board_version = Common.getLEUint(input, offset + 18);
+                part = Memory.Common.getLEUshort(input, offset + 0);
+                serial_number = Memory.Common.getLEUint(input, offset + 2);
+                product_id = Memory.Common.getLEUint(input, offset + 6);
+                product_version = Memory.Common.getLEUint(input, offset + 10);
+                firmware_version = Memory.Common.getLEUint(input, offset + 14);
+                board_version = Memory.Common.getLEUint(input, offset + 18);
                 // soft_modules is optional: it is read only when four more bytes (26 in total) are
                 // present, and otherwise stays 0.
                 if (input.Length >= offset + 26)
                 {
-                    soft_modules = Common.getLEUint(input, offset + 22);
+                    soft_modules = Memory.Common.getLEUint(input, offset + 22);
                 }
             }
         }

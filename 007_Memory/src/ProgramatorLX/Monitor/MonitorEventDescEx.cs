@@ -24,23 +24,23 @@ namespace ProgramatorLX.Monitor
         {
             if (input.Length >= offset + 22)
             {
-                part = Common.getLEUshort(input,offset);
+                part = Memory.Common.getLEUshort(input,offset);
                 offset += 2;
-                serial_number = Common.getLEUint(input, offset);
+                serial_number = Memory.Common.getLEUint(input, offset);
                 offset += 4;
-                product_id = Common.getLEUint(input, offset);
+                product_id = Memory.Common.getLEUint(input, offset);
                 offset += 4;
-                product_version = Common.getLEUint(input, offset);
+                product_version = Memory.Common.getLEUint(input, offset);
                 offset += 4;
-                firmware_version = Common.getLEUint(input, offset);
+                firmware_version = Memory.Common.getLEUint(input, offset);
                 offset += 4;
-                board_version = Common.getLEUint(input, offset);
+                board_version = Memory.Common.getLEUint(input, offset);
                 offset += 4;
                 // prog_modules is read only when the whole buffer is at least 48 bytes long. The
                 // test is on input.Length, not offset + 26, so otherwise the field stays 0.
                 if (input.Length >= 48)
                 {
-                    prog_modules = Common.getLEUint(input, offset);
+                    prog_modules = Memory.Common.getLEUint(input, offset);
                     offset += 4;
                 }
             }

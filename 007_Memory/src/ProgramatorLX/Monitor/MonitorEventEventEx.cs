@@ -1,6 +1,5 @@
 using System;
 using ProgramatorLX.Common;
-using LXResource = ProgramatorLX.Properties.Resources;
 
 namespace ProgramatorLX.Monitor
 {
@@ -254,9 +253,9 @@ namespace ProgramatorLX.Monitor
     /// Device-specific names are checked before the shared table, so they override it for the same
     /// type and number. Example: ActiveTrack with evt 0 and idx 1 gives CHECKPOINT instead of RFID.
     /// </summary>
-    public static string getEvtNameDetail(Common.ENDeviceType deviceType, int evt, int idx) 
+    public static string getEvtNameDetail(ENDeviceType deviceType, int evt, int idx) 
     {
-      if (deviceType == Common.ENDeviceType.FPX)
+      if (deviceType == ENDeviceType.FPX)
         Console.WriteLine("FPX 3344!");
       if (deviceType == ENDeviceType.GD30v2)
         return MonitorEventEvent.getEvtNameDetailGD30v2(evt, idx);
@@ -311,7 +310,7 @@ namespace ProgramatorLX.Monitor
       return
                   _pattern
                   .Replace("{0}", getEvtName(event_type))
-                  .Replace("{1}", getEvtNameDetail(Common.ENDeviceType.NONE, event_type, event_numer))
+                  .Replace("{1}", getEvtNameDetail(ENDeviceType.NONE, event_type, event_numer))
                   .Replace("{2}", MonitorEvent.getDisplayable(info));
     }
 

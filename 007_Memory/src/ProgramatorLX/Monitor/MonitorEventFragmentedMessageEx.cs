@@ -1,3 +1,4 @@
+using MixedMessageType = Configurator.Logic.Monitor.MixedMessageType;
 using System;
 
 namespace ProgramatorLX.Monitor
@@ -32,7 +33,7 @@ namespace ProgramatorLX.Monitor
             if (input.Length >= offset + 1)
             {
                 fragment = input[offset];
-                info = MonitorEvent.getNullTerminatedString(input, offset + 1, out _nullCharFound);
+                info = getNullTerminatedString(input, offset + 1, ref _nullCharFound);
             }
         }
 

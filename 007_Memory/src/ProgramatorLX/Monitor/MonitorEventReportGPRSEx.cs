@@ -18,9 +18,9 @@ namespace ProgramatorLX.Monitor
     /// <summary>
     /// Kept so ToString can name details for the device the record came from.
     /// </summary>
-    private readonly ProgramatorLX.Common.ENDeviceType deviceType;
+    private readonly ENDeviceType deviceType;
     private static string _pattern = "MonitorEventReportGPRSEx {0} {1}";
-    public MonitorEventReportGPRSEx(ProgramatorLX.Common.ENDeviceType deviceType, DateTime ev, byte hundreth, byte sq_Sq, byte sq_Ber, ushort batt, ushort power, uint acceleration, uint status, byte[] input, int offset) 
+    public MonitorEventReportGPRSEx(ENDeviceType deviceType, DateTime ev, byte hundreth, byte sq_Sq, byte sq_Ber, ushort batt, ushort power, uint acceleration, uint status, byte[] input, int offset) 
       : base(ev, hundreth, sq_Sq, sq_Ber, batt, power, acceleration, status)
     {
       this.deviceType = deviceType;

@@ -60,7 +60,7 @@ namespace ProgramatorLX.Monitor
       return
       _pattern
         .Replace("{0}", MonitorEventEventEx.getEvtName(event_type))
-        .Replace("{1}", MonitorEventEventEx.getEvtNameDetail(Common.ENDeviceType.NONE, event_type, event_number));
+        .Replace("{1}", MonitorEventEventEx.getEvtNameDetail(ENDeviceType.NONE, event_type, event_number));
     }
 
     public static void setPattern(string pat)

@@ -25,7 +25,7 @@ namespace ProgramatorLX.Monitor
             {
                 category = input[offset];
                 state = input[offset+1];
-                value = Common.getLEInt(input, offset + 2);
+                value = Memory.Common.getLEInt(input, offset + 2);
             }
         }
         /// <summary>

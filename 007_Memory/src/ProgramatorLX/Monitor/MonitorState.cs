@@ -1,7 +1,9 @@
+using MixedMessageType = Configurator.Logic.Monitor.MixedMessageType;
+using Functions = Configurator.Functions;
 using System;
 using System.Collections;
 
-using ProgramatorLX.Memory;
+using Memory;
 using ProgramatorLX.Common;
 
 namespace ProgramatorLX.Monitor
@@ -164,7 +166,7 @@ namespace ProgramatorLX.Monitor
             {
                 // The CRC covers everything after the CRC byte itself, and the length byte is
                 // included in it.
-                byte expCrc8 = (byte)Functions.crc_8(dta, 1, dta.Length - 1, CRC8_POLY, 0);
+                byte expCrc8 = (byte)new Configurator.Logic.Security.Crc8(dta, 1, dta.Length - 1, CRC8_POLY, 0).Value;
                 byte crc8 = dta[0];
 
                 if (expCrc8 == crc8)

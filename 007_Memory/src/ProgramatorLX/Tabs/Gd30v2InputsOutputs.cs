@@ -1,9 +1,11 @@
+using IConfigurationTab = Configurator.Tabs.IConfigurationTab;
+using Functions = Configurator.Functions;
 using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
 using ProgramatorLX.Localization;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX.Tabs
 {
@@ -54,7 +56,7 @@ namespace ProgramatorLX.Tabs
             RefreshAnagloInputsUnit();
         }
 
-        public void InitTab()
+        public void InitTab(Configurator.Logic.Device.IDeviceModel deviceModel = null)
         {
             // inputs
             cmbGd30v2Input1Type.SelectedIndex = 1;

@@ -1,8 +1,9 @@
+using IConfigurationTab = Configurator.Tabs.IConfigurationTab;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ProgramatorLX.Memory;
+using Memory;
 using ProgramatorLX.Localization;
 using System.Globalization;
 
@@ -17,7 +18,7 @@ namespace ProgramatorLX.Tabs
 
         #region IConfigurationTab Members
 
-        public void InitTab()
+        public void InitTab(Configurator.Logic.Device.IDeviceModel deviceModel = null)
         {
             txtGd30v2SMSInput1.Text = "";
             txtGd30v2SMSInput2.Text = "";
@@ -45,7 +46,7 @@ namespace ProgramatorLX.Tabs
             LocalizationUtils.ApplyResources(this, cu);
         }
 
-        public void PopulateGUI(ProgramatorLX.Memory.Device device)
+        public void PopulateGUI(Memory.Device device)
         {
             UITools.PopulateGUI_setTxtBoxValue(device, new Memory.GD30V2_TAMPER_MESSAGE(""), txtGd30v2SMSTamper);
             UITools.PopulateGUI_setTxtBoxValue(device, new Memory.GD30V2_TEST_MESSAGE(""), txtGd30v2SMSTest);
@@ -87,7 +88,7 @@ namespace ProgramatorLX.Tabs
 
         }
 
-        public void CreateMemory(ProgramatorLX.Memory.Device deviceRet)
+        public void CreateMemory(Memory.Device deviceRet)
         {
             Memory.GD30V2_TAMPER_MESSAGE tamper = new Memory.GD30V2_TAMPER_MESSAGE(txtGd30v2SMSTamper.Text);
             deviceRet.SetParam(tamper);

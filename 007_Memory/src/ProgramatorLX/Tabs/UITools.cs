@@ -1,6 +1,7 @@
+using Functions = Configurator.Functions;
 using System.Drawing;
 using System.Windows.Forms;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX.Tabs
 {

@@ -15,22 +15,14 @@ using Prism.Events;
 using DeviceMonitor.Core.Events;
 using DeviceMonitor.Core.Models;
 using System.Diagnostics;
-using DeviceMonitor.Core.Extensions;
 using System.Windows;
 using Prism.Regions;
-using Configurator.Logic.Monitor.MonitorTypes.Parsers;
-using Configurator.Logic.Monitor.Sources;
-using Configurator.Logic.Monitor.Sources.Readers;
 using DeviceMonitor.Core.Styles;
 using System.Windows.Documents;
 using Resources;
 using System.Windows.Threading;
 using Configurator.Logic.Device.Factory;
 using Configurator.Logic.Device.Factory.Family;
-using Configurator.Logic.Device.Factory.Product;
-using DeviceMonitor.Core.Extensions.Converters;
-using Configurator.Logic.Device.Attributes.Abstract;
-using Configurator.Logic.Monitor.MonitorTypes.States;
 using System.Collections;
 using Configurator.Devices.Events;
 namespace DeviceMonitor.StateModule.Services.Mocks
@@ -68,7 +60,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 		public DeviceType CheckDeviceType(Connection connection, CancellationToken cancellationToken)
 		{
 			// Always reports the same CPX model, so the CPX panels are always registered.
-			return DeviceType.CpxMf;
+			return DeviceType.CPX200NWB;
 		}
 
 		public void DoEvents(Connection connection, CancellationToken cancellationToken)
@@ -115,7 +107,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 								new LabelDialogView() { DataContext = new ErrorMessage() { Text = exc.Message } });
 						});
 
-						this.mode = ListenMode.PlayWithError;
+						this.mode = ListenMode.Pause;
 					}
 
 					this.Reconnect(connection);
@@ -214,7 +206,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 				// listening thread between them.
 				Thread.Sleep(10000);
 
-				yield return new MonitorEventEvent(DateTime.Now, (byte)12, (byte)12, new byte[] { 1, 2, 3 });
+				yield return new MonitorEventEvent(DateTime.Now, (byte)12, (byte)12, new byte[] { 1, 2, 3 }, 0);
 			}
 		}
 
@@ -343,14 +335,14 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 					// For example, j = 3 gives mask 8, so the input ends in the cleared state.
 					allEvents.Add(new MonitorEventState(DateTime.Now, (byte)0, (byte)0)
 					{
-						Category    = StateCategory.In,
+						Category    = StateCategory.InHas,
 						State       = 1,
 						Description = new MixedValue(1 << j)
 					});
 					
 					allEvents.Add(new MonitorEventState(DateTime.Now, (byte)0, (byte)0)
 					{
-						Category    = StateCategory.In,
+						Category    = StateCategory.InHas,
 						State       = 0,
 						Description = new MixedValue(1 << j)
 					});
@@ -451,12 +443,12 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 
 		private void CheckDeviceTypeIsSupported(DeviceType deviceType)
 		{
-			bool flag = deviceType == DeviceType.CpxMf8 ||
-						deviceType == DeviceType.CpxMf16 ||
-						deviceType == DeviceType.CpxVIMF16 ||
-						deviceType == DeviceType.CpxVIMF22_8 ||
-						deviceType == DeviceType.CpxCF28_2 ||
-						deviceType == DeviceType.CpxMf;
+			bool flag = deviceType == DeviceType.CPX200N ||
+						deviceType == DeviceType.CPX200NB ||
+						deviceType == DeviceType.CPX200NW ||
+						deviceType == DeviceType.CPX220NWB ||
+						deviceType == DeviceType.CPX230NWB ||
+						deviceType == DeviceType.CPX200NWB;
 
 			if (!flag)
 			{
@@ -470,7 +462,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 			{
 				// Resets the mode so that a later DoEvents run starts outside Play and can show
 				// the error dialog again.
-				this.mode = ListenMode.None;
+				this.mode = ListenMode.Stop;
 				throw new TaskCanceledException();
 			}
 		}
@@ -486,7 +478,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 			// mode stays as it was until one arrives.
 			if (monitorEvent is MonitorEventDesc)
 			{
-				if (this.mode == ListenMode.PlayWithError)
+				if (this.mode == ListenMode.Pause)
 				{
 					Application.Current.Dispatcher.Invoke(() =>
 					{

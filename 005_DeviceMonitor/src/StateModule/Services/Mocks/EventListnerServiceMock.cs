@@ -14,22 +14,14 @@ using DeviceMonitor.Core.Utils;
 using Prism.Events;
 using DeviceMonitor.Core.Events;
 using DeviceMonitor.Core.Models;
-using DeviceMonitor.Core.Extensions;
 using System.Windows;
 using Prism.Regions;
-using Configurator.Logic.Monitor.MonitorTypes.Parsers;
-using Configurator.Logic.Monitor.Sources;
-using Configurator.Logic.Monitor.Sources.Readers;
 using DeviceMonitor.Core.Styles;
 using System.Windows.Documents;
 using Resources;
 using System.Windows.Threading;
 using Configurator.Logic.Device.Factory;
 using Configurator.Logic.Device.Factory.Family;
-using Configurator.Logic.Device.Factory.Product;
-using DeviceMonitor.Core.Extensions.Converters;
-using Configurator.Logic.Device.Attributes.Abstract;
-using Configurator.Logic.Monitor.MonitorTypes.States;
 using System.Collections;
 using Configurator.Devices.Events;
 namespace DeviceMonitor.StateModule.Services.Mocks
@@ -67,7 +59,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
         public DeviceType CheckDeviceType(Connection connection, CancellationToken cancellationToken)
         {
             // Always reports the same CPX model, whatever is connected.
-            return DeviceType.CpxMf;
+            return DeviceType.CPX200NWB;
         }
 
         public void DoEvents(Connection connection, CancellationToken cancellationToken)
@@ -109,7 +101,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
                                 new LabelDialogView(){DataContext = new ErrorMessage(){Text = exc.Message}});
                         });
 
-                        this.mode = ListenMode.PlayWithError;
+                        this.mode = ListenMode.Pause;
                     }
 
                     this.Reconnect(connection);
@@ -191,7 +183,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
                 // loop stops only when an exception occurs.
                 Thread.Sleep(1000);
 
-                yield return new MonitorEventEvent(DateTime.Now, (byte)12, (byte)12, new byte[] { 1, 2, 3 });
+                yield return new MonitorEventEvent(DateTime.Now, (byte)12, (byte)12, new byte[] { 1, 2, 3 }, 0);
             }
         }
 
@@ -258,12 +250,12 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 
         private void CheckDeviceTypeIsSupported(DeviceType deviceType)
         {
-            bool flag = deviceType == DeviceType.CpxMf8 ||
-                        deviceType == DeviceType.CpxMf16 ||
-                        deviceType == DeviceType.CpxVIMF16 ||
-                        deviceType == DeviceType.CpxVIMF22_8 ||
-                        deviceType == DeviceType.CpxCF28_2 ||
-                        deviceType == DeviceType.CpxMf;
+            bool flag = deviceType == DeviceType.CPX200N ||
+                        deviceType == DeviceType.CPX200NB ||
+                        deviceType == DeviceType.CPX200NW ||
+                        deviceType == DeviceType.CPX220NWB ||
+                        deviceType == DeviceType.CPX230NWB ||
+                        deviceType == DeviceType.CPX200NWB;
 
             if (!flag)
             {
@@ -276,7 +268,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
             if (cancellationToken.IsCancellationRequested)
             {
                 // Resets the mode so that the next DoEvents run begins outside Play.
-                this.mode = ListenMode.None;
+                this.mode = ListenMode.Stop;
                 throw new TaskCanceledException();
             }
         }
@@ -290,7 +282,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
             // becomes Play.
             if (monitorEvent is MonitorEventDesc)
             {
-                if (this.mode == ListenMode.PlayWithError)
+                if (this.mode == ListenMode.Pause)
                 {
                     Application.Current.Dispatcher.Invoke(() =>
                     {

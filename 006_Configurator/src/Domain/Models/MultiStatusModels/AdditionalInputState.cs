@@ -16,12 +16,28 @@ namespace Domain.Models.MultiStatusModels
 		{
 			switch (additionalState)
 			{
-				case AdditionalInputStates.Short:
+				case AdditionalInputStates.Service:
 					Symbol = "S";
 					break;
 
 				case AdditionalInputStates.Malfunction:
 					Symbol = "M";
+					break;
+
+				case AdditionalInputStates.OpenViolation:
+					Symbol = "O";
+					break;
+
+				case AdditionalInputStates.DoorsClosing:
+					Symbol = "D";
+					break;
+
+				case AdditionalInputStates.Alarm:
+					Symbol = "A";
+					break;
+
+				case AdditionalInputStates.Bypassed:
+					Symbol = "B";
 					break;
 
 				default:

@@ -10,7 +10,11 @@ namespace Domain.Models.MultiStatusModels
         /// the device.
         /// </summary>
         Service,
-        Malfunction
+        Malfunction,
+        OpenViolation,
+        DoorsClosing,
+        Alarm,
+        Bypassed
     }
 
     /// <summary>

@@ -36,7 +36,11 @@ namespace Domain.Monitor.MonitorTypes
 			PartitionStatus,
 			Service,
 			Malfunction,
-			ZoneStatus
+			ZoneStatus,
+			InputsOpenViolation,
+			InputsClosingCountdown,
+			Alarm_fs,
+			Bypass_fs
 		}
 
 		/// <summary>

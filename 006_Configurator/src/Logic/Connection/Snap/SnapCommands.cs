@@ -6,7 +6,6 @@ using Configurator.Logic.Connection.Snap.Packet.Packets;
 using Configurator.Logic.Device;
 using Configurator.Logic.Device.Memory;
 using Configurator.Logic.Device.Users;
-using Configurator.Logic.Ftp;
 using System;
 using System.Collections.Generic;
 using System.Linq;

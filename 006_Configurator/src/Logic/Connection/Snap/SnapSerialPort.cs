@@ -63,7 +63,7 @@ namespace Configurator.Logic.Connection.Snap
         /// <summary>
         /// Constructor for a direct serial or modem link.
         /// </summary>
-        public SnapSerialPort(SerialPort port, Boolean isModem)
+        public SnapSerialPort(SerialPort port, Boolean isModem = false)
         {
             this.port = port;
             this.IsModem = isModem;

@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
 using Configurator.Devices.Wireless;
+using Configurator.Logic.Connection;
+using Configurator.Logic.Models;
 using Configurator.Logic.Common;
 using Configurator.Logic.Device.Memory;
 using Configurator.Logic.Device.Users;
@@ -88,6 +91,63 @@ namespace Configurator.Logic.Device.Factory {
             if (paramsCount != null) {
                 Params.Count = paramsCount;
             }
+        }
+
+        /// <summary>
+        /// Loads the memory image from a file written by SaveToFile.
+        /// </summary>
+        public void LoadFromFile(string filePath) {
+            MemoryMap.SetMap(File.ReadAllBytes(filePath), false);
+        }
+
+        /// <summary>
+        /// Reads memory, wireless devices and users from the device, the service code of the
+        /// current memory serving as PIN.
+        /// </summary>
+        public void LoadFromDevice(IConnection connection) {
+            IDeviceModel read = connection.ReadMemory(ServiceCode());
+            if (read != null) {
+                MemoryMap = read.MemoryMap;
+                WiLessInputs = read.WiLessInputs;
+                WiLessRemotes = read.WiLessRemotes;
+                WiLessOutputs = read.WiLessOutputs;
+                Users = read.Users;
+            }
+        }
+
+        /// <summary>
+        /// Saves the whole memory image to a file.
+        /// </summary>
+        public void SaveToFile(string filePath) {
+            File.WriteAllBytes(filePath, MemoryMap.GetMap(false));
+        }
+
+        /// <summary>
+        /// Writes configuration, users and wireless devices to the device.
+        /// </summary>
+        public void SaveToDevice(IConnection connection) {
+            connection.WriteMemory(this, ServiceCode(), new WriteMemoryOptionsModel { WriteConfig = true, WriteUsers = true, WriteWirelessDevices = true });
+        }
+
+        /// <summary>
+        /// The connection offers no event history read.
+        /// </summary>
+        public void GetHistory(IConnection connection) {
+            throw new System.NotSupportedException();
+        }
+
+        /// <summary>
+        /// Writes the configuration with factory defaults restored.
+        /// </summary>
+        public void ResetConfiguration(IConnection connection) {
+            connection.WriteMemory(this, ServiceCode(), new WriteMemoryOptionsModel { WriteConfig = true, IsRestoreDefaults = true });
+        }
+
+        private string ServiceCode() {
+            string code = null;
+            if (MemoryMap != null && Properties.ServiceCodeParam != null)
+                MemoryMap.GetParam(Properties.ServiceCodeParam, ref code);
+            return code;
         }
         #endregion // Methods
         #endregion // IDeviceModel Members

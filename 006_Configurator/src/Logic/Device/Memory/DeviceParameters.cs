@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Configurator.Logic.Device.Memory.ParamTypes;
-using Configurator.Logic.Utils;
 
 namespace Configurator.Logic.Device.Memory
 {

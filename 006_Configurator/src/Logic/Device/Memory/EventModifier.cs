@@ -3,7 +3,7 @@ namespace Configurator.Logic.Device.Memory
     /// <summary>
     /// Explicit values, declared out of numeric order; only 2 to 7 are defined.
     /// </summary>
-    internal enum EventModifier
+    public enum EventModifier
     {
         EVENT_MODIFIER_POWER_STATUS = 6,
         EVENT_MODIFIER_POWER = 5,

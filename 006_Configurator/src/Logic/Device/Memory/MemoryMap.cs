@@ -149,7 +149,7 @@ namespace Configurator.Logic.Device.Memory
             typeBeginPtr = Functions.ReverseBytes(typeBeginPtr) + EFLASH.FIRST_BLOCK_ADDR;
             typeEndPtr = Functions.ReverseBytes(typeEndPtr) + EFLASH.FIRST_BLOCK_ADDR;
 
-            uint iAddr = typeBeginPtr + (uint) (parameter.Index*parameter.Length);
+            uint iAddr = typeBeginPtr + (uint) (parameter.Index*(int)parameter.Length);
             if (iAddr >= typeEndPtr)
                 return;
 
@@ -182,7 +182,7 @@ namespace Configurator.Logic.Device.Memory
                 typeBeginPtr += EFLASH.FIRST_BLOCK_ADDR;
                 typeEndPtr += EFLASH.FIRST_BLOCK_ADDR;
 
-                uint iAddr = typeBeginPtr + (uint) (parameter.Index*parameter.Length);
+                uint iAddr = typeBeginPtr + (uint) (parameter.Index*(int)parameter.Length);
                 if (iAddr < typeEndPtr && (iAddr + parameter.Value.Length) < _map.Length)
                 {
                     for (int i = 0; i < parameter.Value.Length; i++)
@@ -286,7 +286,7 @@ namespace Configurator.Logic.Device.Memory
                 typeBeginPtr += EFLASH.FIRST_BLOCK_ADDR;
                 typeEndPtr += EFLASH.FIRST_BLOCK_ADDR;
 
-                uint dataPtrAddr = typeBeginPtr + (uint) (parameter.Index*parameter.Length);
+                uint dataPtrAddr = typeBeginPtr + (uint) (parameter.Index*(int)parameter.Length);
                 if (dataPtrAddr < typeEndPtr)
                 {
                     uint dataBeginAddress = _iFirstFreeAddressInPool;
@@ -340,7 +340,7 @@ namespace Configurator.Logic.Device.Memory
             {
                 typeBeginPtr += EFLASH.FIRST_BLOCK_ADDR;
                 typeEndPtr += EFLASH.FIRST_BLOCK_ADDR;
-                uint dataPtrAddr = typeBeginPtr + (uint) (parameter.Index*parameter.Length);
+                uint dataPtrAddr = typeBeginPtr + (uint) (parameter.Index*(int)parameter.Length);
                 if (dataPtrAddr < typeEndPtr)
                 {
                     byte[] dst = new byte[4];
@@ -548,7 +548,7 @@ namespace Configurator.Logic.Device.Memory
                 typeBeginPtr += EFLASH.FIRST_BLOCK_ADDR;
                 typeEndPtr += EFLASH.FIRST_BLOCK_ADDR;
 
-                uint dataPtrAddr = typeBeginPtr + (uint) (parameter.Index*parameter.Length);
+                uint dataPtrAddr = typeBeginPtr + (uint) (parameter.Index*(int)parameter.Length);
                 if (dataPtrAddr < typeEndPtr)
                 {
                     byte[] tmp_bytes = new byte[4];
@@ -1110,10 +1110,10 @@ namespace Configurator.Logic.Device.Memory
                 typeBeginPtr += EFLASH.FIRST_BLOCK_ADDR;
                 typeEndPtr += EFLASH.FIRST_BLOCK_ADDR;
 
-                uint iAddr = typeBeginPtr + (uint) (parameter.Index*parameter.Length);
+                uint iAddr = typeBeginPtr + (uint) (parameter.Index*(int)parameter.Length);
                 if (iAddr < typeEndPtr)
                 {
-                    for (uint i = 0; i < parameter.Length; i++)
+                    for (uint i = 0; i < (uint)parameter.Length; i++)
                         _map[i + iAddr] = 0x00;
                 }
             }

@@ -54,7 +54,7 @@ namespace Configurator.Logic.Device.Users
         /// </summary>
         /// <param name="userData">Data to convert user from.</param>
         /// <param name="withCRC">With crc.</param>
-        void FromByteListVer(IEnumerable<byte> userData, bool withCRC);
+        void FromByteListVer(IEnumerable<byte> userData, bool withCRC = false);
 
         /// <summary>
         /// Converts user from binary stream.

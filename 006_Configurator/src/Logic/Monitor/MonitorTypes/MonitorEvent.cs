@@ -20,11 +20,11 @@ namespace Configurator.Logic.Monitor.MonitorTypes
 			get;
             set;
         }
-        protected Color Green = (Color)ColorConverter.ConvertFromString("#2ca51c");
-        protected Color Blue = (Color)ColorConverter.ConvertFromString("#14838b");
-        protected Color Black = Colors.Black;
-        protected Color BlueViolet = (Color)ColorConverter.ConvertFromString("#b94bd6");
-        protected Color White = Colors.White;
+        protected static Color Green = (Color)ColorConverter.ConvertFromString("#2ca51c");
+        protected static Color Blue = (Color)ColorConverter.ConvertFromString("#14838b");
+        protected static Color Black = Colors.Black;
+        protected static Color BlueViolet = (Color)ColorConverter.ConvertFromString("#b94bd6");
+        protected static Color White = Colors.White;
 
         /// <summary>
         /// Signal is clamped to 0..32, with 0 and 99 both mapped to 0.

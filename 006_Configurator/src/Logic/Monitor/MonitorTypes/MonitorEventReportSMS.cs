@@ -4,7 +4,7 @@ namespace Configurator.Logic.Monitor.MonitorTypes
 {
     using Configurator.Devices.Events;
     using Configurator.Logic.Device.Events;
-    using Configurator.Resources;
+    using Resources;
 
     public class MonitorEventReportSMS : MonitorEvent
     {

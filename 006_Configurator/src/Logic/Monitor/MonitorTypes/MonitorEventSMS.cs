@@ -4,7 +4,7 @@ namespace Configurator.Logic.Monitor.MonitorTypes
 {
     using Configurator.Devices.Events;
     using Configurator.Logic.Device.Events;
-    using Configurator.Resources;
+    using Resources;
 
     /// <summary>
     /// Text comes in fragments handled by the base; this type builds the display name from the

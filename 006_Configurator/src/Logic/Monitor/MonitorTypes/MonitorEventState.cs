@@ -5,7 +5,7 @@ namespace Configurator.Logic.Monitor.MonitorTypes
     using Configurator.Devices.Events;
     using Configurator.Logic.Common;           
     using Configurator.Logic.Device.Events;     
-    using Configurator.Resources;  
+    using Resources;  
 
     public class MonitorEventState : MonitorEvent
     {

@@ -3,7 +3,7 @@ using System;
 namespace Configurator.Logic.Monitor.MonitorTypes
 {
     using Configurator.Logic.Device.Events;
-    using Configurator.Resources;        
+    using Resources;        
 
     /// <summary>
     /// Parsing is inherited from the debug-string base; this type only tags its text.

@@ -2,9 +2,9 @@ using System;
 
 namespace Configurator.Logic.Monitor.MonitorTypes
 {
-    using Configurator.Domain.Common;
+    using Domain.Common;
     using Configurator.Logic.Device.Events;
-    using Configurator.Resources;        
+    using Resources;        
 
     public class MonitorEventWireless : MonitorEventEvent
     {

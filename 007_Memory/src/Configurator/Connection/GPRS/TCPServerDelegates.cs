@@ -48,7 +48,7 @@ namespace Configurator.Connection.GPRS
             return false;
         }
 
-        public void DelegatMakeArchivizationStep(Configurator.Memory.Device device, string serialNo, bool isRead, string method)
+        public void DelegatMakeArchivizationStep(Memory.Device device, string serialNo, bool isRead, string method)
         {
             //NOOP
         }

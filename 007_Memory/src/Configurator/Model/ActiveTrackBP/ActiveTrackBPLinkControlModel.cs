@@ -61,7 +61,7 @@ namespace Configurator.Model.ActiveTrackBP
                 resetDevice = (options & (1 << 30)) > 0;
             }
 
-            public void LoadData(Configurator.Memory.Device device)
+            public void LoadData(Memory.Device device)
             {
                 // Each GetParam takes a ref field, so a field the device does not supply keeps its
                 // current value, the default after construction.
@@ -78,7 +78,7 @@ namespace Configurator.Model.ActiveTrackBP
                 OptionsGsm = gsmOptions;
             }
 
-            public void SaveData(Configurator.Memory.Device device)
+            public void SaveData(Memory.Device device)
             {
                 device.SetParam(new AG_GSM_WATCHDOG_TIMEOUT(GsmWatchdogTimeout.Value));
                 device.SetParam(new AG_GSM_WATCHDOG_OPTIONS(OptionsGsm));
@@ -99,12 +99,12 @@ namespace Configurator.Model.ActiveTrackBP
             Watchdog.GsmWatchdogTimeout.Value = Watchdog.GsmWatchdogTimeoutDefault.Value;
         }
 
-        public void LoadDeviceData(Configurator.Memory.Device device)
+        public void LoadDeviceData(Memory.Device device)
         {
             Watchdog.LoadData(device);
         }
 
-        public void SaveDeviceData(Configurator.Memory.Device device)
+        public void SaveDeviceData(Memory.Device device)
         {
             Watchdog.SaveData(device);
         }

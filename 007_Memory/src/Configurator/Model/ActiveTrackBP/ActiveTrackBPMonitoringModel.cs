@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 
-using Configurator.Memory;
+using Memory;
 using Configurator.Logic.Device.Memory.Parameters.AG;
 using Configurator.Logic.Device;
 

@@ -27,7 +27,7 @@ namespace Configurator.Model.ActiveTrackBP
             SMSForwardNumbers.Clear();
         }
 
-        public void LoadDeviceData(Configurator.Memory.Device device)
+        public void LoadDeviceData(Memory.Device device)
         {
             SMSForwardNumbers.Clear();
 
@@ -53,7 +53,7 @@ namespace Configurator.Model.ActiveTrackBP
             }
         }
 
-        public void SaveDeviceData(Configurator.Memory.Device device)
+        public void SaveDeviceData(Memory.Device device)
         {
             // Emergency and GPS option parameters are written out as empty or zero on every save,
             // whatever was loaded.

@@ -19,7 +19,7 @@ namespace Configurator.Model.ActiveTrackBP
             ResponsseVP = "MAX";
         }
 
-        public void LoadDeviceData(Configurator.Memory.Device device)
+        public void LoadDeviceData(Memory.Device device)
         {
             // The fields are passed by ref, so values already held stay in place when the device
             // has no such parameter.
@@ -27,7 +27,7 @@ namespace Configurator.Model.ActiveTrackBP
             device.GetParam(new Logic.Device.Memory.Parameters.AG.AG_RESPONSE_VP(""), ref ResponsseVP);
         }
 
-        public void SaveDeviceData(Configurator.Memory.Device device)
+        public void SaveDeviceData(Memory.Device device)
         {
             device.SetParam(new AG_AUTH(AuthorizedSMSNumber));
             device.SetParam(new Logic.Device.Memory.Parameters.AG.AG_RESPONSE_VP(ResponsseVP));

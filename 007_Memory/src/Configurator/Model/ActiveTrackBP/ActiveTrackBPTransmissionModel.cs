@@ -23,7 +23,7 @@ namespace Configurator.Model.ActiveTrackBP
             GprsKey = "";
         }
 
-        public void LoadDeviceData(Configurator.Memory.Device device)
+        public void LoadDeviceData(Memory.Device device)
         {
             GPRS_KEY gprs_key = new GPRS_KEY("");
             if (device.GetParam(gprs_key))
@@ -34,7 +34,7 @@ namespace Configurator.Model.ActiveTrackBP
             }
         }
 
-        public void SaveDeviceData(Configurator.Memory.Device device)
+        public void SaveDeviceData(Memory.Device device)
         {
             // SmsKey is only ever empty here, so every save writes the SMS key from an empty
             // string.

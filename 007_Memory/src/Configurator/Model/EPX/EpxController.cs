@@ -3,7 +3,7 @@ using System.Collections;
 
 using Domain.Security;
 
-using Configurator.Memory;
+using Memory;
 using Configurator.Logic.Common;
 using Configurator.Logic.Device;
 using Configurator.Tabs.EPX;

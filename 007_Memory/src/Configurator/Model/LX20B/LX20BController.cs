@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Configurator.Forms;
-using Configurator.Helpers;
 using Configurator.Logic.Device;
 using Configurator.Logic.Device.Memory.Parameters.LX;
 using Configurator.Tabs;
-using Configurator.Tabs.LX;
 using Configurator.Tabs.LX20B;
-using Configurator.View;
 using ProgramatorLX.Forms.Controls;
-using ProgramatorLX.Helpers;
 using ProgramatorLX.Settings;
 
 namespace Configurator.Model.LX20B

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Configurator.Forms;
 using Configurator.Tabs;
-using Configurator.Tabs.LX;
 using Configurator.Tabs.WX2NB;
-using Configurator.View;
 using ProgramatorLX.Forms.Controls;
 
 namespace Configurator.Model.WX2NB

@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Configurator.Util;
 using Configurator.Forms.Controls;
+using ProgramatorLX.Forms.Controls;
 using Configurator.Localization;
 using System.Drawing;
 
@@ -349,7 +349,7 @@ namespace Configurator.Tabs.AG
         private void InitializeComponent()
         {
             this.agMandownGroupBox = new System.Windows.Forms.GroupBox();
-            this.numericUpDownSensitivityValue = new Configurator.Forms.Controls.NumericUpDownWRounding();
+            this.numericUpDownSensitivityValue = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
             this.agLabelManDownSensitivityUnits = new System.Windows.Forms.Label();
             this.radioButtonCustom = new System.Windows.Forms.RadioButton();
             this.radioButtonDefault = new System.Windows.Forms.RadioButton();

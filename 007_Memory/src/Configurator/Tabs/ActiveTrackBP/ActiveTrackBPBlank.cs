@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Configurator.Forms;
-using Configurator.Memory;
+using Memory;
 using Configurator.Model.ActiveTrackBP;
 using Configurator.Resources;
 using Configurator.Localization;

@@ -3,11 +3,8 @@ using System.Windows.Forms;
 
 using Configurator.Resources;
 using Configurator.Model.ActiveTrackBP;
-using Configurator.Model.Enumerators;
-using Configurator.Logic.Calculations;
 using Configurator.Logic.Device.Memory.Parameters;
 using Configurator.Logic.Device.Memory.Parameters.AG;
-using Configurator.Logic.Device.Memory.Parameters.AG.Accelerometer;
 
 namespace Configurator.Tabs.ActiveTrackBP {
 	public partial class ActiveTrackBPDeviceParametersTab : Forms.ConfigurationSection {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Configurator.Protocol;
 using Configurator.Resources;
 using System.Drawing;
 using Configurator.Forms;

@@ -7,7 +7,7 @@ using System.Data;
 using Configurator.Forms;
 using Configurator.Localization;
 using Configurator.Resources;
-using Configurator.Memory;
+using Memory;
 using Configurator.Model.ActiveTrackBP;
 
 namespace Configurator.Tabs.ActiveTrackBP

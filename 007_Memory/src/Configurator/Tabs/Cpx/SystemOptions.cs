@@ -7,6 +7,7 @@ using Configurator.Logic.Device;
 using Configurator.Logic.Device.Memory.Parameters.CPX;
 using Configurator.Resources;
 using Configurator.Logic.Device.Memory;
+using Device = Memory.Device;
 
 namespace Configurator.Tabs.Cpx
 {

@@ -6,12 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using ProgramatorLX.Forms.Controls.LX;
 using ProgramatorLX.Konfiguracja;
-using Configurator.Tabs.LX20B.Validators;
-using Configurator.Memory.LX20B;
-using Configurator.Functions;
+using static Configurator.Functions;
 using Configurator.Logic.Device.Factory.Devices;
 using Configurator.Model.LX20B;
-using ProgramatorLX.Forms.Api;
 
 namespace Configurator.Tabs.LX20B
 {
@@ -129,7 +126,7 @@ namespace Configurator.Tabs.LX20B
             }
         }
 
-        public override void Init(bool setInstallerMode = false, Configurator.Memory.Device defaultDevice = null)
+        public override void Init(bool setInstallerMode = false, Memory.Device defaultDevice = null)
         {
             this.tc_LX20BAccess.SelectedTab = this.tabTransmitter;
             // Blocks dependency handlers while the controls are filled. SetDependencies runs once
@@ -363,14 +360,14 @@ namespace Configurator.Tabs.LX20B
         }
 
 
-        public override void LoadData(Configurator.Memory.Device device)
+        public override void LoadData(Memory.Device device)
         {
             model.LoadDeviceData(device);
             GetModelData();
 
         }
 
-        public override void SaveData(Configurator.Memory.Device device)
+        public override void SaveData(Memory.Device device)
         {
             SetModelData();
             model.SaveDeviceData(device);
@@ -1108,14 +1105,14 @@ namespace Configurator.Tabs.LX20B
             this.num_CommInterval2Sec = new System.Windows.Forms.Label();
             this.lbl_CommDisconnect2Sec = new System.Windows.Forms.Label();
             this.chk_CommDisconnect2 = new System.Windows.Forms.CheckBox();
-            this.num_CommInterval2 = new Configurator.Forms.Controls.NumericUpDownWRounding();
-            this.num_CommDisconnect2 = new Configurator.Forms.Controls.NumericUpDownWRounding();
-            this.num_CommAttempts2 = new Configurator.Forms.Controls.NumericUpDownWRounding();
+            this.num_CommInterval2 = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
+            this.num_CommDisconnect2 = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
+            this.num_CommAttempts2 = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
             this.gb_CommServer1 = new System.Windows.Forms.GroupBox();
             this.lbl_CommServer1Summary = new System.Windows.Forms.Label();
-            this.num_CommInterval1 = new Configurator.Forms.Controls.NumericUpDownWRounding();
+            this.num_CommInterval1 = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
             this.num_CommInterval1Sec = new System.Windows.Forms.Label();
-            this.num_CommAttempts1 = new Configurator.Forms.Controls.NumericUpDownWRounding();
+            this.num_CommAttempts1 = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
             this.gb_CommSms = new System.Windows.Forms.GroupBox();
             this.lbl_CommSMSModeSwitchInfo = new System.Windows.Forms.Label();
             this.lbl_CommSMSMode = new System.Windows.Forms.Label();
@@ -1123,8 +1120,8 @@ namespace Configurator.Tabs.LX20B
             this.chk_CommFastEvents = new System.Windows.Forms.CheckBox();
             this.lbl_CommSMSModeSwitchInfoTemplate = new System.Windows.Forms.Label();
             this.chk_CommSmsTestEvents = new System.Windows.Forms.CheckBox();
-            this.num_CommSmsTestEvents = new Configurator.Forms.Controls.NumericUpDownWRounding();
-            this.num_ConnSMSModeAfterAttempts = new Configurator.Forms.Controls.NumericUpDownWRounding();
+            this.num_CommSmsTestEvents = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
+            this.num_ConnSMSModeAfterAttempts = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
             this.gb_CommMobileData = new System.Windows.Forms.GroupBox();
             this.lbl_CommGprsTestEventsPeriodSec = new System.Windows.Forms.Label();
             this.lbl_CommInterval = new System.Windows.Forms.Label();
@@ -1132,10 +1129,10 @@ namespace Configurator.Tabs.LX20B
             this.lbl_CommDisconnect = new System.Windows.Forms.Label();
             this.lbl_CommAttemptsSwitching = new System.Windows.Forms.Label();
             this.lbl_CommGPRSTestEventsPeriod = new System.Windows.Forms.Label();
-            this.num_CommGprsTestEventsPeriod = new Configurator.Forms.Controls.NumericUpDownWRounding();
+            this.num_CommGprsTestEventsPeriod = new ProgramatorLX.Forms.Controls.NumericUpDownWRounding();
             this.doesNotHaveAccess2 = new Configurator.Forms.Controls.DoesNotHaveAccess();
             this.doesNotHaveAccess = new Configurator.Forms.Controls.DoesNotHaveAccess();
-            this.cgb_TransmitterSim = new Configurator.Forms.Controls.CustomGroupBoxEx();
+            this.cgb_TransmitterSim = new ProgramatorLX.Forms.Controls.CustomGroupBoxEx();
             this.gb_SmartConnect = new System.Windows.Forms.GroupBox();
             this.lbl_SCCode = new System.Windows.Forms.Label();
             this.lbl_SCModel = new System.Windows.Forms.Label();
@@ -2520,25 +2517,25 @@ namespace Configurator.Tabs.LX20B
         private Label lbl_CommSMSModeSwitchInfoTemplate;
         private CheckBox chk_CommFastEvents;
         private CheckBox chk_CommSmsTestEvents;
-        private Configurator.Forms.Controls.CustomGroupBoxEx cgb_TransmitterSim;
-        private Configurator.Forms.Controls.NumericUpDownWRounding num_ConnSMSModeAfterAttempts;
+        private ProgramatorLX.Forms.Controls.CustomGroupBoxEx cgb_TransmitterSim;
+        private ProgramatorLX.Forms.Controls.NumericUpDownWRounding num_ConnSMSModeAfterAttempts;
         private Configurator.Forms.Controls.DoesNotHaveAccess doesNotHaveAccess;
         private Label lbl_CommSMSMode;
         private Label lbl_CommSmsTestEventsMin;
-        private Configurator.Forms.Controls.NumericUpDownWRounding num_CommSmsTestEvents;
+        private ProgramatorLX.Forms.Controls.NumericUpDownWRounding num_CommSmsTestEvents;
         private Label lbl_CommSMSModeSwitchInfo;
         private GroupBox gb_CommSms;
         private GroupBox gb_CommServer1;
-        private Configurator.Forms.Controls.NumericUpDownWRounding num_CommDisconnect2;
-        private Configurator.Forms.Controls.NumericUpDownWRounding num_CommAttempts2;
-        private Configurator.Forms.Controls.NumericUpDownWRounding num_CommInterval2;
+        private ProgramatorLX.Forms.Controls.NumericUpDownWRounding num_CommDisconnect2;
+        private ProgramatorLX.Forms.Controls.NumericUpDownWRounding num_CommAttempts2;
+        private ProgramatorLX.Forms.Controls.NumericUpDownWRounding num_CommInterval2;
         private  CheckBox chk_CommDisconnect2;
         private  GroupBox gb_CommMobileData;
-        private  Configurator.Forms.Controls.NumericUpDownWRounding num_CommAttempts1;
+        private  ProgramatorLX.Forms.Controls.NumericUpDownWRounding num_CommAttempts1;
         private  Label num_CommInterval1Sec;
-        private  Configurator.Forms.Controls.NumericUpDownWRounding num_CommInterval1;
+        private  ProgramatorLX.Forms.Controls.NumericUpDownWRounding num_CommInterval1;
         private  Label lbl_CommGprsTestEventsPeriodSec;
-        private  Configurator.Forms.Controls.NumericUpDownWRounding num_CommGprsTestEventsPeriod;
+        private  ProgramatorLX.Forms.Controls.NumericUpDownWRounding num_CommGprsTestEventsPeriod;
         private  CheckBox chk_CommAlwaysStartWithPrimary;
         private  Label lbl_CommInterval;
         private  Label lbl_CommAttemptsSwitching;

@@ -15,7 +15,7 @@ namespace Configurator.Tabs.WX2NB
 
         private void InitializeComponent()
         {
-            this.cgb_TransmitterSim = new Configurator.Forms.Controls.CustomGroupBoxEx();
+            this.cgb_TransmitterSim = new ProgramatorLX.Forms.Controls.CustomGroupBoxEx();
             this.gb_NetworkParameters = new System.Windows.Forms.GroupBox();
             this.rb_IP_DHCP = new System.Windows.Forms.RadioButton();
             this.tb_Gateway = new System.Windows.Forms.TextBox();
@@ -740,7 +740,7 @@ namespace Configurator.Tabs.WX2NB
             this.ResumeLayout(false);
         }
 
-        private Configurator.Forms.Controls.CustomGroupBoxEx cgb_TransmitterSim;
+        private ProgramatorLX.Forms.Controls.CustomGroupBoxEx cgb_TransmitterSim;
         private System.Windows.Forms.GroupBox gb_NetworkParameters;
         private System.Windows.Forms.RadioButton rb_IP_DHCP;
         private System.Windows.Forms.TextBox tb_Gateway;

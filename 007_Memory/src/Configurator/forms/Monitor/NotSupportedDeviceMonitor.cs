@@ -1,4 +1,6 @@
 using Configurator.Monitor;
+using ProgramatorLX.Monitor;
+using ProgramatorLX.Forms.Monitor;
 using Configurator.Resources;
 using System;
 using System.ComponentModel;
@@ -34,10 +36,10 @@ namespace Configurator.Forms.Monitor
 		public override void Prepare()
 		{
 			// Controls stay disabled until Start enables them.
-			MonitorFunc.enabledAllControls(this, false, true, true, null);
+			MonitorFunc.enabledAllControls(this, false, true, true);
 		}
 
-		public override void SetLocale()
+		public override void SetLocale(System.Globalization.CultureInfo cul)
 		{
 			this.btnRunNewDeviceMonitor.Text = LocalResource.RunDeviceMonitorApplication;
 			// The "{0}" placeholder is filled by plain string replacement, not string.Format, so
@@ -51,7 +53,7 @@ namespace Configurator.Forms.Monitor
 
 		public override void Start()
 		{
-			MonitorFunc.enabledAllControls(this, true, true, true, null);
+			MonitorFunc.enabledAllControls(this, true, true, true);
 		}
 
 		private void btnRunNewDeviceMonitor_Click(object sender, EventArgs e)
@@ -75,9 +77,9 @@ namespace Configurator.Forms.Monitor
 			}
 		}
 
-		public override Controls.PortGroupBox getPortGroupBox()
+		public override ProgramatorLX.Forms.Monitor.Controls.PortGroupBox getPortGroupBox()
 		{
-			return new Controls.PortGroupBox();
+			return new ProgramatorLX.Forms.Monitor.Controls.PortGroupBox();
 		}
 
 		protected override void Dispose(bool disposing)

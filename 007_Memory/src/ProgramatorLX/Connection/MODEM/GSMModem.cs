@@ -1,3 +1,5 @@
+using MODEM_ANSWER = Configurator.Connection.MODEM.MODEM_ANSWER;
+using Functions = Configurator.Functions;
 using System;
 using System.Text;
 using System.IO.Ports;
@@ -13,7 +15,7 @@ namespace ProgramatorLX.Connection.MODEM
         private int m_len;
         private bool m_bShouldBeOpen;
         public SerialPort m_serialPort = null;
-        private RS232 m_rs = null;
+        private RS232 m_rs;
         private MODEM_ANSWER m_lastAnswer;
         public string getLastAnswer()
         {

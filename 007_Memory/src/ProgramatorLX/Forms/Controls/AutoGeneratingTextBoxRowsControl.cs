@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -107,7 +108,7 @@ namespace ProgramatorLX.Forms.Controls
                 case FilterKind.Phone:
                 {
                     TextBox tbox = (TextBox)sender;
-                    ProgramatorLX.Forms.Functions.TextFormatPhone(ref tbox);
+                    Functions.TextFormatPhone(ref tbox);
                     break;
                 }
                 // A FilterKind value outside the declared ones throws on the next text change.

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace ProgramatorLX.Forms.Controls
 {
-    class NumericUpDownWRounding : NumericUpDown
+    public class NumericUpDownWRounding : NumericUpDown
 
     {
         private Color originalFgColor;

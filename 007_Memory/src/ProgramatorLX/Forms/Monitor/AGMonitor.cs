@@ -70,7 +70,7 @@ namespace ProgramatorLX.Forms.Monitor
 
             // The device type falls back to the configured one only until a description message
             // sets it from the device itself.
-            if (agMonDt == ENDeviceType.NotSet)
+            if (agMonDt == ENDeviceType.NONE)
             {
                 setAgMonitorDT(frm._lxConfiguration.DeviceType);
             }
@@ -155,7 +155,7 @@ namespace ProgramatorLX.Forms.Monitor
                     inpNum = ev.getEventNumber();
                 }
 
-                if (eventType == ENAGEventType.EVENT_TYPE_INPUT || eventType == ENAGEventType.EVENT_TYPE_INPUT_DISARM)
+                if (eventType == ENAGEventType.EVENT_TYPE_INPUT_ARM || eventType == ENAGEventType.EVENT_TYPE_INPUT_DISARM)
 				{
 					bEv = null;
                     switch (inpNum)

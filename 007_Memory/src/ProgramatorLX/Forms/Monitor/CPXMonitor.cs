@@ -8,7 +8,7 @@ using System.Globalization;
 using ProgramatorLX.Forms.Monitor.Controls;
 using ProgramatorLX.Monitor;
 using ProgramatorLX.Common;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX.Forms.Monitor
 {
@@ -313,7 +313,7 @@ namespace ProgramatorLX.Forms.Monitor
 
                 // The return value is not used here. The call is made only for whatever it does
                 // when invoked with the resolved type.
-                Memory.DeviceCapsFactory.getDeviceCaps(dt);
+                Configurator.Logic.Device.DeviceCapsFactory.GetDeviceCaps(dt);
                 deviceDescriptionGroupBox.deviceName = deviceVersion;
                 deviceDescriptionGroupBox.txtDeviceTypeAndSN.Text = dt.ToString() + "/" + med.getSerialNo().ToString();
             }

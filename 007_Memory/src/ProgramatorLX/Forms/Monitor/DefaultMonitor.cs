@@ -413,30 +413,30 @@ namespace ProgramatorLX.Forms.Monitor
                 ENDeviceType currentDevice = LxDevice.getDeviceTypeUsingProdIDAndProdVer((int)ed.getProductID(), (int)ed.getProductVersion(), (int)ed.getSoftModules(), "0");
                 MonitorFactory.frm._lxConfiguration.DeviceType = currentDevice;
 
-                DeviceCaps caps = DeviceCapsFactory.getDeviceCaps(currentDevice);
+                Configurator.Logic.Device.DeviceCaps caps = Configurator.Logic.Device.DeviceCapsFactory.GetDeviceCaps(currentDevice);
                 // The Ethernet indicator follows the capabilities of the detected model.
-                this.getCommunicationGroupBox().WithEth = caps.isEthernetDevice;
+                this.getCommunicationGroupBox().WithEth = caps.IsEthernetDevice;
 
                 if ((deviceDescriptionGroupBox.deviceName.Trim().Length == 0) || (!deviceDescriptionGroupBox.deviceName.Equals(name)))
                 {
                     // Layouts with more than nine inputs are not applied here, and the current
                     // count stays as it is.
-                    if (caps.inputCount <= 9)
+                    if (caps.InputCount <= 9)
                     {
                         if ((currentDevice == ENDeviceType.LX2NB) || (currentDevice == ENDeviceType.LX2N) || (currentDevice == ENDeviceType.LX1NB) || (currentDevice == ENDeviceType.EPX400) || (currentDevice == ENDeviceType.LX20B))
                         {
-                            inputsFirstGroupBox.InputsCount = caps.inputCount;
+                            inputsFirstGroupBox.InputsCount = caps.InputCount;
                         }
                         else
                         {
                             // Models outside this list show one input fewer than their capability
                             // count.
-                            inputsFirstGroupBox.InputsCount = caps.inputCount - 1;
+                            inputsFirstGroupBox.InputsCount = caps.InputCount - 1;
                         }
                     }
                 }
 
-                outsGroupBox.OutputsCount = caps.outputCount;
+                outsGroupBox.OutputsCount = caps.OutputCount;
 
                 // The mains bar is hidden on models that have no mains reading in this panel.
                 powerGroupBox.prgAC.Visible = (currentDevice != ENDeviceType.LX10)

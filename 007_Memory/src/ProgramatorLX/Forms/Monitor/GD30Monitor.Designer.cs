@@ -1,3 +1,4 @@
+using KeyboardGroupBox = Configurator.Forms.Monitor.Controls.KeyboardGroupBox;
 namespace ProgramatorLX.Forms.Monitor
 {
     using ProgramatorLX.Forms.Monitor.Controls;
@@ -37,7 +38,7 @@ namespace ProgramatorLX.Forms.Monitor
             this.logGroupBox = new ProgramatorLX.Forms.Monitor.Controls.LogGroupBox();
             this.communicationGroupBox = new ProgramatorLX.Forms.Monitor.Controls.CommunicationGroupBox();
             this.portGroupBox = new ProgramatorLX.Forms.Monitor.Controls.PortGroupBox();
-            this.keyboardGroupBox = new ProgramatorLX.Forms.Monitor.Controls.KeyboardGroupBox();
+            this.keyboardGroupBox = new Configurator.Forms.Monitor.Controls.KeyboardGroupBox();
             this.inputsOutputsGroupBox = new ProgramatorLX.Forms.Monitor.Controls.InputsOutputsGroupBox();
             this.deviceDescriptionGroupBox = new ProgramatorLX.Forms.Monitor.Controls.DeviceDescriptionGroupBox();
             this.pMonitor.SuspendLayout();

@@ -1,3 +1,4 @@
+using KeyboardGroupBox = Configurator.Forms.Monitor.Controls.KeyboardGroupBox;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -8,7 +9,6 @@ using ProgramatorLX.Devices;
 using ProgramatorLX.Common;
 using ProgramatorLX.Monitor;
 
-using ProgramatorLX.Forms.UserInterface;
 using ProgramatorLX.Forms.Monitor.Controls;
 
 namespace ProgramatorLX.Forms.Monitor
@@ -191,7 +191,7 @@ namespace ProgramatorLX.Forms.Monitor
 
                 // Device type is resolved from product ID, product version and soft modules. The
                 // last argument is passed as "0" as it stands.
-                ENDeviceType devType = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(descEvent.getProductID(), descEvent.getProductVersion(), descEvent.getSoftModules(),"0");
+                ENDeviceType devType = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer((int)descEvent.getProductID(), (int)descEvent.getProductVersion(), (int)descEvent.getSoftModules(),"0");
 
                 // Shown as type/serial number.
                 deviceDescriptionGroupBox.txtDeviceTypeAndSN.Text = devType.ToString() + "/" + descEvent.getSerialNo().ToString();

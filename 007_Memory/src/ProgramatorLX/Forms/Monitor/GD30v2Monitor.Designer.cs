@@ -37,7 +37,7 @@ namespace ProgramatorLX.Forms.Monitor
             this.outsGroupBox = new ProgramatorLX.Forms.Monitor.Controls.OutsGroupBox();
             this.inputsFirstGroupBox = new ProgramatorLX.Forms.Monitor.Controls.InputsGroupBox();
             this.zonesGroupBox = new ProgramatorLX.Forms.Monitor.Controls.ZonesGroupBox();
-            this.keyboardGroupBox = new ProgramatorLX.Forms.Monitor.Controls.KeyboardGroupBox();
+            this.keyboardGroupBox = new Configurator.Forms.Monitor.Controls.KeyboardGroupBox();
             this.portGroupBox = new ProgramatorLX.Forms.Monitor.Controls.PortGroupBox();
             this.pMonitor.SuspendLayout();
             this.SuspendLayout();
@@ -168,7 +168,7 @@ namespace ProgramatorLX.Forms.Monitor
         private ProgramatorLX.Forms.Monitor.Controls.PortGroupBox portGroupBox;
         private ProgramatorLX.Forms.Monitor.Controls.InputsGroupBox inputsFirstGroupBox;
         private ProgramatorLX.Forms.Monitor.Controls.ZonesGroupBox zonesGroupBox;
-        private ProgramatorLX.Forms.Monitor.Controls.KeyboardGroupBox keyboardGroupBox;
+        private Configurator.Forms.Monitor.Controls.KeyboardGroupBox keyboardGroupBox;
         private ProgramatorLX.Forms.Monitor.Controls.OutsGroupBox outsGroupBox;
         private ProgramatorLX.Forms.Monitor.Controls.PowerGroupBox powerGroupBox;
         private ProgramatorLX.Forms.Monitor.Controls.LogGroupBox logGroupBox;

@@ -1,3 +1,4 @@
+using KeyboardGroupBox = Configurator.Forms.Monitor.Controls.KeyboardGroupBox;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -5,7 +6,6 @@ using System.Globalization;
 using System.Threading;
 using System.Management;
 
-using ProgramatorLX.App;
 using ProgramatorLX.Common;
 using ProgramatorLX.Monitor;
 using ProgramatorLX.Forms.Monitor.Controls;

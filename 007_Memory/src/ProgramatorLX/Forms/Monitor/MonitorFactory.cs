@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections;
 using System.Globalization;
@@ -7,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using ProgramatorLX.Common;
-using Transceiver;
 using ProgramatorLX.Monitor;
 using ProgramatorLX.Forms.Monitor.Controls;
 
@@ -231,7 +231,7 @@ namespace ProgramatorLX.Forms.Monitor
 		}
 
 		
-		private void checkDeviceTypeAndPrepare(Common.ENDeviceType typeNew, Common.ENDeviceType typeCurrent)
+		private void checkDeviceTypeAndPrepare(ENDeviceType typeNew, ENDeviceType typeCurrent)
 		{
 			bool isCPXFamily = false;
 			Memory.LxDevice.FAMILY_TYPE typeNewFamily = Common.ENDeviceTypeConverter.getFamily(typeNew);
@@ -309,21 +309,21 @@ namespace ProgramatorLX.Forms.Monitor
 				if ( e is ProgramatorLX.Monitor.MonitorEventDescEx )
 				{
 					ProgramatorLX.Monitor.MonitorEventDescEx evDescEx = e as ProgramatorLX.Monitor.MonitorEventDescEx;
-					int prodId = evDescEx.getProductId();
-					int prodVer = evDescEx.getProductVersion();
-					int progModules = evDescEx.getProgModules();
+					int prodId = (int)evDescEx.getProductId();
+					int prodVer = (int)evDescEx.getProductVersion();
+					int progModules = (int)evDescEx.getProgModules();
 					// The device type is derived from product id, version and module count
 					// reported by the device; the last argument is always "0" here.
-					Common.ENDeviceType typeNew = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prodId, prodVer, progModules, "0");
+					ENDeviceType typeNew = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prodId, prodVer, progModules, "0");
 					checkDeviceTypeAndPrepare(typeNew, frm._lxConfiguration.DeviceType);
 				}
 				else if( e is ProgramatorLX.Monitor.MonitorEventDesc )
 				{
 					ProgramatorLX.Monitor.MonitorEventDesc evDesc = e as ProgramatorLX.Monitor.MonitorEventDesc;
-					int prodId = evDesc.getProductID();
-					int prodVer = evDesc.getProductVersion();
-					int softModules = evDesc.getSoftModules();
-					Common.ENDeviceType typeNew = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prodId, prodVer, softModules, "0");
+					int prodId = (int)evDesc.getProductID();
+					int prodVer = (int)evDesc.getProductVersion();
+					int softModules = (int)evDesc.getSoftModules();
+					ENDeviceType typeNew = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prodId, prodVer, softModules, "0");
 					checkDeviceTypeAndPrepare(typeNew, frm._lxConfiguration.DeviceType);
 				}
 				// Every event is displayed on the current panel even if the panel was just
@@ -366,23 +366,23 @@ namespace ProgramatorLX.Forms.Monitor
 			// device type; unlisted types get the default panel with 8 inputs and a tamper input.
 			switch( frm._lxConfiguration.DeviceType )
 			{
-				case Common.ENDeviceType.ActiveGuard:
-				case Common.ENDeviceType.ActiveTrack:
-				case Common.ENDeviceType.FPX:
-				case Common.ENDeviceType.RPX:
-				case Common.ENDeviceType.ActiveTrack2:
+				case ENDeviceType.ActiveGuard:
+				case ENDeviceType.ActiveTrack:
+				case ENDeviceType.FPX:
+				case ENDeviceType.RPX:
+				case ENDeviceType.ActiveTrack2:
 					mon = new AGMonitor();
 					break;
 
-				case Common.ENDeviceType.GD30:
+				case ENDeviceType.GD30:
 					mon = new GD30Monitor();
 					break;
 
-				case Common.ENDeviceType.GD30v2:
+				case ENDeviceType.GD30v2:
 					mon = new GD30v2Monitor();
 					break;
 
-				case Common.ENDeviceType.CPX200N:
+				case ENDeviceType.CPX200N:
 					mon = new CPXMonitor();
 					mon.getFirstInputsGroupBox().WithWireless = false;
 					mon.getSecondInputsGroupBox().Visible = false;
@@ -391,34 +391,34 @@ namespace ProgramatorLX.Forms.Monitor
 					mon.getCommunicationGroupBox().WithServer = false;
 					break;
 
-				case Common.ENDeviceType.CPX200NB:
+				case ENDeviceType.CPX200NB:
 					mon = new CPXMonitor();
 					mon.getFirstInputsGroupBox().WithWireless = false;
 					mon.getSecondInputsGroupBox().Visible = false;
 					mon.getFirstInputsGroupBox().Height = mon.getOutsGroupBox().Height;
 					break;
 
-				case Common.ENDeviceType.CPX200NWB:
-				case Common.ENDeviceType.CPX220NWB:
+				case ENDeviceType.CPX200NWB:
+				case ENDeviceType.CPX220NWB:
 					mon = new CPXMonitor();
 					break;
 
-				case Common.ENDeviceType.CPX200NW:
+				case ENDeviceType.CPX200NW:
 					mon = new CPXMonitor();
 					mon.getArmingGroupBox().Visible = false; 
 					mon.getCommunicationGroupBox().WithServer = false;
 					break;
 
-				case Common.ENDeviceType.LX2N:
-				case Common.ENDeviceType.LX2NB:
-				case Common.ENDeviceType.LX1NB:
+				case ENDeviceType.LX2N:
+				case ENDeviceType.LX2NB:
+				case ENDeviceType.LX1NB:
 					mon = new DefaultMonitor();
 					mon.getPowerGroupBox().WithPSTN = false;
 					mon.getFirstInputsGroupBox().InputsCount = 7;
 					mon.getPowerGroupBox().prgBattery2.Visible = false;
 					break;
 
-				case Common.ENDeviceType.EPX400:
+				case ENDeviceType.EPX400:
 					mon = new CPXMonitor();
 					mon.getPowerGroupBox().WithPSTN = true;
 					mon.getFirstInputsGroupBox().InputsCount = 9;
@@ -429,7 +429,7 @@ namespace ProgramatorLX.Forms.Monitor
 					mon.getCommunicationGroupBox().WithServer = false;
 					break;
 
-				case Common.ENDeviceType.LX20B:
+				case ENDeviceType.LX20B:
 					mon = new DefaultMonitor(); 
 					mon.getFirstInputsGroupBox().InputsCount = 7;
 					break;
@@ -486,7 +486,7 @@ namespace ProgramatorLX.Forms.Monitor
 		public virtual ProgramatorLX.Forms.Monitor.Controls.InputsGroupBox getFirstInputsGroupBox() { return null; } 
 		public virtual ProgramatorLX.Forms.Monitor.Controls.InputsGroupBox getSecondInputsGroupBox() { return null; } 
 		public virtual ProgramatorLX.Forms.Monitor.Controls.InputsOutputsGroupBox getInputsOutputsGroupBox() { return null; } 
-		public virtual ProgramatorLX.Forms.Monitor.Controls.KeyboardGroupBox getKeyboardGroupBox() { return null; } 
+		public virtual Configurator.Forms.Monitor.Controls.KeyboardGroupBox getKeyboardGroupBox() { return null; } 
 		public virtual ProgramatorLX.Forms.Monitor.Controls.LogGroupBox getLogGroupBox() { return null; } 
 		public virtual ProgramatorLX.Forms.Monitor.Controls.OutsGroupBox getOutsGroupBox() { return null; } 
 		public virtual ProgramatorLX.Forms.Monitor.Controls.PortGroupBox getPortGroupBox() { return null; } 

@@ -1,5 +1,6 @@
+using Functions = Configurator.Functions;
 using System;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX.Model.EPX
 {
@@ -26,8 +27,8 @@ namespace ProgramatorLX.Model.EPX
             {
                 // True only when every bit of the mask is set. This matters if the mask ever
                 // covers more than one bit.
-                return ((epxGlobalOptions & ProgramatorLX.Memory.GLOBAL_OPTIONS.MSK_BACKUP_SIM_ENABLE) ==
-                    ProgramatorLX.Memory.GLOBAL_OPTIONS.MSK_BACKUP_SIM_ENABLE);
+                return ((epxGlobalOptions & Memory.GLOBAL_OPTIONS.MSK_BACKUP_SIM_ENABLE) ==
+                    Memory.GLOBAL_OPTIONS.MSK_BACKUP_SIM_ENABLE);
             }
             set
             {
@@ -41,8 +42,8 @@ namespace ProgramatorLX.Model.EPX
         {
             get
             {
-                return ((epxGlobalOptions & ProgramatorLX.Memory.GLOBAL_OPTIONS.MSK_ENABLE_HTTP) ==
-                    ProgramatorLX.Memory.GLOBAL_OPTIONS.MSK_ENABLE_HTTP);
+                return ((epxGlobalOptions & Memory.GLOBAL_OPTIONS.MSK_ENABLE_HTTP) ==
+                    Memory.GLOBAL_OPTIONS.MSK_ENABLE_HTTP);
             }
             set
             {
@@ -146,8 +147,8 @@ namespace ProgramatorLX.Model.EPX
         {
             get
             {
-                return ((epxGlobalOptions & ProgramatorLX.Memory.GLOBAL_OPTIONS.MSK_ETH_CONNECT_NEXT) ==
-                    ProgramatorLX.Memory.GLOBAL_OPTIONS.MSK_ETH_CONNECT_NEXT);
+                return ((epxGlobalOptions & Memory.GLOBAL_OPTIONS.MSK_ETH_CONNECT_NEXT) ==
+                    Memory.GLOBAL_OPTIONS.MSK_ETH_CONNECT_NEXT);
             }
             set
             {
@@ -202,8 +203,8 @@ namespace ProgramatorLX.Model.EPX
         {
             get
             {
-                return ((epxGlobalOptions & ProgramatorLX.Memory.GLOBAL_OPTIONS.MSK_CONNECT_NEXT) ==
-                    ProgramatorLX.Memory.GLOBAL_OPTIONS.MSK_CONNECT_NEXT);
+                return ((epxGlobalOptions & Memory.GLOBAL_OPTIONS.MSK_CONNECT_NEXT) ==
+                    Memory.GLOBAL_OPTIONS.MSK_CONNECT_NEXT);
             }
             set
             {

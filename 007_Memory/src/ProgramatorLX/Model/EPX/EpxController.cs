@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Globalization;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX.Model.EPX
 {

@@ -1,5 +1,6 @@
+using Functions = Configurator.Functions;
 using System;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX.Model.EPX
 {

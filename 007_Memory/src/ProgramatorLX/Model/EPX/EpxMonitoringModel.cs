@@ -1,3 +1,4 @@
+using Functions = Configurator.Functions;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
+using Functions = Configurator.Functions;
 using System;
-using ProgramatorLX.Memory;
+using Memory;
 
 namespace ProgramatorLX.Model.EPX
 {
@@ -34,11 +35,11 @@ namespace ProgramatorLX.Model.EPX
             // A key the device does not return keeps its previous value, so call InitModel before
             // loading.
             if (device.GetParam(eth_key))
-                EthKey = Functions.CheckKey_ConvertToGUI(eth_key.Get());
+                EthKey = Configurator.Logic.Security.SecurityKey.ConvertToGUI(eth_key.Get());
             if (device.GetParam(gprs_key))
-                GprsKey = Functions.CheckKey_ConvertToGUI(gprs_key.Get());
+                GprsKey = Configurator.Logic.Security.SecurityKey.ConvertToGUI(gprs_key.Get());
             if (device.GetParam(sms_key))
-                SmsKey = Functions.CheckKey_ConvertToGUI(sms_key.Get());
+                SmsKey = Configurator.Logic.Security.SecurityKey.ConvertToGUI(sms_key.Get());
         }
 
         /// <summary>
@@ -46,9 +47,9 @@ namespace ProgramatorLX.Model.EPX
         /// </summary>
         public void SaveDeviceData(Memory.Device device)
         {
-            ETH_KEY eth_key = new ETH_KEY(Functions.CheckKey_ConvertToMap(EthKey));
-            GPRS_KEY gprs_key = new GPRS_KEY(Functions.CheckKey_ConvertToMap(GprsKey));
-            SMS_KEY sms_key = new SMS_KEY(Functions.CheckKey_ConvertToMap(SmsKey));
+            ETH_KEY eth_key = new ETH_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(EthKey));
+            GPRS_KEY gprs_key = new GPRS_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(GprsKey));
+            SMS_KEY sms_key = new SMS_KEY(Configurator.Logic.Security.SecurityKey.ConvertToMap(SmsKey));
             device.SetParam(eth_key);
             device.SetParam(gprs_key);
             device.SetParam(sms_key);

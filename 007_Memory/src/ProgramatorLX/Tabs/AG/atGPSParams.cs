@@ -1,3 +1,4 @@
+using IConfigurationTab = Configurator.Tabs.IConfigurationTab;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -44,7 +45,7 @@ namespace ProgramatorLX.Tabs.AG {
         /// <summary>
         /// Metoda inicjuje pola formatki wartościami docelowymi.
         /// </summary>
-        public void InitTab() {
+        public void InitTab(Configurator.Logic.Device.IDeviceModel deviceModel = null) {
             chkDist.Checked = false;
             nuDist.Value = 500;
             chkTime.Checked = false;

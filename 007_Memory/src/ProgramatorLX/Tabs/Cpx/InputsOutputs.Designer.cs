@@ -31,7 +31,7 @@ namespace ProgramatorLX.Tabs.Cpx
             this.label46 = new System.Windows.Forms.Label();
             this.nuP2_alarm = new System.Windows.Forms.NumericUpDown();
             this.panel6 = new System.Windows.Forms.Panel();
-            this.tbPartitionName2 = new ProgramatorLX.Forms.TextBoxWithByteLimit();
+            this.tbPartitionName2 = new Configurator.Forms.TextBoxWithByteLimit();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.cblPart1Inputs = new System.Windows.Forms.CheckedListBox();
             this.chkP1_showExit = new System.Windows.Forms.CheckBox();
@@ -44,7 +44,7 @@ namespace ProgramatorLX.Tabs.Cpx
             this.chkP1_showEntry = new System.Windows.Forms.CheckBox();
             this.label20 = new System.Windows.Forms.Label();
             this.panel5 = new System.Windows.Forms.Panel();
-            this.tbPartitionName1 = new ProgramatorLX.Forms.TextBoxWithByteLimit();
+            this.tbPartitionName1 = new Configurator.Forms.TextBoxWithByteLimit();
             this.tablePartitions = new System.Windows.Forms.TableLayoutPanel();
             this.gb_Timer1 = new System.Windows.Forms.GroupBox();
             this.tableTimer1 = new System.Windows.Forms.TableLayoutPanel();
@@ -87,9 +87,9 @@ namespace ProgramatorLX.Tabs.Cpx
             this.nuChirpInterval = new System.Windows.Forms.NumericUpDown();
             this.nuChirpDuration = new System.Windows.Forms.NumericUpDown();
             this.lblOutputType = new System.Windows.Forms.Label();
-            this.tbOutput1 = new ProgramatorLX.Forms.TextBoxWithByteLimit();
-            this.tbOutput2 = new ProgramatorLX.Forms.TextBoxWithByteLimit();
-            this.tbOutput3 = new ProgramatorLX.Forms.TextBoxWithByteLimit();
+            this.tbOutput1 = new Configurator.Forms.TextBoxWithByteLimit();
+            this.tbOutput2 = new Configurator.Forms.TextBoxWithByteLimit();
+            this.tbOutput3 = new Configurator.Forms.TextBoxWithByteLimit();
             this.lblName = new System.Windows.Forms.Label();
             this.tabParts = new System.Windows.Forms.TabPage();
             this.tabIO = new System.Windows.Forms.TabControl();
@@ -1043,7 +1043,7 @@ namespace ProgramatorLX.Tabs.Cpx
         private System.Windows.Forms.Label label46;
         private System.Windows.Forms.NumericUpDown nuP2_alarm;
         private System.Windows.Forms.Panel panel6;
-        private ProgramatorLX.Forms.TextBoxWithByteLimit tbPartitionName2;
+        private Configurator.Forms.TextBoxWithByteLimit tbPartitionName2;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private System.Windows.Forms.CheckedListBox cblPart1Inputs;
         private System.Windows.Forms.CheckBox chkP1_showExit;
@@ -1056,7 +1056,7 @@ namespace ProgramatorLX.Tabs.Cpx
         private System.Windows.Forms.CheckBox chkP1_showEntry;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.Panel panel5;
-        private ProgramatorLX.Forms.TextBoxWithByteLimit tbPartitionName1;
+        private Configurator.Forms.TextBoxWithByteLimit tbPartitionName1;
         private System.Windows.Forms.TabControl tabIO;
         private System.Windows.Forms.TabPage tabInputs;
         private System.Collections.Generic.List<System.Windows.Forms.CheckBox> ignWhenArmedChkList = new System.Collections.Generic.List<System.Windows.Forms.CheckBox>();
@@ -1080,9 +1080,9 @@ namespace ProgramatorLX.Tabs.Cpx
         private System.Windows.Forms.CheckBox cb_AutoDisarm2;
         private System.Windows.Forms.TabPage tabEmergency;
         private System.Windows.Forms.Label lblOutputType;
-        private ProgramatorLX.Forms.TextBoxWithByteLimit tbOutput1;
-        private ProgramatorLX.Forms.TextBoxWithByteLimit tbOutput2;
-        private ProgramatorLX.Forms.TextBoxWithByteLimit tbOutput3;
+        private Configurator.Forms.TextBoxWithByteLimit tbOutput1;
+        private Configurator.Forms.TextBoxWithByteLimit tbOutput2;
+        private Configurator.Forms.TextBoxWithByteLimit tbOutput3;
         private System.Windows.Forms.Label lblName;
 
     }

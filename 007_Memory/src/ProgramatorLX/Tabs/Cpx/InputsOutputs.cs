@@ -1,3 +1,5 @@
+using FocusChanger = Configurator.Common.FocusChanger;
+using IConfigurationTab = Configurator.Tabs.IConfigurationTab;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,7 +21,7 @@ namespace ProgramatorLX.Tabs.Cpx
         public Model.CPXInputModule InputModule;
         public List<string> OutputNames;
 
-        private Forms.Controls.InputsOutputs.RemoteInputControl ctrlRemote;
+        private Configurator.Forms.Controls.InputsOutputs.RemoteInputControl ctrlRemote;
         private Forms.Controls.InputsOutputs.WiLessInputControl ctrlWless;
         private Forms.Controls.InputsOutputs.InputControlCPX ctrlInputCPX;
         private Forms.Controls.InputsOutputs.EmergencyCPX ctrlEmergencyCPX;
@@ -76,7 +78,7 @@ namespace ProgramatorLX.Tabs.Cpx
 
             if (ctrlRemote == null)
             {
-                ctrlRemote = new Forms.Controls.InputsOutputs.RemoteInputControl(mainFrame)
+                ctrlRemote = new Configurator.Forms.Controls.InputsOutputs.RemoteInputControl(mainFrame)
                 {
                     Dock = DockStyle.Fill
                 };
@@ -101,9 +103,9 @@ namespace ProgramatorLX.Tabs.Cpx
                 case ENDeviceType.CPX200NW:
                 case ENDeviceType.CPX200NWB:
                 case ENDeviceType.CPX220NWB:
-                    ctrlRemote.wiLessDevices.Clear();
+                    ctrlRemote.WiLessRemotes.Clear();
                     ctrlRemote.RefreshSerials();
-                    ctrlRemote.Init();
+                    ctrlRemote.Init(Configurator.Logic.Device.DeviceCapsFactory.GetDeviceCaps(deviceType).UsersCount);
                     ctrlWless.wiLessDevices.Clear();
                     ctrlWless.inputIdOffset = deviceType == ENDeviceType.CPX200NW ? 8 : 1;
                     ctrlWless.SetInputsList();
@@ -132,7 +134,7 @@ namespace ProgramatorLX.Tabs.Cpx
             focusChanger = new FocusChanger(focusables, 6);
         }
 
-        public void InitTab()
+        public void InitTab(Configurator.Logic.Device.IDeviceModel deviceModel = null)
         {
             cbOutput1Type.SelectedIndex = 1;
             cbOutput2Type.SelectedIndex = 2;
@@ -215,7 +217,7 @@ namespace ProgramatorLX.Tabs.Cpx
             if (ctrlRemote != null)
             {
                 ctrlRemote.Dock = DockStyle.None;
-                ctrlRemote.SetLocale(cu);
+                ctrlRemote.SetLocale();
                 ctrlRemote.Dock = DockStyle.Fill;
             }
             if (ctrlEmergencyCPX != null)
@@ -412,7 +414,7 @@ namespace ProgramatorLX.Tabs.Cpx
             InputModule.LoadDeviceData(device);
             if (device.CpxWiLessDevices != null && device.CpxWiLessDevices.Devices != null)
             {
-                foreach (Devices.Wireless.IWiLessDeviceInfo item in device.CpxWiLessDevices.Devices)
+                foreach (Configurator.Devices.Wireless.IWirelessDeviceInfo item in device.CpxWiLessDevices.Devices)
                 {
                     if (Forms.WiLessDeviceListen.IsSensorDevice(item))
                     {
@@ -1087,7 +1089,7 @@ namespace ProgramatorLX.Tabs.Cpx
             SetOutputText(tbOutput3, 3);
         }
 
-        private void SetOutputText(Forms.TextBoxWithByteLimit tbOutput, int index)
+        private void SetOutputText(Configurator.Forms.TextBoxWithByteLimit tbOutput, int index)
         {
             // While locale defaults are being applied, a text equal to the default is not stored,
             // so switching language does not freeze the old language's default as a user name.

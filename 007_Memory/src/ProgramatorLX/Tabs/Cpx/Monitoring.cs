@@ -1,3 +1,7 @@
+using LXEventType = Configurator.Devices.Events.LXEventType;
+using IConfigurationTab = Configurator.Tabs.IConfigurationTab;
+using event_options_config_s = Configurator.Logic.Device.Memory.event_options_config_s;
+using Functions = Configurator.Functions;
 #region Using directives
 
 using System;
@@ -11,13 +15,10 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using ProgramatorLX;
-using ProgramatorLX.Formatters;
 using ProgramatorLX.Forms;
 using ProgramatorLX.Localization;
 using ProgramatorLX.Common;
 using Memory;
-using Parameters;
-using ProgramatorLX.Utilities;
 
 #endregion
 
@@ -95,7 +96,7 @@ namespace ProgramatorLX.Tabs.Cpx
 			}
 		}
 
-		public void InitTab()
+		public void InitTab(Configurator.Logic.Device.IDeviceModel deviceModel = null)
 		{
 			InitFrm();
 

@@ -1,10 +1,10 @@
+using IConfigurationTab = Configurator.Tabs.IConfigurationTab;
 using System.Windows;
 using System.Runtime;
 using System.Windows.Forms;
 using System.Globalization;
 
-using ProgramatorLX.Memory;
-using ProgramatorLX.Communication;
+using Memory;
 using ProgramatorLX.Localization;
 
 
@@ -21,7 +21,7 @@ namespace ProgramatorLX.Tabs.Cpx
             InitializeComponent();
         }
         // ---------------------------------------------------------------
-        public void InitTab()
+        public void InitTab(Configurator.Logic.Device.IDeviceModel deviceModel = null)
         {
         }
         // ---------------------------------------------------------------

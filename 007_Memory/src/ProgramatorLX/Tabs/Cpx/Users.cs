@@ -1,3 +1,5 @@
+using FocusChanger = Configurator.Common.FocusChanger;
+using IConfigurationTab = Configurator.Tabs.IConfigurationTab;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -71,7 +73,7 @@ namespace ProgramatorLX.Tabs.Cpx
         /// <summary>
         /// Inicjalizuje zakładkę
         /// </summary>
-        public void InitTab()
+        public void InitTab(Configurator.Logic.Device.IDeviceModel deviceModel = null)
         {
             InitTab(false);
         }
@@ -124,7 +126,7 @@ namespace ProgramatorLX.Tabs.Cpx
         /// Wypełnia zakładkę danymi z urządzenia
         /// </summary>
         /// <param name="device">Obiekt urządzenia.</param>
-        /// <see cref="ProgramatorLX.Memory.Device"/>
+        /// <see cref="Memory.Device"/>
         /// <remarks>Jeżeli urządzeni jest pustym urządzeniem (no-device), użytkownicy
         /// zostaną zainicjalizowani domyślnie.</remarks>
         public void PopulateGUI(Memory.Device device)
@@ -199,7 +201,7 @@ namespace ProgramatorLX.Tabs.Cpx
         /// Tworzy pamięć na podstawie danych z GUI
         /// </summary>
         /// <param name="device">Obiekt urządzenia.</param>
-        /// <see cref="ProgramatorLX.Memory.Device"/>
+        /// <see cref="Memory.Device"/>
         public void CreateMemory(Memory.Device device)
         {
             // An empty buffer is used, and the table is filled from the form below.

@@ -1,3 +1,5 @@
+using frmAccessPointHistoryAdd = Configurator.forms.frmAccessPointHistoryAdd;
+using Functions = Configurator.Functions;
 using ProgramatorLX.forms;
 using ProgramatorLX.Settings;
 using System;

@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ProgramatorLX.Forms;
 using ProgramatorLX.Forms.Controls;
-using ProgramatorLX.Memory.Components;
 using System.Globalization;
 using ProgramatorLX.Model.EPX;
-using ProgramatorLX.Panels;
-using ProgramatorLX.Language;
 
 namespace ProgramatorLX.Tabs.EPX
 {

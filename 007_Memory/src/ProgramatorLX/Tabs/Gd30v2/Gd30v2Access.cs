@@ -1,3 +1,6 @@
+using frmAccessPointHistoryAdd = Configurator.forms.frmAccessPointHistoryAdd;
+using IConfigurationTab = Configurator.Tabs.IConfigurationTab;
+using Functions = Configurator.Functions;
 using System;
 using System.Drawing;
 using System.Text;
@@ -6,7 +9,7 @@ using System.Globalization;
 using ProgramatorLX;
 using ProgramatorLX.Localization;
 using ProgramatorLX.Konfiguracja;
-using ProgramatorLX.Memory;
+using Memory;
 using ProgramatorLX.forms;
 
 namespace ProgramatorLX.Tabs.Gd30v2 {
@@ -35,7 +38,7 @@ namespace ProgramatorLX.Tabs.Gd30v2 {
 
         #region Functions
 
-        public void InitTab()
+        public void InitTab(Configurator.Logic.Device.IDeviceModel deviceModel = null)
         {
             InitFrm();
             txtGdAccIP.ForeColor = txtGdAccServerPort.ForeColor = txtGdAccServerPhoneNumber.ForeColor = System.Drawing.Color.Black;
@@ -643,7 +646,7 @@ namespace ProgramatorLX.Tabs.Gd30v2 {
 		void TextIP_TextChanged(object sender, EventArgs e)
 		{
 			TextBox txt = (TextBox)sender;
-			Functions.TextFormatIP(ref txt);
+			Functions.TextFormatIP(txt);
 		}
 		
 		void TextASCI_TextChanged(object sender, EventArgs e)
@@ -751,7 +754,7 @@ namespace ProgramatorLX.Tabs.Gd30v2 {
         {
         	TextBox t = (sender as TextBox);
             if(t!=null)
-        		t.Text=ProgramatorLX.UICheck.stripToNumber(t.Text);
+        		t.Text=ProgramatorLX.Tabs.UICheck.stripToNumber(t.Text);
         }}
 
     }

@@ -79,12 +79,12 @@ namespace Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDevice
         }
 
         /// <summary>
-        /// UNDEFINED accepts every registered prefix, so a lookup made before a panel model is
+        /// NONE accepts every registered prefix, so a lookup made before a panel model is
         /// chosen never rejects a known device.
         /// </summary>
         private bool IsAvaliableForDevice(WiLessDeviceDataBox wilessDeviceDataBox, DeviceType deviceType)
         {
-            return deviceType == DeviceType.UNDEFINED || wilessDeviceDataBox.AvaliableDeviceTypes.Where(x => x == deviceType).Count() > 0;
+            return deviceType == DeviceType.NONE || wilessDeviceDataBox.AvaliableDeviceTypes.Where(x => x == deviceType).Count() > 0;
         }
     }
 

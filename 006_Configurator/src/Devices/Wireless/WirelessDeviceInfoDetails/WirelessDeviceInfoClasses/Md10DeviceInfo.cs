@@ -1,4 +1,4 @@
-using Configurator.Resources;
+using Resources;
 using Configurator.Settings;
 using Resources;
 using Configurator.Logic.Device;

@@ -141,7 +141,7 @@ namespace Configurator.Logic.Connection.Snap.Packet
         /// <summary>
         /// Compares the received count with the padded size; for example an expected 9 becomes 16.
         /// </summary>
-        protected void CheckDataSize(int[] correctSizes)
+        protected void CheckDataSize(params int[] correctSizes)
         {
             foreach (int correctSize in correctSizes)
                 if (GetMinimalDataSize(correctSize) == Data.Count)

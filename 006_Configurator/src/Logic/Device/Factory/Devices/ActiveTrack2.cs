@@ -1,7 +1,6 @@
 using Configurator.Logic.Common;
 using Configurator.Logic.Device.Factory.Family;
 using Configurator.Logic.Device.Memory;
-using Configurator.Logic.Device.Memory.Parameters.ACTIVETRACK;
 using Configurator.Logic.Device.Memory.ParamTypes;
 using Resources;
 using Configurator.Logic.Device.Memory.Parameters.AG;

@@ -1,7 +1,6 @@
 using System;
 
 using Configurator.Logic.Device.Factory.Family;
-using Configurator.Logic.Device.State;
 using Configurator.Logic.Common;
 
 namespace Configurator.Logic.Device.Factory.Devices

@@ -3,7 +3,6 @@ using Configurator.Logic.Device.Factory.Family;
 using Configurator.Logic.Device.Memory;
 using Configurator.Logic.Device.Memory.Parameters.LX;
 using Configurator.Logic.Device.Memory.ParamTypes;
-using Configurator.Logic.Device.Memory.ParamTypes.Enums;
 using System;
 
 namespace Configurator.Logic.Device.Factory.Devices

@@ -2,7 +2,6 @@ using Configurator.Logic.Common;
 using Configurator.Logic.Device.Factory.Family;
 using Configurator.Logic.Device.Memory;
 using Configurator.Logic.Device.Memory.Parameters.LX;
-using Configurator.Logic.Device.Memory.ParamTypes.Enums;
 using System;
 
 namespace Configurator.Logic.Device.Factory.Devices

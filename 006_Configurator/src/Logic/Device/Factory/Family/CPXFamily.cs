@@ -88,11 +88,11 @@ namespace Configurator.Logic.Device.Factory.Family
 			// The GPRS and SMS event-option entries share group Monitoring at position 2 and
 			// differ only in the flag bit they select.
 			this.Params.AddProperties(
-				new CPX_EVENT_OPTIONS_SELECTED(CPX_EVENT_OPTIONS_SELECTED.FlagBits.GPRS_ON), "Ustawienia wysyłki powiadomień GPRS (kolumny GPRS Wł i Wył)",
+				new CPX_EVENT_OPTIONS_SELECTED(Memory.Parameters.LX.EVENT_OPTIONS.MSK_GPRS_ENABLE), "Ustawienia wysyłki powiadomień GPRS (kolumny GPRS Wł i Wył)",
 				ParamGroup.Monitoring, 2);
 
 			this.Params.AddProperties(
-				new CPX_EVENT_OPTIONS_SELECTED(CPX_EVENT_OPTIONS_SELECTED.FlagBits.SMS_ON), "Ustawienia wysyłki powiadomień SMS (kolumny SMS Wł i Wył)",
+				new CPX_EVENT_OPTIONS_SELECTED(Memory.Parameters.LX.EVENT_OPTIONS.MSK_SMS_ENABLE), "Ustawienia wysyłki powiadomień SMS (kolumny SMS Wł i Wył)",
 				ParamGroup.Monitoring, 2);
 
 			this.Params.AddProperties(

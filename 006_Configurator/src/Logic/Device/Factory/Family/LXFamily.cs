@@ -70,17 +70,17 @@ namespace Configurator.Logic.Device.Factory.Family
 
 			// Event option tables are sized by the event count; it is cast to ushort.
 			this.Params.AddProperties(
-				new EVENT_OPTIONS_SELECTED((ushort)Caps.EventCount, EVENT_OPTIONS_SELECTED.DataOffsets.GPRS_ON), "Ustawienia wysyłki powiadomień GPRS (kolumny GPRS Wł i Wył)",
+				new EVENT_OPTIONS_SELECTED((ushort)Caps.EventCount, EVENT_OPTIONS_SELECTED.MSK_GPRS_ENABLE), "Ustawienia wysyłki powiadomień GPRS (kolumny GPRS Wł i Wył)",
 				ParamGroup.Monitoring, 1);
 
 			this.Params.AddProperties(
-				new EVENT_OPTIONS_SELECTED((ushort)Caps.EventCount, EVENT_OPTIONS_SELECTED.DataOffsets.SMS_ON), "Ustawienia wysyłki powiadomień SMS (kolumny SMS Wł i Wył)",
+				new EVENT_OPTIONS_SELECTED((ushort)Caps.EventCount, EVENT_OPTIONS_SELECTED.MSK_SMS_ENABLE), "Ustawienia wysyłki powiadomień SMS (kolumny SMS Wł i Wył)",
 				ParamGroup.Monitoring, 2);
 
 			// The skip-initial-state column shares Monitoring position 3 with the sleep voltage
 			// entry below.
 			this.Params.AddProperties(
-				new EVENT_OPTIONS_SELECTED((ushort)Caps.EventCount, EVENT_OPTIONS_SELECTED.DataOffsets.SKIP_SIA15_INISTAT), "Ustawienia wysyłki powiadomień (kolumna Pomiń stan początkowy)",
+				new EVENT_OPTIONS_SELECTED((ushort)Caps.EventCount, EVENT_OPTIONS_SELECTED.MSK_SKIP_INITIAL_STATE), "Ustawienia wysyłki powiadomień (kolumna Pomiń stan początkowy)",
 				ParamGroup.Monitoring, 3);
 
 			this.Params.AddProperties(

@@ -32,7 +32,7 @@ namespace Configurator.Logic.Device.Memory.ParamTypes
             _iLength = iDtaLength;
         }
 
-        public DtaParam(int iIndex, bool bDontExpand)
+        public DtaParam(int iIndex, bool bDontExpand = false)
         {
             Type = ParamType.DTA;
             Length = ParamLength.DWORD;

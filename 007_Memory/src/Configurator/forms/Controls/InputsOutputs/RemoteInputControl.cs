@@ -1,6 +1,7 @@
 using Configurator.Devices;
+using ProgramatorLX;
+using Configurator.Common;
 using Configurator.Devices.Wireless;
-using Configurator.Devices.Wireless.Decoders.CompleteDef;
 using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
 using Configurator.Logic.Connection.Snap;
 using Configurator.Logic.Connection.Snap.InputOutput;
@@ -136,13 +137,13 @@ namespace Configurator.Forms.Controls.InputsOutputs {
                 return;
             }
             try {
-                var connForm = new forms.frmReadWrite(true);
-                connForm.InitForm(mainFrame._appSettings.Connection, mainFrame._appSettings.LastUsedProgrammingConnectionName, true, false, Configurator.Resources.LocalResource.MSG_TITLE_READ, mainFrame);
+                var connForm = new ProgramatorLX.forms.frmReadWrite();
+                connForm.InitForm(mainFrame._appSettings.Connection, true, false, Configurator.Resources.LocalResource.MSG_TITLE_READ, mainFrame);
                 connForm.ShowDialog();
 
                 if (connForm.IsCanceled()) return;
 
-                forms.frmReadWrite.READWRITEOPERATION ope = forms.frmReadWrite.READWRITEOPERATION.NONE;
+                ProgramatorLX.forms.frmReadWrite.READWRITEOPERATION ope = ProgramatorLX.forms.frmReadWrite.READWRITEOPERATION.NONE;
                 string server = "", port = "", phone = "", connector = "";
 
                 connForm.ReturnValue(out ope, out server, out port, out phone, out connector);
@@ -167,14 +168,14 @@ namespace Configurator.Forms.Controls.InputsOutputs {
                 if (connType == Functions.ConnType.GPRS) { uint sn;
                     if (uint.TryParse(phone,out sn)) 
                                 gprs.SerialNumber = sn.ToString(); else gprs.SerialNumber = phone;
-                    gprs.SOLTAZOConnector = connector;             
+                    gprs.DeviceType = connector;             
                 } else if (connType == Functions.ConnType.Modem) {
                     rs.PhoneNumber = phone;
                 }
 
                 // Only READ goes on to talk to the panel; any other operation just clears the
                 // selection.
-                if (ope == forms.frmReadWrite.READWRITEOPERATION.READ) {
+                if (ope == ProgramatorLX.forms.frmReadWrite.READWRITEOPERATION.READ) {
                     switch (connType) {
                         case Functions.ConnType.RS:
                             this.RS232RemoveDevices(rs, port);
@@ -415,13 +416,13 @@ namespace Configurator.Forms.Controls.InputsOutputs {
             idx = checkedIdx.Single();
 
             try {
-                var connForm = new forms.frmReadWrite(true);
-                connForm.InitForm(mainFrame._appSettings.Connection, mainFrame._appSettings.LastUsedProgrammingConnectionName, true, false, Configurator.Resources.LocalResource.MSG_TITLE_READ, mainFrame);
+                var connForm = new ProgramatorLX.forms.frmReadWrite();
+                connForm.InitForm(mainFrame._appSettings.Connection, true, false, Configurator.Resources.LocalResource.MSG_TITLE_READ, mainFrame);
                 connForm.ShowDialog();
 
                 if (connForm.IsCanceled()) return;
 
-                forms.frmReadWrite.READWRITEOPERATION ope = forms.frmReadWrite.READWRITEOPERATION.NONE;
+                ProgramatorLX.forms.frmReadWrite.READWRITEOPERATION ope = ProgramatorLX.forms.frmReadWrite.READWRITEOPERATION.NONE;
                 string server = "", port = "", phone = "", connector = "";
 
                 connForm.ReturnValue(out ope, out server, out port, out phone,out connector);
@@ -440,12 +441,12 @@ namespace Configurator.Forms.Controls.InputsOutputs {
                 if (connType == Functions.ConnType.GPRS) { uint sn;
                     if (uint.TryParse(phone,out sn)) 
                                 gprs.SerialNumber = sn.ToString(); else gprs.SerialNumber = phone;
-                    gprs.SOLTAZOConnector = connector;             
+                    gprs.DeviceType = connector;             
                 } else if (connType == Functions.ConnType.Modem) { 
                     rs.PhoneNumber = phone;
                 }
 
-                if (ope == forms.frmReadWrite.READWRITEOPERATION.READ) {
+                if (ope == ProgramatorLX.forms.frmReadWrite.READWRITEOPERATION.READ) {
                     bool supported = true;
                     switch (connType) {
                         case Functions.ConnType.RS:
@@ -462,7 +463,7 @@ namespace Configurator.Forms.Controls.InputsOutputs {
                     if (supported) {
                         // ShowDialog blocks until listening ends; deviceList stays null or empty
                         // when nothing was heard.
-                        var devListen = new WiLessDeviceListen(mainFrame, rs, port,WiLessDeviceListen.ListenerMode.RemoteControl, idx, _WiLessRemotes);
+                        var devListen = new ProgramatorLX.Forms.WiLessDeviceListen(mainFrame, rs, port, ProgramatorLX.Forms.WiLessDeviceListen.ListenerMode.Keyswitch, idx);
                     
                         devListen.ShowDialog();
 

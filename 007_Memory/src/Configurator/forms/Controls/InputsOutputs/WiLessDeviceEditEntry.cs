@@ -8,6 +8,7 @@ using Configurator.Resources;
 using Configurator.Logic.Device;
 using Configurator.Devices.Wireless;
 using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
+using WirelessDeviceDeviceSerialization = Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceDeviceSerialization;
 using Domain.Device.Wireless;
 using Configurator.Logic.Device.Memory.Parameters.CPX;
 using Configurator.Logic.Device.Memory.ParamTypes;
@@ -111,7 +112,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
         {
             InitializeComponent();
             deviceTypeName.Text = "";
-            this.resManagerIC = new OtherDefaultCultureComponentResourceManager(typeof(WirelessDeviceControl));
+            this.resManagerIC = new OtherDefaultCultureComponentResourceManager(typeof(ProgramatorLX.Forms.Controls.InputsOutputs.WiLessInputControl));
             OtherDefaultCultureComponentResourceManager appResourceManager = new OtherDefaultCultureComponentResourceManager(this.GetType());
             appResourceManager.ApplyLabels(this);
 
@@ -123,7 +124,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
                 var maxItems = Math.Min(availableInputs.Length, wilessLinesNames.Length);
                 for (int i = 0; i < maxItems; i++)
                 {
-                    WirelessLines.Add(new WirelessLine(WirelessDeviceClass.INPUT_CLASS,
+                    WirelessLines.Add(new WirelessLine(WirelessDeviceClass.INPUT,
                                                     (uint)availableInputs[i], wilessLinesNames[i],
                                                     deviceModel.Has.A1A8InputName,
                                                     deviceModel.Caps.OutputCount));
@@ -136,7 +137,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
                 var maxItems = availableOutputs.Length;
                 for (int i = 0; i < maxItems; i++)
                 {
-                    WirelessLines.Add(new WirelessLine(WirelessDeviceClass.OUTPUT_CLASS,
+                    WirelessLines.Add(new WirelessLine(WirelessDeviceClass.OUTPUT,
                                                     (uint)availableOutputs[i], "",
                                                     deviceModel.Has.A1A8InputName,
                                                     deviceModel.Caps.OutputCount));
@@ -245,11 +246,11 @@ namespace Configurator.Forms.Controls.InputsOutputs
             _model.InputNumber = 0;
             switch (ctrln.Class)
             {
-                case WirelessDeviceClass.INPUT_CLASS:
+                case WirelessDeviceClass.INPUT:
                     // Example: combo input 3 is stored as InputNumber 2.
                     _model.InputNumber = ctrln.Number - 1; /* -1 because all the combo boxes count from "1" ... and all the other places count from "0"*/
                     break;
-                case WirelessDeviceClass.OUTPUT_CLASS:
+                case WirelessDeviceClass.OUTPUT:
                     // Output numbers are stored unchanged, not shifted to zero-based.
                     _model.InputNumber = ctrln.Number;
                     break;
@@ -320,7 +321,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
             // Recomputes the error text, the device-type label visibility and the OK button state
             // from the current serial and selected line.
             string errorText = "";
-            WirelessDeviceClass theClass = WirelessDeviceClass.NONE_CLASS;
+            WirelessDeviceClass theClass = WirelessDeviceClass.UNKNOWN;
 
             string deviceSerial = serialNumberTextBox.Text.Trim();
             uint sn = WirelessCommon.WirelessDevicePartialSerialStringToUint32(deviceSerial);
@@ -329,7 +330,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
             theClass = deviceInfo.Class;
             // The serial is OK only if the type is known and the digit count equals that type's
             // length.
-            serialNumberOk = theClass != WirelessDeviceClass.NONE_CLASS 
+            serialNumberOk = theClass != WirelessDeviceClass.UNKNOWN 
                                         && deviceSerial.Length == (int)deviceInfo.SerialLength;
 
             // Exceptions are used to stop the checks early. An empty message means a stop with no
@@ -337,7 +338,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
             try
             {
                 // Remote device not allowd in this screen
-                if (theClass == WirelessDeviceClass.REMOTE_CLASS)
+                if (theClass == WirelessDeviceClass.REMOTE)
                 {
                     // Remote devices are added elsewhere. This message is the only error shown in
                     // that case.
@@ -345,7 +346,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
                 }
 
                 // No device entered
-                if (theClass == WirelessDeviceClass.NONE_CLASS)
+                if (theClass == WirelessDeviceClass.UNKNOWN)
                 {
                     throw new Exception("");
                 }
@@ -358,7 +359,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
                 {
                     // The device table has no entry for this serial. The class is forced to NONE
                     // so OK stays disabled.
-                    theClass = WirelessDeviceClass.NONE_CLASS;
+                    theClass = WirelessDeviceClass.UNKNOWN;
                     throw new Exception("");
                 }
 
@@ -366,14 +367,14 @@ namespace Configurator.Forms.Controls.InputsOutputs
                 WirelessLine ctrln = (WirelessLine)inputComboBox.SelectedValue;
                 // The device class must match the chosen line. An input device cannot go on an
                 // output line, and the reverse.
-                if (theClass != ctrln.Class && theClass != WirelessDeviceClass.NONE_CLASS)
+                if (theClass != ctrln.Class && theClass != WirelessDeviceClass.UNKNOWN)
                 {
                     switch (ctrln.Class)
                     {
-                        case WirelessDeviceClass.INPUT_CLASS:
+                        case WirelessDeviceClass.INPUT:
                             errorText = errorText + LocalResource.ErrorWirelessDeviceOutToInLine + System.Environment.NewLine;
                             break;
-                        case WirelessDeviceClass.OUTPUT_CLASS:
+                        case WirelessDeviceClass.OUTPUT:
                             errorText = errorText + LocalResource.ErrorWirelessDeviceInToOutLine + System.Environment.NewLine;
                             break;
                         default:
@@ -400,7 +401,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
                     // with no error, and OK is still disabled through NONE_CLASS.
                     errorText = "";
                     deviceTypeName.Text = global::Resources.Resource.wdt_noneName;
-                    theClass = WirelessDeviceClass.NONE_CLASS;
+                    theClass = WirelessDeviceClass.UNKNOWN;
                 }
             }
             catch (Exception ex)
@@ -435,7 +436,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
             }
 
             // OK needs a selected line, no errors and a recognised device class.
-            bool allOk = inputOk && errorText == "" && theClass != WirelessDeviceClass.NONE_CLASS;
+            bool allOk = inputOk && errorText == "" && theClass != WirelessDeviceClass.UNKNOWN;
 
             okButton.Enabled = allOk;
         }

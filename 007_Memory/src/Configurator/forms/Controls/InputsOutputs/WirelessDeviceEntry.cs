@@ -8,12 +8,12 @@ using System.Threading;
 using System.Windows.Forms;
 using Configurator.Resources;
 using Configurator.Devices.Wireless;
-using Configurator.HelperClasses;
 using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
 using Configurator.Logic.Common;
 using Configurator.Logic.Device;
 using Memory;
 using WirelessCommon = Configurator.Devices.Wireless.WirelessCommon;
+using WirelessDeviceInfoClasses = Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses;
 
 namespace Configurator.Forms.Controls.InputsOutputs
 {
@@ -95,7 +95,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
         {
             bool special = DeviceHas.SpecialNumberingA1A8(Memory.Device.ActiveInstance.getDeviceType());
             string lineName = special ?
-                Functions.ConvertNumberToA1A8StandardX2((short)(lineId - 1)) :
+                Logic.Common.Functions.ConvertNumberToA1A8StandardX2((short)(lineId - 1)) :
                 (lineId.ToString());
             return LocalResource.Zone + " " + lineName;
         }
@@ -136,7 +136,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
             uint serial = WirelessCommon.WirelessDevicePartialSerialStringToUint32(textSerial.Text);
             // An unparsable or unknown serial shows the localized "no type" text instead of a type
             // string.
-            if (WirelessCommon.GetWirelessDeviceInfo(textSerial.Text).Class == WirelessDeviceClass.Unknown)
+            if (WirelessCommon.GetWirelessDeviceInfo(textSerial.Text).Class == WirelessDeviceClass.UNKNOWN)
             {
                 labelDetectorType.Text = LocalResource.noType;
             }
@@ -217,7 +217,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
         private void SetupDescription(uint serial)
         {
             var box = OldCpxWiLessDevicesSerializer.GetWiLessDeviceDataBoxFromSn(serial);
-            var man = new OtherDefaultCultureComponentResourceManager(typeof(WirelessDeviceControl));
+            var man = new OtherDefaultCultureComponentResourceManager(typeof(ProgramatorLX.Forms.Controls.InputsOutputs.WiLessInputControl));
             descriptionLabel.Text = man.GetString(box.nameString);
         }
 

@@ -40,7 +40,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
 
         public virtual WirelessDeviceClass Class
         {
-            get { return WirelessDeviceClass.Unknown; }
+            get { return WirelessDeviceClass.UNKNOWN; }
         }
 
 

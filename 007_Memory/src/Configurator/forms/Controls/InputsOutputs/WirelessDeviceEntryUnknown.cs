@@ -24,7 +24,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
 
         public override WirelessDeviceClass Class
         {
-            get { return WirelessDeviceClass.Unknown; }
+            get { return WirelessDeviceClass.UNKNOWN; }
         }
 
         public override void SetDeviceInfo(IWirelessDeviceInfo device)

@@ -95,8 +95,8 @@ namespace Configurator.Forms.Controls.Users
             }
 
             return new List<Configurator.Model.UserModels.CategoryModel> {
-                new Configurator.Model.UserModels.CategoryModel { Type = Domain.Device.Users.UserCategoryType.User, Name = txtRegularUser.Text },
-                new Configurator.Model.UserModels.CategoryModel { Type = Domain.Device.Users.UserCategoryType.ArmingOnly, Name = txtArmingOnly.Text }
+                new Configurator.Model.UserModels.CategoryModel { Type = Domain.Device.Users.UserCategoryType.Regular, Name = txtRegularUser.Text },
+                new Configurator.Model.UserModels.CategoryModel { Type = Domain.Device.Users.UserCategoryType.NoDisarm, Name = txtArmingOnly.Text }
             };
         }
 

@@ -145,7 +145,7 @@ namespace Configurator.Forms.Controls.Users
 
         private void InitEntries(int entriesCount, DeviceType deviceType)
         {
-            UserType userType = DeviceHas.AdvancedUserOptions(deviceType) ? UserType.Advanced : UserType.Simple;
+            UserType userType = DeviceHas.AdvancedUserOptions(deviceType) ? UserType.Advanced : UserType.Basic;
 
             foreach (var item in usersEntries)
             {
@@ -156,7 +156,7 @@ namespace Configurator.Forms.Controls.Users
             tableLayoutPanel.VerticalScroll.Value = 0;
 
             bool numerationA1D8 = DeviceHas.UserNumerationA1D8(deviceType);
-            bool exactCodeLengthFromSystemOptions = deviceType == DeviceType.IntegraAlfatechECE;
+            bool exactCodeLengthFromSystemOptions = false;
             
             for (int i = 0; i < entriesCount; i++)
             {
@@ -216,7 +216,7 @@ namespace Configurator.Forms.Controls.Users
                 // switch to edit mode
                 if (usersEntries[0].Code.Length > 0)
                 {
-                    Configurator.Tabs.Cpx.AdminAuthForm authForm = new Configurator.Tabs.Cpx.AdminAuthForm(ChangeCodeLength(usersEntries[0].Code, this.codeLength));
+                    ProgramatorLX.Tabs.Cpx.AdminAuthForm authForm = new ProgramatorLX.Tabs.Cpx.AdminAuthForm(ChangeCodeLength(usersEntries[0].Code, this.codeLength));
                     authForm.ShowDialog();
                     if (authForm.authOK)
                     {

@@ -235,7 +235,7 @@ namespace Configurator.Forms.Controls.Users
         {
             LocalizationManager.SetLocale(this);
             string number;
-            if (userType == UserType.Card)
+            if (userType == UserType.Advanced)
             {
                 number = Functions.ConvertNumberToA1A8StandardX2(entryNumber);
             }
@@ -498,12 +498,12 @@ namespace Configurator.Forms.Controls.Users
 
         private void txtCode_EnabledChanged(object sender, EventArgs e)
         {            
-            global::Functions.ControlRefreshBorder(sender);
+            global::Configurator.Functions.ControlRefreshBorder(sender);
         }
 
         private void comboBoxCategory_DropDown(object sender, EventArgs e)
         {
-            global::Functions.AdjustWidthComboBox_DropDown(sender, e);
+            global::Configurator.Functions.AdjustWidthComboBox_DropDown(sender, e);
         }
 
         /// <summary> 

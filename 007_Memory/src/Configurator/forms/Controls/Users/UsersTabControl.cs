@@ -1,6 +1,5 @@
 using Configurator.Localization;
 using Configurator.Logic.Device;
-using Configurator.Logic.Users;
 using Configurator.Resources;
 using Memory;
 using System;

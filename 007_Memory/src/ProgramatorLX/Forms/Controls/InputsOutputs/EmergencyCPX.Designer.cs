@@ -204,22 +204,22 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Image = global::ProgramatorLX.Properties.Resources.KP_panic_button;
-            this.pictureBox3.InitialImage = global::ProgramatorLX.Properties.Resources.KP_panic_button;
+            this.pictureBox3.Image = global::Configurator.Properties.Resources.KP_panic_button;
+            this.pictureBox3.InitialImage = global::Configurator.Properties.Resources.KP_panic_button;
             resources.ApplyResources(this.pictureBox3, "pictureBox3");
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.TabStop = false;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Image = global::ProgramatorLX.Properties.Resources.KP_emergency_button;
+            this.pictureBox2.Image = global::Configurator.Properties.Resources.KP_emergency_button;
             resources.ApplyResources(this.pictureBox2, "pictureBox2");
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.TabStop = false;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::ProgramatorLX.Properties.Resources.KP_fire_button;
+            this.pictureBox1.Image = global::Configurator.Properties.Resources.KP_fire_button;
             resources.ApplyResources(this.pictureBox1, "pictureBox1");
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.TabStop = false;

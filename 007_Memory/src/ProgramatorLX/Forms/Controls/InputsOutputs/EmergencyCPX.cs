@@ -1,9 +1,10 @@
+using FocusChanger = Configurator.Common.FocusChanger;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Threading;
 using System.ComponentModel;
-using ProgramatorLX.Memory;
+using Memory;
 using ProgramatorLX.Forms.Controls.InputsOutputs;
 using System.Resources;
 
@@ -20,7 +21,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
 		/// </summary>
 		const int CHECKBOX_IN_LINE = 4; 
 		const int START_TABINDEX = 4;
-		ProgramatorLX.Common.FocusChanger focusChanger;
+		FocusChanger focusChanger;
 
 
 
@@ -38,7 +39,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
 			resManager = new ComponentResourceManager(this.GetType());
 			currentCul = Thread.CurrentThread.CurrentUICulture;
 
-			focusChanger = new ProgramatorLX.Common.FocusChanger(controlList, CHECKBOX_IN_LINE);
+			focusChanger = new FocusChanger(controlList, CHECKBOX_IN_LINE);
 
                    
         }

@@ -1,3 +1,4 @@
+using FocusChanger = Configurator.Common.FocusChanger;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

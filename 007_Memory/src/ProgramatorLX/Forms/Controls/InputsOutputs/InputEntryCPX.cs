@@ -1,3 +1,5 @@
+using FocusChanger = Configurator.Common.FocusChanger;
+using TextBoxWithByteLimit = Configurator.Forms.TextBoxWithByteLimit;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using ProgramatorLX.Model;
-using ProgramatorLX.Forms.Controls.Base;
 using System.Globalization;
 using System.Resources;
 using ProgramatorLX.Tabs.Cpx;
@@ -474,7 +475,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
 			this.comboResponseType = new System.Windows.Forms.ComboBox();
 			this.labelLineId = new System.Windows.Forms.Label();
 			this.checkBlockAfterTime = new System.Windows.Forms.CheckBox();
-			this.tbLineName = new ProgramatorLX.Forms.Controls.Base.TextBoxWithByteLimit();
+			this.tbLineName = new Configurator.Forms.TextBoxWithByteLimit();
 			((System.ComponentModel.ISupportInitialize)(this.numDelay)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numSensitivity)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numDisruptions)).BeginInit();

@@ -1,3 +1,6 @@
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
+using Configurator.Devices.Wireless;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,14 +11,12 @@ using System.Text;
 using System.Windows.Forms;
 using ProgramatorLX;
 using ProgramatorLX.Common;
-using ProgramatorLX.Custom;
 using ProgramatorLX.Devices;
 using Memory;
 using ProgramatorLX.Devices.Wireless;
 using System.Resources;
 using System.Globalization;
 using System.Threading;
-using ProgramatorLX.Forms.Controls.Panelboards;
 
 
 namespace ProgramatorLX.Forms.Controls.InputsOutputs
@@ -101,7 +102,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
             {
                 // The serial text is hexadecimal, so "1A2B" parses to 6699; text that does not
                 // parse leaves the type label as it was.
-                labelRemoteType.Text = Devices.Wireless.WirelessDeviceInfoDetails.OldCpxWiLessDevicesSerializer.CheckSerialToString(serial);
+                labelRemoteType.Text = OldCpxWiLessDevicesSerializer.CheckSerialToString(serial);
 
                 // "None" is compared before translation, so it must be replaced here or a raw
                 // English word shows in every culture.
@@ -192,7 +193,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
 
             if (uint.TryParse(textSerialNumber.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out resultP))
             {
-                labelRemoteType.Text = Devices.Wireless.WirelessDeviceInfoDetails.OldCpxWiLessDevicesSerializer.CheckSerialToString(resultP);
+                labelRemoteType.Text = OldCpxWiLessDevicesSerializer.CheckSerialToString(resultP);
 
                 ComponentResourceManager resources = new ComponentResourceManager(this.GetType());
                 CultureInfo cul = Thread.CurrentThread.CurrentCulture;

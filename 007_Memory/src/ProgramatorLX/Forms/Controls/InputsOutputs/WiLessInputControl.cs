@@ -1,3 +1,8 @@
+using DeviceInfo = Configurator.Logic.Device.DeviceInfo;
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
+using Configurator.Devices.Wireless;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
+using Functions = Configurator.Functions;
 #region References
 
 using System;
@@ -10,9 +15,9 @@ using System.Globalization;
 using System.Threading;
 using System.Collections.Generic;
 using ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails;
-using ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses;
-using ProgramatorLX.Forms.Controls.Memory;
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses;
 using ProgramatorLX.forms;
+using Memory;
 
 
 #endregion
@@ -368,10 +373,10 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
                 }
                 // This PIN check decides whether the session goes on. Every failure branch below
                 // disconnects before returning.
-                if (RSSnap.SnapCommand_CheckPIN(ref snapIO, strPIN, ref errMsg, ref bTerminate, out bInvalidPINwasSet) == RSSnap.SnapError.ERR_NONE)
+                if (RSSnap.SnapCommand_CheckPIN(ref snapIO, strPIN, ref errMsg, ref bTerminate, out bInvalidPINwasSet) == RSSnap.ReceivedError.OK)
                 {
                     mainFrame.serialPort.ReadTimeout = 2400;
-                    if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_ID, ref snapIO, ref jsonPduStr, ref errMsg, ref bTerminate) != RSSnap.SnapError.ERR_NONE)
+                    if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_ID, ref snapIO, ref jsonPduStr, ref errMsg, ref bTerminate) != RSSnap.ReceivedError.OK)
                     {
                         DisconnectRS232();
                         System.Windows.Forms.MessageBox.Show("[ERROR]: " + errMsg);
@@ -379,7 +384,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
                     }
                     string prodVerJson = "";
 
-                    if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_VER, ref snapIO, ref prodVerJson, ref errMsg, ref bTerminate) != RSSnap.SnapError.ERR_NONE)
+                    if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_VER, ref snapIO, ref prodVerJson, ref errMsg, ref bTerminate) != RSSnap.ReceivedError.OK)
                     {
                         DisconnectRS232();
                         System.Windows.Forms.MessageBox.Show("[ERROR]: " + errMsg);
@@ -413,7 +418,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
                                         if (entries[i] is WiLessInputEntry)
                                             if (RSSnap.SnapCommand_RemoveWiLessInput(
                                                     (byte)(((WiLessInputEntry)entries[i]).lineId - inputIdOffset), ref snapIO, ref errMsg,
-                                                    ref bTerminate) != RSSnap.SnapError.ERR_NONE)
+                                                    ref bTerminate) != RSSnap.ReceivedError.OK)
                                             {
                                                 DisconnectRS232();
                                                 System.Windows.Forms.MessageBox.Show("[ERROR]: " + errMsg);
@@ -425,7 +430,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
                                 // After removal the list is read back from the device and replaces
                                 // both the local and the main-form list. The view then shows what
                                 // the device actually holds, not a locally edited copy.
-                                if (RSSnap.SnapCommand_GetWiLessInputsList(out devices, ref snapIO, ref errMsg, ref bTerminate) != RSSnap.SnapError.ERR_NONE)
+                                if (RSSnap.SnapCommand_GetWiLessInputsList(out devices, ref snapIO, ref errMsg, ref bTerminate) != RSSnap.ReceivedError.OK)
                                 {
                                     DisconnectRS232();
                                     System.Windows.Forms.MessageBox.Show("[ERROR]: " + errMsg);

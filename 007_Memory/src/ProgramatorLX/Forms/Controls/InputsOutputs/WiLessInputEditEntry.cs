@@ -1,3 +1,6 @@
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
+using Configurator.Devices.Wireless;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
 using System;
 using System.Globalization;
 using System.Windows.Forms;
@@ -27,7 +30,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
         private bool cancelled = true;
         private String serialNumber = "";
 
-        private ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.OldCpxWiLessDevicesSerializer deviceSerializer = new OldCpxWiLessDevicesSerializer();
+        private OldCpxWiLessDevicesSerializer deviceSerializer = new OldCpxWiLessDevicesSerializer();
 
 
         #region constructors
@@ -102,14 +105,14 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
             {
                 this.serialNumber = serialNumberTextBox.Text;
 
-                WirelessDeviceDeviceSerialization.WiLessDeviceDataBox dataBox = OldCpxWiLessDevicesSerializer.GetWiLessDeviceDataBoxFromSn( value );
+                Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceDeviceSerialization.WiLessDeviceDataBox dataBox = OldCpxWiLessDevicesSerializer.GetWiLessDeviceDataBoxFromSn( value );
 
                 deviceTypeTextBox.Text = resManager.GetString(dataBox.nameString);
 
-                bool showErrorSign = dataBox.type == typeof(WirelessDeviceInfoClasses.Rc10DeviceInfo) || dataBox.type == typeof(WirelessDeviceInfoClasses.P300DeviceInfo);
+                bool showErrorSign = dataBox.type == typeof(Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses.Rc10DeviceInfo) || dataBox.type == typeof(Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses.P300DeviceInfo);
                 // The serial is valid only for a known device type without the error sign and with
                 // exactly 7 characters.
-                serialNumberOk = !(dataBox.type == typeof(WirelessDeviceInfoClasses.UnknownDeviceInfo)) && !(showErrorSign) && (number.Length == 7);
+                serialNumberOk = !(dataBox.type == typeof(Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses.UnknownDeviceInfo)) && !(showErrorSign) && (number.Length == 7);
 
                 if (showErrorSign)
                     errorLabel.Show();

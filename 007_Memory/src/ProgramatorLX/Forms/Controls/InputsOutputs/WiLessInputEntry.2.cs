@@ -1,3 +1,6 @@
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
+using Configurator.Devices.Wireless;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +10,7 @@ using System.Threading;
 using ProgramatorLX.Devices.Wireless;
 using System.Drawing;
 using ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails;
-using ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceDeviceSerialization;
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceDeviceSerialization;
 namespace ProgramatorLX.Forms.Controls.InputsOutputs
 {
     /// <summary>

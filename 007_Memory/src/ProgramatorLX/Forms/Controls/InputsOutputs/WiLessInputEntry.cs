@@ -1,8 +1,9 @@
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
+using Configurator.Devices.Wireless;
+using IWiLessDeviceInfo = Configurator.Devices.Wireless.IWirelessDeviceInfo;
 using System.Drawing;
 using System.Windows.Forms;
-using ProgramatorLX.Custom;
 using ProgramatorLX.Devices;
-using ProgramatorLX.ProgramatorWiLess;
 using Memory;
 using ProgramatorLX.Devices.Wireless;
 

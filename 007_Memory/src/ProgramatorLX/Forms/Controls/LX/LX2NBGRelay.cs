@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using ProgramatorLX.Memory;
+using Memory;
 
 
 namespace ProgramatorLX.Forms.Controls.LX
@@ -47,7 +47,7 @@ namespace ProgramatorLX.Forms.Controls.LX
             numHour.Value = 0;
         }
 
-        public void CreateMemory(ProgramatorLX.Memory.Device device)
+        public void CreateMemory(Memory.Device device)
         {
             // Pulse is stored in hundredths of a second, so 10 s becomes 1000. Zero means toggle
             // mode, and PopulateGui reads zero back as toggle.
@@ -87,7 +87,7 @@ namespace ProgramatorLX.Forms.Controls.LX
             device.SetParam(admins);
         }
 
-        public void PopulateGui(ProgramatorLX.Memory.Device device)
+        public void PopulateGui(Memory.Device device)
         {
             {
                 LXGATE_CLOSEPULSE closePulse = new LXGATE_CLOSEPULSE(0);

@@ -1,10 +1,11 @@
+using event_options_config_s = Configurator.Logic.Device.Memory.event_options_config_s;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ProgramatorLX.Common;
-using ProgramatorLX.Devices.Events;
+using Configurator.Devices.Events;
 using Memory;
 using System.Runtime.InteropServices;
 using System.Resources;
@@ -74,7 +75,7 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
         {
             InitializeComponent();
             resManager = new ResourceManager(typeof(SMSEvents));
-            eventTypesDict = new ResourceManager(typeof(EventTypesDict));
+            eventTypesDict = new ResourceManager("Domain.Device.Events.EventTypesDict", typeof(Configurator.Devices.Events.DeviceEventManager).Assembly);
             messagesList = new List<string>();
             smsMessages = new BindingList<UserDefinedSMSMessage>();
         }
@@ -116,8 +117,8 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
             {
                 eventsSMSConfigTemplate = eventTypesDict.GetString("CPX200NB", currentCul);
             }
-            eventManager = DeviceEventManager.LoadFromText(eventsSMSConfigTemplate);
-            var newEventsList = eventManager.GetDeviceEventsList(currentDeviceType);
+            eventManager = DeviceEventManager.LoadFromText(eventsSMSConfigTemplate, currentDeviceType);
+            var newEventsList = eventManager.GetDeviceSMSEventsList(currentDeviceType);
             // Only descriptions are copied, by position, so message and phone choices already in
             // eventsList are kept across a language change.
             for (int i = 0; i < eventsList.Count && i < newEventsList.Count; i++)
@@ -170,10 +171,10 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
             {
                 eventsSMSConfigTemplate = eventTypesDict.GetString("CPX200NB", currentCul);
             }
-            eventManager = DeviceEventManager.LoadFromText(eventsSMSConfigTemplate);
+            eventManager = DeviceEventManager.LoadFromText(eventsSMSConfigTemplate, currentDeviceType);
 
             dgv_SMSEvents.Rows.Clear();
-            eventsList = eventManager.GetDeviceEventsList(currentDeviceType);
+            eventsList = eventManager.GetDeviceSMSEventsList(currentDeviceType);
 
             for (int i = 0; i < eventsList.Count; i++)
             {
@@ -207,7 +208,7 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
                 eventsSMSConfigTemplate = eventTypesDict.GetString("CPX200NB", currentCul);
             }
 
-            eventManager = DeviceEventManager.LoadFromText(eventsSMSConfigTemplate);
+            eventManager = DeviceEventManager.LoadFromText(eventsSMSConfigTemplate, currentDeviceType);
 
 
             // Auto sizing is turned off while rows are added and restored after, so widths are
@@ -223,7 +224,7 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
             // nothing was read.
             if (eventsListFromDevice == null || eventsListFromDevice.Count == 0)
             {
-                eventsList = eventManager.GetDeviceEventsList(currentDeviceType);
+                eventsList = eventManager.GetDeviceSMSEventsList(currentDeviceType);
             }
             else
             {
@@ -400,7 +401,7 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
                 // Renames always start from the template text, so applying them again does not
                 // compound earlier replacements. The template and eventsList are paired by
                 // position.
-                var eventsTemplate = eventManager.GetDeviceEventsList(currentDeviceType);
+                var eventsTemplate = eventManager.GetDeviceSMSEventsList(currentDeviceType);
                 for (int i = 0; i < eventsList.Count; i++)
                 {
                     if (EventRelated(eventsList[i].eventTypeId, false) && InputModule != null)

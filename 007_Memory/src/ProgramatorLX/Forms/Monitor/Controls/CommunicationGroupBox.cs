@@ -1,3 +1,4 @@
+using Configurator.Forms;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -6,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using ProgramatorLX.Forms.Monitor;
-using ODM;
 using System.Globalization;
 using System.Threading;
 

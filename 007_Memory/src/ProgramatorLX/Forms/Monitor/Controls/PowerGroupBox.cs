@@ -1,3 +1,4 @@
+using Configurator.Forms;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -326,7 +326,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventDebugString(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventDebugString(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -346,7 +346,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventString(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventString(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -355,7 +355,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                     case "Status":
                         b = createByteArray(true);
 
-                        inputArray.Add(new MonitorEventStatus(DateTime.Now, b[0], b[1], b[2], tableWithoutBegin(b)));
+                        inputArray.Add(new MonitorEventStatus(DateTime.Now, b[0], b[1], b[2], tableWithoutBegin(b), 0));
                         break;
 
                     // The 16 uint rows are written low byte first, four bytes each, starting at
@@ -383,7 +383,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                             }
                         }
 
-                        inputArray.Add(new MonitorEventMultiStatus(DateTime.Now, b[0], b[1], b[2], multiStatus.ToArray()));
+                        inputArray.Add(new MonitorEventMultiStatus(DateTime.Now, b[0], b[1], b[2], multiStatus.ToArray(), 0));
                         break;
 
                     case "FragmentedMessage":
@@ -401,7 +401,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventFragmentedMessage(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventFragmentedMessage(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -419,7 +419,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventReportVoice(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventReportVoice(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -429,21 +429,21 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                         b = createByteArray(false);
 
                         inputArray.Add(new MonitorEventReportGPRS(DateTime.Now, b[0], b[1], b[2],
-                                                new byte[] { b[3], b[4], byte.Parse(cmbProperties[0].SelectedIndex.ToString()), b[5] }));
+                                                new byte[] { b[3], b[4], byte.Parse(cmbProperties[0].SelectedIndex.ToString()), b[5] }, 0));
                         break;
 
                     case "ReportETH":
                         b = createByteArray(false);
 
                         inputArray.Add(new MonitorEventReportETH(DateTime.Now, b[0], b[1], b[2],
-                                                new byte[] { b[3], b[4], byte.Parse(cmbProperties[0].SelectedIndex.ToString()), b[5] }));
+                                                new byte[] { b[3], b[4], byte.Parse(cmbProperties[0].SelectedIndex.ToString()), b[5] }, 0));
                         break;
 
                     case "ReportSMS":
                         b = createByteArray(false);
 
                         inputArray.Add(new MonitorEventReportSMS(DateTime.Now, b[0], b[1], b[2],
-                                                new byte[] { b[3], b[4], byte.Parse(cmbProperties[0].SelectedIndex.ToString()), b[5] }));
+                                                new byte[] { b[3], b[4], byte.Parse(cmbProperties[0].SelectedIndex.ToString()), b[5] }, 0));
                         break;
 
                     // Type here is a combo, so Info is text box 3, not 4. The combo index is the
@@ -462,7 +462,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventCommunication(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventCommunication(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -480,7 +480,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventSMS(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventSMS(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -498,7 +498,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventGPRS(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventGPRS(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -516,7 +516,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventETH(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventETH(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -534,7 +534,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventCMDArgs(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventCMDArgs(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -552,7 +552,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                                 bytes.Add((byte)c);
                             }
 
-                            inputArray.Add(new MonitorEventModemResponse(DateTime.Now, b[0], b[1], b[2], bytes.ToArray()));
+                            inputArray.Add(new MonitorEventModemResponse(DateTime.Now, b[0], b[1], b[2], bytes.ToArray(), 0));
                         }
                         break;
 
@@ -560,7 +560,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                     case "MultiString":
                         b = createByteArray(false);
 
-                        inputArray.Add(new MonitorEventMultiString(DateTime.Now, b[0], b[1], b[2], new byte[0]));
+                        inputArray.Add(new MonitorEventMultiString(DateTime.Now, b[0], b[1], b[2], new byte[0], 0));
                         break;
 
                     // Payload is the Category and State combo indexes, then the uint Value written
@@ -572,7 +572,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                         inputArray.Add(new MonitorEventState(DateTime.Now, b[0], b[1], b[2],
                             new byte[] { (byte)cmbProperties[0].SelectedIndex,
                                          (byte)cmbProperties[1].SelectedIndex,
-                                         b[3], b[4], b[5], b[6]}));
+                                         b[3], b[4], b[5], b[6]}, 0));
                         break;
 
                     // Part is a ushort and the six following fields are uints, all written low
@@ -580,7 +580,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                     case "Desc":
                         b = createByteArray(true);
 
-                        inputArray.Add(new MonitorEventDesc(DateTime.Now, b[0], b[1], b[2], tableWithoutBegin(b)));
+                        inputArray.Add(new MonitorEventDesc(DateTime.Now, b[0], b[1], b[2], tableWithoutBegin(b), 0));
                         break;
 
                     case "Wireless":
@@ -590,7 +590,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                         b = createByteArray(false);
 
                         inputArray.Add(new MonitorEventWireless(DateTime.Now, b[0], b[1], b[2],
-                                                new byte[] { b[3], (byte)cmbProperties[0].SelectedIndex, b[4], b[5] }));
+                                                new byte[] { b[3], (byte)cmbProperties[0].SelectedIndex, b[4], b[5] }, 0));
                         break;
 
                     default:
@@ -778,7 +778,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
         {
             switch (cmbProperties[0].SelectedIndex)
             {
-                case (int)MonitorEventState.CATEGORY_TYPE.Core:
+                case (int)MonitorEventState.CATEGORY_TYPE.GENERAL:
                     cmbProperties[1].DataSource = Enum.GetValues(typeof(MonitorEventState.CAT_GENERAL_EVENTS));                    
                     break;
 
@@ -786,7 +786,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                     cmbProperties[1].DataSource = Enum.GetValues(typeof(MonitorEventState.CAT_PSTN_EVENTS));
                     break;
 
-                case (int)MonitorEventState.CATEGORY_TYPE.InHas:
+                case (int)MonitorEventState.CATEGORY_TYPE.InHAS:
                     cmbProperties[1].DataSource = Enum.GetValues(typeof(MonitorEventState.CAT_InHAS_EVENTS));
                     break;
             }           

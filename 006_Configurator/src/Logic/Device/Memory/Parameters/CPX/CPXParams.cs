@@ -166,7 +166,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.CPX
         /// <summary>
         /// Thirty-two input names take indexes 52..83, below the second output-name range at 85.
         /// </summary>
-        public CPX_INPUT_NAME(int nr, string val)
+        public CPX_INPUT_NAME(int nr, string val = "")
             : base(52 + nr, val)
         {
 
@@ -192,7 +192,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.CPX
     }
     public class CPX_SERVICE_CODE : Str8Param
     {
-        public CPX_SERVICE_CODE(string val)
+        public CPX_SERVICE_CODE(string val = "")
             : base(0, val)
         {
 
@@ -200,7 +200,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.CPX
     }
     public class CPX_INSTALLER_CODE : Str8Param
     {
-        public CPX_INSTALLER_CODE(string val)
+        public CPX_INSTALLER_CODE(string val = "")
             : base(1, val)
         {
 

@@ -23,7 +23,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.CPX
         /// <summary>
         /// The index comes from the input number, using the model blocks above.
         /// </summary>
-        public CPX_INPUT_OPTIONS(int nr, uint val) : base(-1, val)
+        public CPX_INPUT_OPTIONS(int nr, uint val = 0) : base(-1, val)
         {
             Index = Functions.GetIndexInMemoryBlock(MemoryBlocks, nr);
         }

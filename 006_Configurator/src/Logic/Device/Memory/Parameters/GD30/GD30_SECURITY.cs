@@ -7,7 +7,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.GD30
     /// </summary>
     public class GD30_SERVICE_CODE : Str8Param
     {
-        public GD30_SERVICE_CODE(string strValue)
+        public GD30_SERVICE_CODE(string strValue = "")
             : base(0, strValue)
         {
         }

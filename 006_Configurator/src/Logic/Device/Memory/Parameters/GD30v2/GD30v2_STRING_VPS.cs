@@ -4,7 +4,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.GD30v2
     /// <summary>
     /// 8-character string slots 0 to 3.
     /// </summary>
-    public class GD30V2_SERVICE_CODE : Str8Param { public GD30V2_SERVICE_CODE(string value) : base(0, value) { } }
+    public class GD30V2_SERVICE_CODE : Str8Param { public GD30V2_SERVICE_CODE(string value = "") : base(0, value) { } }
     public class GD30V2_TEST_VP : Str8Param { public GD30V2_TEST_VP(string value) : base(1, value) { } }
     public class GD30V2_EVENT_VP : Str8Param { public GD30V2_EVENT_VP(string value) : base(2, value) { } }
     public class GD30V2_RESPONSE_VP : Str8Param { public GD30V2_RESPONSE_VP(string value) : base(3, value) { } }

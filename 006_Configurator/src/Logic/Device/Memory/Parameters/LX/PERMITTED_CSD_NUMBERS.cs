@@ -9,7 +9,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
     /// </summary>
     public class PERMITTED_CSD_NUMBERS : StrListParam
     {
-        public PERMITTED_CSD_NUMBERS(ushort usNrOfStrings) :
+        public PERMITTED_CSD_NUMBERS(ushort usNrOfStrings = 0) :
             base(usNrOfStrings, (int)LxElementIndex.PERMITTED_CSD_NUMBERS)
         {
         }

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Text;
 using Configurator.Devices.Events;
-using Configurator.Logic.Device.Memory.Parameters.XA;
-using Configurator.Logic.Device.Memory.Parameters.TP;
 
 namespace Configurator.Logic.Device.Memory.Parameters.LX
 {

@@ -1,7 +1,6 @@
 using Configurator.Logic.Device.Memory.ParamTypes;
 using Configurator.Logic.Common;
 using System;
-using Configurator.Logic.Resources;
 
 
 namespace Configurator.Logic.Device.Memory.Parameters.LX

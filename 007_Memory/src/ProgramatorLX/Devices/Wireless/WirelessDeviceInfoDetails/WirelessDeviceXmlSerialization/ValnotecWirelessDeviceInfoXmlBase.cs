@@ -1,3 +1,4 @@
+using Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceXmlSerialization;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -231,7 +232,7 @@ namespace ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDevic
             // These settings decide how the element holding each device's key is named, which type
             // stands in for unrecognised devices, and which namespace prefix is written out.
             WellKnownUniqueIdentifier = "Sn";
-            WellKnownType = typeof(ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses.UnknownDeviceInfo);
+            WellKnownType = typeof(Configurator.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDeviceInfoClasses.UnknownDeviceInfo);
             WellKnownXmlQualifiedName = new XmlQualifiedName("VALNOTEC", "http://www.valnotec.example");
         }
 

@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using DeviceMonitor.Core.Interfaces;
+using DeviceMonitor.StateModule.ViewModels;
+
+namespace DeviceMonitor.StateModule.Views
+{
+    /// <summary>
+    /// The device description panel; the region creates it through the container, which hands in the
+    /// single view model registered for it.
+    /// </summary>
+    public partial class DescriptionView : UserControl
+    {
+        public DescriptionView(IDescriptionViewModel descriptionViewModel)
+        {
+            InitializeComponent();
+            DataContext = descriptionViewModel;
+        }
+    }
+}

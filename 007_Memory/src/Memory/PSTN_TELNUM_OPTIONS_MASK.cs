@@ -1,0 +1,18 @@
+namespace Memory
+{
+    /// <summary>
+    /// Bits of PSTN_TELNUM_OPTIONS0/1: three option flags, and in the top four bits the
+    /// acknowledgement mode 1 to 5.
+    /// </summary>
+    public enum PSTN_TELNUM_OPTIONS_MASK : uint
+    {
+        NUM_OPTIONS_MSK_DISABLE_CRC_CHECKING = 0x00000002,
+        NUM_OPTIONS_MSK_DESTINATION_TYPE_SMS = 0x00000004,
+        NUM_OPTIONS_MSK_DISABLE_PSTN_WHEN_AVAILABLE = 0x00000008,
+        NUM_OPTIONS_MSK_CID_SEQUENCE_WITH_ACK_ONLY = 0x10000000,
+        NUM_OPTIONS_MSK_CID_WAIT_FOR_AFTER_IDLE = 0x20000000,
+        NUM_OPTIONS_MSK_SIA_SEQUENCE_WITH_ACK_ONLY = 0x30000000,
+        NUM_OPTIONS_MSK_SIA_BYTE_XOR_WAIT_1_SEC = 0x40000000,
+        NUM_OPTIONS_MSK_SIA_ACK_C_DA_R_WAIT_3_SEC = 0x50000000
+    }
+}

@@ -1,0 +1,46 @@
+using System.Linq;
+using System.Windows.Forms;
+using ProgramatorLX;
+using Xunit;
+
+namespace Configurator.App.Tests
+{
+    /// <summary>
+    /// The main window as Program starts it (constructor, Load, Shown), and a new configuration of
+    /// one model made through its File > New menu.
+    /// </summary>
+    public class MainWindowTests
+    {
+        static T Find<T>(Form form, string name) where T : class
+        {
+            var field = typeof(frmProgLX).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            return field.GetValue(form) as T;
+        }
+
+        [Fact]
+        public void NewConfigurationOfAModelFillsItsTabs()
+        {
+            using (var form = new frmProgLX())
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Find<ToolStripMenuItem>(form, "mFileNewLX20").PerformClick();
+                Application.DoEvents();
+
+                var tabControl = Find<TabControl>(form, "tabControl");
+                var pages = tabControl.TabPages.Cast<TabPage>().Select(p => p.Name).ToList();
+                Assert.Equal(new[] { "tabAccess", "tabSecurity", "tabInputOutput", "tabMonitoring", "tabRestriction", "tabSMS",
+                    "tabAdvanced", "tabRS232", "tabPhoneLine", "tabFirmware", "tabPageEmpty01" }, pages.Take(11));
+                Assert.True(Find<ToolStripMenuItem>(form, "mFileNewLX20").Checked);
+                Assert.EndsWith("LX20", Find<ToolStripStatusLabel>(form, "tsDeviceType").Text);
+
+                // The navigator numbers the model's tabs and hides the buttons it does not need.
+                var buttons = Enumerable.Range(1, 11).Select(i => Find<Button>(form, "btnTab" + i.ToString("00"))).ToList();
+                Assert.StartsWith("1. ", buttons[0].Text);
+                Assert.Equal(10, buttons.Count(b => b.Visible));
+                form.Close();
+            }
+        }
+    }
+}

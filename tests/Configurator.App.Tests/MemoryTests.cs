@@ -1,0 +1,91 @@
+using System;
+using Memory;
+using ENDeviceType = Configurator.Logic.Device.DeviceType;
+using Xunit;
+
+namespace Configurator.App.Tests
+{
+    /// <summary>
+    /// The memory library (namespace Memory) as the main window uses it: a blank device of a model,
+    /// parameters set and read, the map taken with GetMap and loaded again with SetMap.
+    /// </summary>
+    public class MemoryTests
+    {
+        private static LxDevice BlankLx20WithServer(string server)
+        {
+            LxDevice device = new LxDevice(ENDeviceType.LX20);
+            device.SetParam(new SERVER(server));
+            return device;
+        }
+
+        private static string ReadServer(Device device)
+        {
+            SERVER server = new SERVER("");
+            Assert.True(device.GetParam(server));
+            return server.Get();
+        }
+
+        [Fact]
+        public void ParameterSetOnBlankDeviceReadsBack()
+        {
+            Assert.Equal("192.168.1.20", ReadServer(BlankLx20WithServer("192.168.1.20")));
+        }
+
+        [Fact]
+        public void MapFromGetMapLoadsIntoNewDeviceWithSameValues()
+        {
+            byte[] map = BlankLx20WithServer("srv.example").GetMap(true);
+
+            LxDevice copy = new LxDevice(ENDeviceType.LX20);
+            copy.SetMap(map, true, false);
+
+            Assert.Equal("srv.example", ReadServer(copy));
+        }
+
+        [Fact]
+        public void MapWithSpoiltCrcIsRefused()
+        {
+            byte[] map = BlankLx20WithServer("srv.example").GetMap(true);
+            map[map.Length / 2] ^= 0x5A;
+
+            LxDevice copy = new LxDevice(ENDeviceType.LX20);
+            Assert.Throws<Domain.Exceptions.WrongCrcException>(() => copy.SetMap(map, true, false));
+        }
+
+        [Fact]
+        public void MapScrambledWithSerialNumberRoundTrips()
+        {
+            LxDevice device = BlankLx20WithServer("srv.example");
+            byte[] plain = device.GetMap(false);
+            device.setEncodeDecodeMap("305419896");
+            byte[] scrambled = device.GetMap(false);
+            Assert.NotEqual(plain, scrambled);
+
+            LxDevice copy = new LxDevice(ENDeviceType.LX20);
+            copy.setEncodeDecodeMap("305419896");
+            copy.SetMap(scrambled, false, false);
+            copy.decodeMap("305419896");
+
+            Assert.Equal("srv.example", ReadServer(copy));
+        }
+
+        [Fact]
+        public void CpxUsersKeepCodesAndPartitionsThroughExtraData()
+        {
+            CPXUsers users = new CPXUsers(null);
+            users.users_table[0].active = true;
+            users.users_table[0].setCode("1111");
+            users.users_table[0].PartPermissions = 0x303;
+            users.users_table[4].active = true;
+            users.users_table[4].setCode("4321");
+            users.users_table[4].PartPermissions = 0x202;
+
+            CPXUsers read = new CPXUsers(users.createBytes());
+
+            Assert.True(read.users_table[4].active);
+            Assert.Equal("4321", read.users_table[4].getCode());
+            Assert.Equal(0x202u, read.users_table[4].PartPermissions);
+            Assert.False(read.users_table[3].active);
+        }
+    }
+}

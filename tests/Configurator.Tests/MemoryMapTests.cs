@@ -1,0 +1,43 @@
+using Configurator.Logic.Device;
+using Configurator.Logic.Device.Factory;
+using Configurator.Logic.Device.Memory;
+using Configurator.Logic.Device.Memory.Parameters.LX;
+using Domain.Exceptions;
+using Xunit;
+
+namespace Configurator.Tests
+{
+    public class MemoryMapTests
+    {
+        private static byte[] ImageWithTimeout(IDeviceModel model, uint timeout)
+        {
+            var memory = new MemoryMap(model);
+            memory.SetParam(new DATACALL_TIMEOUT(timeout));
+            memory.PrepareMap();
+            return memory.GetMap(true);
+        }
+
+        [Fact]
+        public void ParameterSetInOneImageIsReadBackFromAnotherAfterItsCrcIsChecked()
+        {
+            IDeviceModel model = DeviceModelFactory.GetDeviceModel(DeviceType.LX20);
+            byte[] image = ImageWithTimeout(model, 1234);
+
+            var read = new MemoryMap(model);
+            read.SetMap(image, true);
+            uint value = 0;
+            Assert.True(read.GetParam(new DATACALL_TIMEOUT(0), ref value));
+            Assert.Equal(1234u, value);
+        }
+
+        [Fact]
+        public void ImageWithAChangedByteIsRefused()
+        {
+            IDeviceModel model = DeviceModelFactory.GetDeviceModel(DeviceType.LX20);
+            byte[] image = ImageWithTimeout(model, 1234);
+            image[image.Length - 1] ^= 0xFF;
+
+            Assert.Throws<WrongCrcException>(() => new MemoryMap(model).SetMap(image, true));
+        }
+    }
+}
