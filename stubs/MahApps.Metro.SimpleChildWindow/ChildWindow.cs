@@ -1,11 +1,13 @@
 // Stand-in for MahApps.Metro.SimpleChildWindow (ChildWindow, ChildWindowManager): a dialog shown
-// inside a window, over the window's content or over a given panel, until it is closed. The task
-// ShowChildWindowAsync returns ends when the child window closes, with the result given to Close.
+// inside a window (a framed panel on a dimmed overlay), over the window's content or over a given
+// panel, until it is closed. The task ShowChildWindowAsync returns ends when the child window
+// closes, with the result given to Close.
 using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
+using System.Windows.Media;
 
 [assembly: XmlnsDefinition("http://metro.mahapps.com/winfx/xaml/simplechildwindow", "MahApps.Metro.SimpleChildWindow")]
 
@@ -20,6 +22,25 @@ namespace MahApps.Metro.SimpleChildWindow
             nameof(IsOpen), typeof(bool), typeof(ChildWindow), new PropertyMetadata(false, OnIsOpenChanged));
 
         private object closingResult;
+
+        /// <summary>
+        /// Shown as a framed panel in the middle of a dimmed overlay.
+        /// </summary>
+        static ChildWindow()
+        {
+            var overlay = new FrameworkElementFactory(typeof(Border));
+            overlay.SetValue(Border.BackgroundProperty, new SolidColorBrush(Color.FromArgb(0x80, 0, 0, 0)));
+            var frame = new FrameworkElementFactory(typeof(Border));
+            frame.SetValue(Border.BackgroundProperty, SystemColors.WindowBrush);
+            frame.SetValue(Border.BorderBrushProperty, SystemColors.ActiveBorderBrush);
+            frame.SetValue(Border.BorderThicknessProperty, new Thickness(1));
+            frame.SetValue(Border.PaddingProperty, new Thickness(10));
+            frame.SetValue(HorizontalAlignmentProperty, HorizontalAlignment.Center);
+            frame.SetValue(VerticalAlignmentProperty, VerticalAlignment.Center);
+            frame.AppendChild(new FrameworkElementFactory(typeof(ContentPresenter)));
+            overlay.AppendChild(frame);
+            TemplateProperty.OverrideMetadata(typeof(ChildWindow), new FrameworkPropertyMetadata(new ControlTemplate(typeof(ChildWindow)) { VisualTree = overlay }));
+        }
 
         internal TaskCompletionSource<object> Closed { get; set; }
 

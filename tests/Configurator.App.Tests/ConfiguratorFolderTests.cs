@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Configurator.Logic.Device.Factory;
-using Configurator.Logic.Device.Memory.Parameters.CPX;
+using CPX_SYSTEM_OPTIONS = Configurator.Logic.Device.Memory.Parameters.CPX.CPX_SYSTEM_OPTIONS;
 using Configurator.Tabs.Cpx;
 using Memory;
 using ProgramatorLX.Konfiguracja;

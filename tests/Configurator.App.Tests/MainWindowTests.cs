@@ -21,7 +21,16 @@ namespace Configurator.App.Tests
         public void NewConfigurationOfAModelFillsItsTabs()
         {
             using (var form = new frmProgLX())
+            using (var user = new Timer { Interval = 200 })
             {
+                // Stands for the user answering the messages the window shows (e.g. a model's blank
+                // template not found beside the program): every other open window is closed.
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                        open.Close();
+                };
+                user.Start();
                 form.Show();
                 Application.DoEvents();
 
@@ -34,6 +43,8 @@ namespace Configurator.App.Tests
                     "tabAdvanced", "tabRS232", "tabPhoneLine", "tabFirmware", "tabPageEmpty01" }, pages.Take(11));
                 Assert.True(Find<ToolStripMenuItem>(form, "mFileNewLX20").Checked);
                 Assert.EndsWith("LX20", Find<ToolStripStatusLabel>(form, "tsDeviceType").Text);
+                // The access tab holds the model's defaults (SMS time mode 70).
+                Assert.Equal(70, Find<NumericUpDown>(form, "nudAccSMSTimeMode").Value);
 
                 // The navigator numbers the model's tabs and hides the buttons it does not need.
                 var buttons = Enumerable.Range(1, 11).Select(i => Find<Button>(form, "btnTab" + i.ToString("00"))).ToList();

@@ -1,3 +1,4 @@
+using System.Linq;
 using Configurator.Logic.Device;
 using Configurator.Logic.Device.Factory;
 using Configurator.Logic.Device.Memory;
@@ -38,6 +39,22 @@ namespace Configurator.Tests
             image[image.Length - 1] ^= 0xFF;
 
             Assert.Throws<WrongCrcException>(() => new MemoryMap(model).SetMap(image, true));
+        }
+
+        [Fact]
+        public void ErasedImageGetsTheDefaultHeaderSoAParameterSetOnItIsReadBack()
+        {
+            IDeviceModel model = DeviceModelFactory.GetDeviceModel(DeviceType.LX20);
+            var blank = new MemoryMap(model);
+            blank.SetMap(Enumerable.Repeat((byte)0xFF, 4096).ToArray(), true, true);
+            blank.SetParam(new DATACALL_TIMEOUT(5));
+            blank.PrepareMap();
+
+            var read = new MemoryMap(model);
+            read.SetMap(blank.GetMap(true), true);
+            uint value = 0;
+            Assert.True(read.GetParam(new DATACALL_TIMEOUT(0), ref value));
+            Assert.Equal(5u, value);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void CommandGetsItsReplyFromTheReceiverServer()
+        public async Task CommandGetsItsReplyFromTheReceiverServer()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -68,7 +68,7 @@ namespace Configurator.Tests
 
             connection.Close();
             connection.ClearAllPools();
-            server.Wait(5000);
+            await Task.WhenAny(server, Task.Delay(5000));
             listener.Stop();
         }
     }

@@ -680,6 +680,18 @@ namespace Memory
             return result;
         }
 
+        public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param, ref Configurator.Logic.Common.TenMiliSeconds value)
+        {
+            bool result = GetParam(param);
+            uint x = 0;
+            if (result)
+            {
+                param.Get(ref x);
+                value.Value = x;
+            }
+            return result;
+        }
+
         public void checkConfigTable()
         {
             _memory.checkConfigHeaderTable();

@@ -37,10 +37,10 @@ namespace ProgramatorLX
     public partial class frmProgLX : System.Windows.Forms.Form
     {
         /// <summary>
-        /// The settings file sits next to the executable and is named after the entry assembly,
-        /// with a .set extension.
+        /// The settings file sits next to the executable and is named after it (the program's own
+        /// assembly, which holds this window), with a .set extension.
         /// </summary>
-        string _strConfigFileName = Application.StartupPath + @"\" + Assembly.GetEntryAssembly().GetName().Name + ".set";
+        string _strConfigFileName = Application.StartupPath + @"\" + typeof(frmProgLX).Assembly.GetName().Name + ".set";
         bool _bAskForClose = true;
 
         string _currentFirmware = "";
@@ -102,9 +102,12 @@ namespace ProgramatorLX
         TreeNode _SMS_LastNode;
         DataGridViewTextBoxEditingControl editingControl;
         Configurator.Tabs.IConfigurationTab _lastTab;
-        BindingSource bsOutputs = new BindingSource();
-        BindingSource _bsOutputsControl = new BindingSource();
-        BindingSource _bsVolume = new BindingSource();
+        // The choices of the grid combo columns: an output follows an input ("don't activate",
+        // "don't change", "combined", "active (high)", see SetMaskWhen); an event drives an output
+        // with mask 0, 0x2, 0x3 or 0x1; the AG signalling volume is off or 1 to 9.
+        BindingSource bsOutputs = new BindingSource { DataSource = new List<string> { "Don't activate", "Don't change", "Combined", "Active (high)" } };
+        BindingSource _bsOutputsControl = new BindingSource { DataSource = new List<string> { "0x0", "0x2", "0x3", "0x1" } };
+        BindingSource _bsVolume = new BindingSource { DataSource = new List<string> { "-", "1", "2", "3", "4", "5", "6", "7", "8", "9" } };
         public Memory.CPX_EVENT_OPTIONS _CPXoptions;
 
         /// <summary>Column indexes of the grid of phones allowed to call (dgvAGPhonesPhonesToReceivedAutCall).</summary>
@@ -760,13 +763,19 @@ namespace ProgramatorLX
         }
 
         /// <summary>
-        /// Applies the chosen language: every control, menu item and grid column of the window
-        /// whose name is a key of the resources takes that text; then the navigator buttons are
-        /// relabelled for the current model's tabs.
+        /// Applies the chosen language: the texts of ResourceConstans (each field named after its
+        /// key) and every control, menu item and grid column of the window whose name is a key of
+        /// the resources take that text; then the navigator buttons are relabelled for the current
+        /// model's tabs.
         /// </summary>
         private void ChangeLanguage()
         {
             CultureInfo cul = GetCultureInfo();
+            foreach (FieldInfo constant in typeof(LocalizactionConstans).GetFields())
+            {
+                string text = _ResourceManager.GetString(constant.Name, cul);
+                if (text != null) constant.SetValue(ResourceConstans, text);
+            }
             foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
             {
                 object item = field.GetValue(this);

@@ -30,6 +30,8 @@ namespace DraveTra.Driver.Helpers
                     return SOLTAZODeviceType.CP;
                 case "cp":
                     return SOLTAZODeviceType.CP;
+                case "md":
+                    return SOLTAZODeviceType.MODEM;
                 default:
                     return SOLTAZODeviceType.UNK;
             }
@@ -54,6 +56,8 @@ namespace DraveTra.Driver.Helpers
                     return "lx";
                 case SOLTAZODeviceType.CP:
                     return "cp";
+                case SOLTAZODeviceType.MODEM:
+                    return "md";
                 // UNK has no string form and gives null.
                 default:
                     return null;

@@ -713,8 +713,8 @@ namespace Configurator.Logic.Device.Memory
                 {
                     foreach (s_ptr_tbl table in _config_header.table)
                     {
-                        uint begin = Functions.ReverseBytes(table.begin) + EFLASH.FIRST_BLOCK_ADDR;
-                        uint end = Functions.ReverseBytes(table.end) + EFLASH.FIRST_BLOCK_ADDR;
+                        long begin = (long)Functions.ReverseBytes(table.begin) + EFLASH.FIRST_BLOCK_ADDR;
+                        long end = (long)Functions.ReverseBytes(table.end) + EFLASH.FIRST_BLOCK_ADDR;
 
                         if (begin > _map.Length || end > _map.Length)
                         {

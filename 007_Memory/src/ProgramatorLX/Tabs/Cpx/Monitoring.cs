@@ -970,6 +970,8 @@ namespace ProgramatorLX.Tabs.Cpx
 			resources.ApplyResources(this.tabControl, "tabControl");
 			this.tabControl.Controls.Add(this.tabEvents);
 			this.tabControl.Controls.Add(this.tabModifiers);
+			// Mono's TabPage.ImageKey looks the key up in the tab control's ImageList, so one must exist.
+			this.tabControl.ImageList = new System.Windows.Forms.ImageList();
 			this.tabControl.Name = "tabControl";
 			this.tabControl.SelectedIndex = 0;
 			// 

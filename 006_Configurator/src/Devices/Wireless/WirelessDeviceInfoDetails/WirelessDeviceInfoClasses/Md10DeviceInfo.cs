@@ -1,4 +1,3 @@
-using Resources;
 using Configurator.Settings;
 using Resources;
 using Configurator.Logic.Device;

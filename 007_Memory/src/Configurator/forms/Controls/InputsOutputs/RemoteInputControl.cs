@@ -1,6 +1,5 @@
 using Configurator.Devices;
 using ProgramatorLX;
-using Configurator.Common;
 using Configurator.Devices.Wireless;
 using Configurator.Devices.Wireless.WirelessDeviceInfoDetails;
 using Configurator.Logic.Connection.Snap;

@@ -14,7 +14,6 @@ using Configurator.Logic.Device;
 using Configurator.Logic.Device.Memory.Parameters.CPX;
 using Configurator.Logic.Common;
 using Configurator.Resources;
-using Configurator.Common;
 
 namespace Configurator.Forms.Controls.InputsOutputs
 {
