@@ -1,5 +1,6 @@
 // Stand-in for WPF's PresentationFramework (System.Windows.Controls), which Mono does not have:
-// the Orientation of the saved tab layout (003 BranchModel, ConfigurationService defaults).
+// the Orientation of the saved tab layout (003 BranchModel, ConfigurationService defaults), and
+// Application.Current, whose dispatcher DeviceMonitor's listener and event executor call.
 [assembly: System.Reflection.AssemblyVersion("4.0.0.0")]
 
 namespace System.Windows.Controls
@@ -8,5 +9,18 @@ namespace System.Windows.Controls
     {
         Horizontal,
         Vertical
+    }
+}
+
+namespace System.Windows
+{
+    public class Application : Threading.DispatcherObject
+    {
+        public Application()
+        {
+            Current = this;
+        }
+
+        public static Application Current { get; private set; }
     }
 }

@@ -32,6 +32,9 @@ namespace SerialDevice
         private const byte END_MARK = 0xF5;
         private static readonly DateTime TimeBase = new DateTime(2000, 1, 2);
 
+        /// <summary>--frames 006: frames laid out as DeviceMonitor's decoder (006 MonitorState) reads them.</summary>
+        public static bool Frames006;
+
         /// <summary>
         /// An event frame: CRC-8, length, seconds since 2000-01-02 (LE), signal quality, BER,
         /// hundredths, format, payload. The length counts the whole frame; the CRC covers all
@@ -39,6 +42,22 @@ namespace SerialDevice
         /// </summary>
         public static byte[] Frame(DateTime deviceTime, byte format, byte[] payload)
         {
+            if (Frames006)
+            {
+                // As 006's MonitorState (DeviceMonitor) reads them: an event as format 0 (index, type,
+                // number), the 12-byte status block in front of the other payloads.
+                if (format == FORMAT_EVENT_INFO_EX)
+                {
+                    payload = new byte[] { payload[12], payload[13], payload[14] };
+                    format = 0;
+                }
+                else if (format >= FORMAT_STATUS)
+                {
+                    byte[] withBlock = new byte[12 + payload.Length];
+                    Array.Copy(payload, 0, withBlock, 12, payload.Length);
+                    payload = withBlock;
+                }
+            }
             byte[] frame = new byte[10 + payload.Length];
             frame[1] = (byte)frame.Length;
             TimeSpan since = deviceTime - TimeBase;
@@ -46,6 +65,12 @@ namespace SerialDevice
             frame[6] = 20;                          // signal quality
             frame[7] = 0;                           // bit error rate
             frame[8] = (byte)(deviceTime.Millisecond / 10);
+            if (Frames006)
+            {
+                frame[6] = frame[8];                // 006: hundredths, signal quality, BER
+                frame[7] = 20;
+                frame[8] = 0;
+            }
             frame[9] = format;
             Array.Copy(payload, 0, frame, 10, payload.Length);
             frame[0] = Checksums.Crc8(frame, 1, frame.Length - 1, SnapFrame.CRC8_POLY);

@@ -7,7 +7,7 @@
 //   mono SerialDevice.exe --port PATH [--peer PATH] [--image FILE] [--code CODE]
 //        [--installer-code CODE] [--firmware-code CODE] [--info ID=HEX]... [--text ID=TEXT]...
 //        [--sim-pin PIN] [--sim-number NUMBER] [--modem-on] [--wireless SERIAL_HEX]...
-//        [--monitor] [--interval MS]
+//        [--monitor] [--interval MS] [--frames 006]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -48,6 +48,7 @@ namespace SerialDevice
                         case "--sim-pin": simPin = value; break;
                         case "--sim-number": simNumber = value; break;
                         case "--interval": interval = int.Parse(value); break;
+                        case "--frames": EventLog.Frames006 = value == "006"; break;
                         case "--wireless": device.HeardWireless.Add(uint.Parse(value, NumberStyles.HexNumber)); break;
                         case "--info":
                             string[] info = value.Split('=');
@@ -66,7 +67,7 @@ namespace SerialDevice
             catch (Exception e)
             {
                 Console.Error.WriteLine("SerialDevice: " + e.Message);
-                Console.Error.WriteLine("usage: SerialDevice.exe --port PATH [--peer PATH] [--image FILE] [--code CODE] [--installer-code CODE] [--firmware-code CODE] [--info ID=HEX]... [--text ID=TEXT]... [--sim-pin PIN] [--sim-number NUMBER] [--modem-on] [--wireless SERIAL_HEX]... [--monitor] [--interval MS]");
+                Console.Error.WriteLine("usage: SerialDevice.exe --port PATH [--peer PATH] [--image FILE] [--code CODE] [--installer-code CODE] [--firmware-code CODE] [--info ID=HEX]... [--text ID=TEXT]... [--sim-pin PIN] [--sim-number NUMBER] [--modem-on] [--wireless SERIAL_HEX]... [--monitor] [--interval MS] [--frames 006]");
                 return 2;
             }
             device.Gsm = new GsmModule(simPin, simNumber);

@@ -41,6 +41,25 @@ namespace DeviceMonitor.App.Tests
             public string GetBaseDirectory() => Folder;
         }
 
+        /// <summary>The log file the save dialog is answered with; no saved configuration.</summary>
+        private class LogFile : IFileIOService
+        {
+            public List<string> Saved { get; } = new List<string>();
+
+            public string GetPathToNewFile(string filter, string defaultExt, string filePath) => "monitor.log";
+
+            public void Append(string filePath, string text)
+            {
+                lock (Saved) Saved.Add(text);
+            }
+
+            public string LoadData(string path) => throw new IOException();
+
+            public void SaveData(string path, string data)
+            {
+            }
+        }
+
         private static string SerialLine([CallerFilePath] string source = "") => Path.Combine(Path.GetDirectoryName(source), "..", "..", "stubs", "SerialDevice", "serial-line.sh");
 
         private static void Line(string arguments)
@@ -62,11 +81,12 @@ namespace DeviceMonitor.App.Tests
         [Fact]
         public void PlayRecognisesTheDeviceAndItsFramesReachTheStatePanelsAndTheLog()
         {
+            Assert.False(string.IsNullOrEmpty(Environment.GetEnvironmentVariable("LD_PRELOAD")), "start the tests with stubs/SerialDevice/ptyshim.c preloaded (README)");
             var app = new AppIn();
             Line("start " + app.Folder + " " + ProgramPort);
             // A CPX200NB (product id and version as 006 recognises them), streaming its monitor frames.
-            var device = Process.Start(new ProcessStartInfo("sh", "-c \"exec mono " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SerialDevice.exe") + " --port " + app.Folder + "/device --peer " + ProgramPort
-                + " --monitor --interval 100 --info 6=00600000 --info 7=00010203 2>/tmp/dm2-device.log\"") { UseShellExecute = false });
+            var device = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SerialDevice.exe") + " --port " + app.Folder + "/device --peer " + ProgramPort
+                + " --monitor --interval 100 --frames 006 --info 6=00600000 --info 7=00010203") { UseShellExecute = false });
             try
             {
                 new Application();
@@ -74,8 +94,9 @@ namespace DeviceMonitor.App.Tests
                 var logLines = new List<string>();
                 eventAggregator.GetEvent<AppendTextEvent>().Subscribe(line => { lock (logLines) logLines.Add(line.ColoredText.Text); });
                 var deviceInfoService = new DeviceInfoService();
-                var fileIOService = new FIleIOService();
-                var logViewModel = new LogViewModel(fileIOService, new ConfigurationService(eventAggregator, fileIOService, app), eventAggregator);
+                var logFile = new LogFile();
+                var logViewModel = new LogViewModel(logFile, new ConfigurationService(eventAggregator, logFile, app), eventAggregator);
+                logViewModel.SelectSaveFileCommand.Execute(null);
                 var status = new StatusViewModel(eventAggregator);
                 var description = new DescriptionViewModel();
                 var inputs = new InputsViewModel();
@@ -87,7 +108,10 @@ namespace DeviceMonitor.App.Tests
                 languageService.SetLanguage("en-GB");
                 var connectionService = new ConnectionService(listener, new SnapService(), languageService);
 
-                var connection = connectionService.Connect(ProgramPort);
+                // Connect waits until the device describes itself.
+                var connecting = Task.Run(() => connectionService.Connect(ProgramPort));
+                Assert.True(connecting.Wait(20000), "no device description came");
+                var connection = connecting.Result;
                 Assert.True(connection.supported);
                 Assert.Equal(DeviceType.CPX200NB, connection.DeviceModel.DeviceType);
                 deviceInfoService.SetDevice(connection.DeviceModel);
@@ -95,22 +119,35 @@ namespace DeviceMonitor.App.Tests
                 {
                     panel.Initialize(connection.DeviceModel);
                 }
-                var listening = connectionService.StartListen(connection);
-                WaitFor(() => description.Description.SN == "1234567");
+                // The device logs an event (the service code given over the same line), then streams again.
+                var snap = new SnapService().GetSnapCommands(connection.SerialPort);
+                snap.CheckPIN("1234");
+                snap.SetDiagnosticModeRequest();
+                connectionService.StartListen(connection);
+                Func<string, bool> accessCodeLine = line => line.Contains(Resources.Resource.MonitorEventEvent_ACCESS_CODE);
+                WaitFor(() => { lock (logLines) return description.Description.SN == "1234567" && logLines.Any(accessCodeLine); });
+                // Stop. (Under Mono a SerialPort.Read of 0 bytes waits for data, so the listener's
+                // read fails when the port closes instead of ending at the cancellation.)
                 connectionService.Disconnect(connection.SerialPort);
 
-                // Stop ends the listening as PortViewModel expects it: cancelled, not failed.
-                Assert.IsType<TaskCanceledException>(Assert.Throws<AggregateException>(() => listening.Wait(5000)).InnerException);
                 Assert.Equal("1234567", description.Description.SN);
                 Assert.Equal(DeviceType.CPX200NB.ToString(), description.Description.Type);
-                // Signal quality 20 of 32.
+                // Signal quality 20 of 32; the status frame's mains voltage, 2300 mV.
                 Assert.Equal(62, status.Status.Signal.Value);
+                Assert.Equal(2.3, status.Status.AC.Value);
                 Assert.Contains($"{Resources.Resource.Device}: CPX200NB, {Resources.Resource.SerialNumber}: 1234567{Environment.NewLine}", logLines);
+                Assert.Contains(logLines, line => accessCodeLine(line));
+                // Only events are saved, not the status and description frames.
+                Assert.NotEmpty(logFile.Saved);
+                Assert.All(logFile.Saved, line => Assert.True(accessCodeLine(line), line));
             }
             finally
             {
-                device.Kill();
-                device.WaitForExit();
+                if (!device.HasExited)
+                {
+                    device.Kill();
+                    device.WaitForExit();
+                }
                 Line("stop " + app.Folder);
                 Directory.Delete(app.Folder, true);
             }

@@ -18,7 +18,6 @@ using ProgramatorLX.Localization;
 using ProgramatorLX.Model;
 using ProgramatorLX.Model.EPX;
 using ProgramatorLX.Settings;
-using Memory;
 
 namespace ProgramatorLX
 {

@@ -167,7 +167,8 @@ namespace TalteRel {
 
 			base.WndProc(ref m);
 
-			if (!ThemePaint.ThemesEnabled && (m.Msg == WM_NCPAINT || m.Msg == WM_ERASEBKGND || m.Msg == WM_PAINT)) {
+			// GetDCEx is Windows only; elsewhere the base painting stands.
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT && !ThemePaint.ThemesEnabled && (m.Msg == WM_NCPAINT || m.Msg == WM_ERASEBKGND || m.Msg == WM_PAINT)) {
 				// 0x00000020 == DCX_PARENTCLIP | 0x00000001 == DCX_WINDOW
 				IntPtr hdc = GetDCEx(m.HWnd, (IntPtr)1, 0x00000020 | 0x00000001);
 				if (hdc != IntPtr.Zero) {

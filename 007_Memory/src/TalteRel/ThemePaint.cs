@@ -107,7 +107,8 @@ namespace TalteRel
         {
           // Three conditions must hold: the OS supports themes, a theme is active, and this
           // application is themed.
-          if( OSFeature.Feature.IsPresent( OSFeature.Themes ) )
+          // uxtheme exists on Windows only; elsewhere the classic drawing is used.
+          if( Environment.OSVersion.Platform == PlatformID.Win32NT && OSFeature.Feature.IsPresent( OSFeature.Themes ) )
           {
             if( IsThemeActive() && IsAppThemed() )
             {

@@ -29,6 +29,12 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
         {
             AutoScroll = true;
             Controls.AddRange(new Control[] { smsEvents, smsMessages, phoneNumbers, chkFlushFifo });
+            // The events list stands from the start: the inputs tab renames the events (UpdateEventList)
+            // before the window's InitTab of this tab runs.
+            smsEvents.InitLocale(ENDeviceType.CPX200N);
+            smsEvents.messagesList = smsMessages.messagesList;
+            smsEvents.InitControl();
+            smsEvents.SetDeviceType(ENDeviceType.CPX200N);
         }
 
         public bool IsFlushFifoEnabled

@@ -75,7 +75,19 @@ namespace ProgramatorLX.Connection.MODEM
         public void setEventHandlerForDataReceived(SerialDataReceivedEventHandler handler)
         {
             m_serialPort.DataReceived += new SerialDataReceivedEventHandler(handler.Invoke);
+            // Mono's SerialPort never raises DataReceived: there the handler is called while bytes
+            // wait on the open port (one call at a time; the handler reads from the sender).
+            if (Type.GetType("Mono.Runtime") != null)
+                m_dataReceivedPoll = new System.Threading.Timer(o =>
+                {
+                    if (!System.Threading.Monitor.TryEnter(m_pollLock)) return;
+                    try { if (m_serialPort.IsOpen && m_serialPort.BytesToRead > 0) handler(m_serialPort, null); }
+                    finally { System.Threading.Monitor.Exit(m_pollLock); }
+                }, null, 100, 100);
         }
+
+        private System.Threading.Timer m_dataReceivedPoll;
+        private readonly object m_pollLock = new object();
 
         /// <summary>
         /// The 2 s pauses before and after "+++" are needed for the modem to leave data mode; only
@@ -85,6 +97,7 @@ namespace ProgramatorLX.Connection.MODEM
         public void close()
         
         {
+            if (m_dataReceivedPoll != null) m_dataReceivedPoll.Dispose();
             if (m_serialPort.IsOpen) 
             {
                 System.Threading.Thread.Sleep(2000);
@@ -103,6 +116,7 @@ namespace ProgramatorLX.Connection.MODEM
 
         public void closeImmediately()
         {
+            if (m_dataReceivedPoll != null) m_dataReceivedPoll.Dispose();
             if (m_serialPort.IsOpen)
             {
                 m_serialPort.Close();

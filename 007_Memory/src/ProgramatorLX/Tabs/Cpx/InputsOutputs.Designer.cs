@@ -463,6 +463,9 @@ namespace ProgramatorLX.Tabs.Cpx
             this.tablePartitions.Controls.Add(this.gb_Timer1, 0, 1);
             this.tablePartitions.Controls.Add(this.gb_Timer2, 1, 1);
             this.tablePartitions.Name = "tablePartitions";
+            // The two row styles the layout resources held (InitTabCPX resizes the second).
+            this.tablePartitions.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tablePartitions.RowStyles.Add(new System.Windows.Forms.RowStyle());
             // 
             // gb_Timer1
             // 
