@@ -1,13 +1,17 @@
+using frmProgLX = ProgramatorLX.frmProgLX;
 using System.Collections.Generic;
 
 using Configurator.Logic.Device.Memory.Parameters.AG;
 using Configurator.Logic.Device.Memory.Parameters.LX;
 using Configurator.Tabs;
 using Configurator.Tabs.ActiveTrackBP;
+using Configurator.Model;
 using ProgramatorLX.Settings;
 using Configurator.Logic.Device;
 using Configurator.Forms;
 using Memory;
+using DEVICE_TYPE = Configurator.Logic.Device.Memory.Parameters.LX.DEVICE_TYPE;
+using AG_GLOBAL_OPTIONS = Configurator.Logic.Device.Memory.Parameters.AG.AG_GLOBAL_OPTIONS;
 
 namespace Configurator
 {

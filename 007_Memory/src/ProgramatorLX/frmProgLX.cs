@@ -765,8 +765,8 @@ namespace ProgramatorLX
         /// <summary>
         /// Applies the chosen language: the texts of ResourceConstans (each field named after its
         /// key) and every control, menu item and grid column of the window whose name is a key of
-        /// the resources take that text; then the navigator buttons are relabelled for the current
-        /// model's tabs.
+        /// the resources take that text, the configuration tabs relabel themselves; then the
+        /// navigator buttons are relabelled for the current model's tabs.
         /// </summary>
         private void ChangeLanguage()
         {
@@ -786,6 +786,10 @@ namespace ProgramatorLX
                 else if (item is ToolStripItem) ((ToolStripItem)item).Text = text;
                 else ((DataGridViewColumn)item).HeaderText = text;
             }
+            // The configuration tabs relabel themselves (and fill their lists) for the culture.
+            foreach (Configurator.Tabs.IConfigurationTab tab in new Configurator.Tabs.IConfigurationTab[] {
+                gd30v2Access1, gd30v2InputsOutputs, gd30v2SMS, atGPSParams, cpxInputsOutputs, cpxMonitoring, cpxUsers })
+                tab.InitLocale(cul);
             RenameNavigatorButtons(cul, false);
         }
 

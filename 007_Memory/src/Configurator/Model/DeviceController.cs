@@ -1,3 +1,4 @@
+using frmProgLX = ProgramatorLX.frmProgLX;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

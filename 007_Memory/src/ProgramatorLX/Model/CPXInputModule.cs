@@ -1,4 +1,3 @@
-using LXInputZoneMode = Domain.Device.Inputs.ZoneMode.InputZoneModeType;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using LXInputZoneMode = Domain.Device.Inputs.ZoneMode.InputZoneModeType;
 using System.Windows.Forms;
 using ProgramatorLX.Tabs.Cpx;
 using ProgramatorLX.Common;

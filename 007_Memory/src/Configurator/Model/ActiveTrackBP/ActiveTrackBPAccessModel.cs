@@ -1,5 +1,6 @@
 using Configurator.Logic.Common;
 using Configurator.Logic.Device.Memory;
+using Device = Memory.Device;
 using Configurator.Logic.Device.Memory.Parameters.AG;
 using LX = Configurator.Logic.Device.Memory.Parameters.LX;
 using Configurator.Logic.Device.Memory.ParamTypes;

@@ -110,7 +110,7 @@ namespace Configurator.Model.LX20B
       device.GetParam(new Configurator.Logic.Device.Memory.Parameters.LX.DISCONNECT_TIMEOUT_SECONDARY(), ref Communication.Server2.Disconnect);
       // Brings the read disconnect time into the model's min/max range and sets DisconnectEnabled
       // through the ref argument; the result replaces Seconds.
-      Communication.Server2.Disconnect.Seconds = Functions.SetModelDataWithinRange(ref Communication.Server2.DisconnectEnabled,
+      Communication.Server2.Disconnect.Seconds = Configurator.Functions.SetModelDataWithinRange(ref Communication.Server2.DisconnectEnabled,
         Communication.Server2.Disconnect.Seconds,
         device.Model.Properties.MinDisconnectSecondaryServerSeconds,
         device.Model.Properties.DefaultDisconnectSecondaryServerSeconds,
@@ -125,7 +125,7 @@ namespace Configurator.Model.LX20B
 
       // Same range handling as the disconnect timeout, in minutes, which also sets
       // SmsTestEventsPeriodEnabled.
-      Communication.SmsTestEventsPeriod.Minutes = Functions.SetModelDataWithinRange(ref Communication.SmsTestEventsPeriodEnabled,
+      Communication.SmsTestEventsPeriod.Minutes = Configurator.Functions.SetModelDataWithinRange(ref Communication.SmsTestEventsPeriodEnabled,
         Communication.SmsTestEventsPeriod.Minutes,
         device.Model.Properties.MinSmsTestPeriodMinutes,
         device.Model.Properties.DefaultSmsTestPeriodMinutes,

@@ -1,3 +1,4 @@
+using frmProgLX = ProgramatorLX.frmProgLX;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Configurator.Forms;

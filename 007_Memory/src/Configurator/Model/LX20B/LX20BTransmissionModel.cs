@@ -46,9 +46,9 @@ namespace Configurator.Model.LX20B
 
     public void LoadDeviceData(Memory.Device device)
     {
-      var gprsKeyParam = new GPRS_KEY();
-      var smsKeyParam = new SMS_KEY();
-      var gprs2KeyParam = new GPRS_KEY_SECONDARY();
+      var gprsKeyParam = new GPRS_KEY(string.Empty);
+      var smsKeyParam = new SMS_KEY(string.Empty);
+      var gprs2KeyParam = new GPRS_KEY_SECONDARY(string.Empty);
 
       // A key is replaced only when its parameter reads successfully; otherwise the previous value
       // is kept.

@@ -40,7 +40,7 @@ namespace Configurator.Model.WX2NB
             /// <summary>
             /// The options argument is not used by this section.
             /// </summary>
-            public void LoadData(Logic.Device.Memory.Device device, UInt32 options)
+            public void LoadData(Memory.Device device, UInt32 options)
             {
                 device.GetParam(new SERVICE_CODE(String.Empty), ref ServiceCode);
                 device.GetParam(new SERVICE_CODE_INSTALLER(String.Empty), ref InstallerCode);
@@ -51,7 +51,7 @@ namespace Configurator.Model.WX2NB
             /// The PIN code parameter is always written as an empty string, whatever the device
             /// held before.
             /// </summary>
-            public void SaveData(Logic.Device.Memory.Device device, ref UInt32 options)
+            public void SaveData(Memory.Device device, ref UInt32 options)
             {
                 device.SetParam(new SERVICE_CODE(ServiceCode));
                 device.SetParam(new SERVICE_CODE_INSTALLER(InstallerCode));
@@ -81,7 +81,7 @@ namespace Configurator.Model.WX2NB
                 NetGateway = "";
             }
 
-            public void LoadData(Logic.Device.Memory.Device device, UInt32 options)
+            public void LoadData(Memory.Device device, UInt32 options)
             {
                 device.GetParam(new WIFI_WPS_ENABLE(false), ref WiFi_WPS);
                 device.GetParam(new WIFI_SSID(String.Empty), ref WiFi_SSID);
@@ -102,7 +102,7 @@ namespace Configurator.Model.WX2NB
                 }
             }
 
-            public void SaveData(Logic.Device.Memory.Device device, ref UInt32 options)
+            public void SaveData(Memory.Device device, ref UInt32 options)
             {
                 device.SetParam(new WIFI_WPS_ENABLE(WiFi_WPS));
                 device.SetParam(new WIFI_SSID(WiFi_SSID));
@@ -152,7 +152,7 @@ namespace Configurator.Model.WX2NB
             /// Wi-Fi mode is derived from a non-empty primary server address. A blank
             /// Server1.Address after load means SMS mode.
             /// </summary>
-            public void LoadData(Logic.Device.Memory.Device device, UInt32 options)
+            public void LoadData(Memory.Device device, UInt32 options)
             {
                 device.GetParam(new SERVER(String.Empty), ref Server1.Address);
                 ModeWifi = Server1.Address.Trim().Length > 0;
@@ -161,7 +161,7 @@ namespace Configurator.Model.WX2NB
                 device.GetParam(new PORT_NUMBER_SECONDARY(String.Empty), ref Server2.Port);
             }
 
-            public void SaveData(Logic.Device.Memory.Device device, ref UInt32 options)
+            public void SaveData(Memory.Device device, ref UInt32 options)
             {
                 device.SetParam(new SERVER(Server1.Address));
                 device.SetParam(new PORT_NUMBER(Server1.Port));
@@ -244,7 +244,7 @@ namespace Configurator.Model.WX2NB
             /// false. Disconnect is then set to 30000 units, which is 300 s at 10 ms per unit, so
             /// re-enabling starts from that value.
             /// </summary>
-            public void LoadData(Logic.Device.Memory.Device device, UInt32 options)
+            public void LoadData(Memory.Device device, UInt32 options)
             {
                 device.GetParam(new GPRS_TEST_PERIOD(0), ref TestEventsPeriod);
 
@@ -268,7 +268,7 @@ namespace Configurator.Model.WX2NB
             /// The SMS delay and SMS test period are always written as 0. The options bit is only
             /// ORed in, never cleared.
             /// </summary>
-            public void SaveData(Logic.Device.Memory.Device device, ref UInt32 options)
+            public void SaveData(Memory.Device device, ref UInt32 options)
             {
                 device.SetParam(new GPRS_TEST_PERIOD(TestEventsPeriod.Value));
 
@@ -300,7 +300,7 @@ namespace Configurator.Model.WX2NB
         /// <summary>
         /// Reads GLOBAL_OPTIONS once so each section decodes its own bits from the same snapshot.
         /// </summary>
-        public void LoadDeviceData(Logic.Device.Memory.Device device)
+        public void LoadDeviceData(Memory.Device device)
         {
             UInt32 options = 0;
             device.GetParam(new GLOBAL_OPTIONS(0), ref options);
@@ -315,7 +315,7 @@ namespace Configurator.Model.WX2NB
         /// In SMS mode, network, server and timing parameters are overwritten with the defaults
         /// from Init rather than the edited values.
         /// </summary>
-        public void SaveDeviceData(Logic.Device.Memory.Device device)
+        public void SaveDeviceData(Memory.Device device)
         {
             UInt32 options = 0;
             device.GetParam(new GLOBAL_OPTIONS(0), ref options);

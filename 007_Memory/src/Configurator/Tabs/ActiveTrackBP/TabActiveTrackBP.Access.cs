@@ -14,6 +14,7 @@ using Configurator.Resources;
 using Memory;
 using ProgramatorLX.Konfiguracja;
 using ProgramatorLX.Settings;
+using ProgramatorLX.Forms.Controls;
 using Configurator.forms;
 
 namespace Configurator.Tabs.ActiveTrackBP

@@ -7,7 +7,7 @@ using Configurator.Forms;
 using Configurator.Resources;
 using Memory;
 
-using static Configurator.Forms.Functions;
+using static Configurator.Functions;
 
 namespace Configurator.Tabs.LX20B {
 	/// <summary>

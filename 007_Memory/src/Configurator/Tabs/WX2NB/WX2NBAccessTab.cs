@@ -18,7 +18,7 @@ namespace Configurator.Tabs.WX2NB
     {
 
         public ProgramatorLX.Konfiguracja.AppSettings _appSettings;
-        private ActiveTrackBP device;
+        private Configurator.Logic.Device.Factory.Devices.ActiveTrackBP device;
         private WX2NBController myController;
         private int ignoreValueChange;
          
@@ -32,7 +32,7 @@ namespace Configurator.Tabs.WX2NB
         public WX2NBAccessTab(IDeviceModel device, WX2NBController myController, ref ProgramatorLX.Konfiguracja.AppSettings appSet)
         {
             InitializeComponent();
-            this.device = device as ActiveTrackBP;
+            this.device = device as Configurator.Logic.Device.Factory.Devices.ActiveTrackBP;
             this.myController = myController;
             ignoreValueChange = 0;
             _appSettings = appSet;
