@@ -92,6 +92,7 @@ namespace ReceiverServer
             Console.WriteLine("ReceiverServer: listening on 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port +
                 ", device " + record.Type + " " + record.Sn + (offline ? " (offline)" : " on " + record.Src) +
                 (server.Password != null ? ", password required" : "") + ", image " + (image ?? "(memory only)"));
+            Console.Out.Flush(); // a caller reading the port from a pipe gets it at once
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();

@@ -20,6 +20,9 @@ namespace SerialDevice
         private bool _pinEntered;
         private string _phoneBook = "SM";
 
+        /// <summary>Folder standing for the network the module's calls go out on (--call-dir).</summary>
+        public string CallDir;
+
         public GsmModule(string simPin, string ownNumber)
         {
             _simPin = simPin ?? "";
@@ -96,8 +99,14 @@ namespace SerialDevice
             }
             if (cmd == "AT+CREG?")
                 return Ok("\r\n+CREG: 0," + (SimReady ? 1 : 0) + "\r\n");
-            if (Regex.IsMatch(cmd, "^ATD[+0-9]+;?$"))
+            if ((m = Regex.Match(cmd, "^ATD([+0-9]+);?$")).Success)
+            {
+                // The call reaches the network: a file named after the number dialled, holding
+                // the SIM's number (the modem stand-in's --ring-file rings while it exists).
+                if (SimReady && CallDir != null)
+                    System.IO.File.WriteAllText(System.IO.Path.Combine(CallDir, m.Groups[1].Value), _ownNumber);
                 return SimReady ? Ok("") : "\r\nNO CARRIER\r\n";
+            }
             return Error();
         }
 

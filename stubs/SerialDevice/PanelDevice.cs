@@ -260,8 +260,8 @@ namespace SerialDevice
 
         /// <summary>'W' / 'c' / 'f' address(4) offset length(2), big-endian (RSSnap.GetPacket_W,
         /// SnapPacket_W/_c/_f): store that much of the RAM buffer from offset at address: 'W' in
-        /// the flash (saved to the image file), 'c' in the backup configuration that 's' makes
-        /// active, 'f' in the firmware update area. Answer the letter and '1', or '0' when it does
+        /// the flash (saved to the image file), 'c' at that offset of the backup configuration
+        /// block that 's' makes active, 'f' in the firmware update area. Answer the letter and '1', or '0' when it does
         /// not fit.</summary>
         private byte[] SaveRam(byte[] d)
         {
@@ -269,6 +269,8 @@ namespace SerialDevice
             long address = GetBE(d, 1, 4);
             int offset = d[5];
             int length = (int)GetBE(d, 6, 2);
+            if (cmd == 'c')
+                address += ConfigChoice()[1];
             bool fits = offset + length <= _ram.Length && (cmd == 'f' || address + length <= Image.Length);
             if (fits)
             {
@@ -287,12 +289,22 @@ namespace SerialDevice
         }
 
         /// <summary>'s' (RSSnap.SnapCommand_SwapConfig, SnapCommands.SwapConfig): the backup
-        /// configuration written with 'c' becomes the active one: "s1"; "s0" when none was written.</summary>
+        /// configuration written with 'c' becomes the active one: "s1"; "s0" when none was written.
+        /// The configuration choice records (at 0 and 0x100: primary block address, backup block
+        /// address, flags, CRC-32 of those 12 bytes, big-endian) swap the two block addresses.</summary>
         private byte[] SwapConfig()
         {
             bool swapped = _pendingConfig != null;
             if (swapped)
             {
+                uint[] choice = ConfigChoice();
+                for (int record = 0; record <= 0x100; record += 0x100)
+                {
+                    PutBE(_pendingConfig, record, choice[1]);
+                    PutBE(_pendingConfig, record + 4, choice[0]);
+                    PutBE(_pendingConfig, record + 8, choice[2]);
+                    PutBE(_pendingConfig, record + 12, Checksums.Crc32(_pendingConfig, record, 12));
+                }
                 Image = _pendingConfig;
                 _pendingConfig = null;
                 ImageDirty = true;
@@ -537,6 +549,22 @@ namespace SerialDevice
             while (end < d.Length && d[end] != 0)
                 end++;
             return Encoding.ASCII.GetString(d, start, end - start);
+        }
+
+        /// <summary>The configuration choice record at address 0 (primary block, backup block,
+        /// flags); an erased flash has the program's defaults: blocks at 0x200 and at the next
+        /// 4 KiB sector after one block, flags 0.</summary>
+        private uint[] ConfigChoice()
+        {
+            if (GetBE(Image, 0, 4) == 0xFFFFFFFF)
+                return new uint[] { 0x200, (0x200 + Info[ID_MAP_BLOCK_SIZE] + 0xFFF) & ~0xFFFu, 0 };
+            return new uint[] { (uint)GetBE(Image, 0, 4), (uint)GetBE(Image, 4, 4), (uint)GetBE(Image, 8, 4) };
+        }
+
+        private static void PutBE(byte[] d, int offset, uint value)
+        {
+            for (int i = 0; i < 4; i++)
+                d[offset + i] = (byte)(value >> (24 - 8 * i));
         }
 
         private static long GetBE(byte[] d, int offset, int count)

@@ -7,7 +7,7 @@
 //   mono SerialDevice.exe --port PATH [--peer PATH] [--image FILE] [--code CODE]
 //        [--installer-code CODE] [--firmware-code CODE] [--info ID=HEX]... [--text ID=TEXT]...
 //        [--sim-pin PIN] [--sim-number NUMBER] [--modem-on] [--wireless SERIAL_HEX]...
-//        [--monitor] [--interval MS] [--frames 006]
+//        [--monitor] [--interval MS] [--frames 006] [--call-dir DIR]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -24,7 +24,7 @@ namespace SerialDevice
         public static int Main(string[] args)
         {
             PanelDevice device = new PanelDevice();
-            string port = null, peer = null, image = null, simPin = "", simNumber = "";
+            string port = null, peer = null, image = null, simPin = "", simNumber = "", callDir = null;
             bool monitor = false, modemOn = false;
             int interval = 1000;
             try
@@ -47,6 +47,7 @@ namespace SerialDevice
                         case "--firmware-code": device.FirmwareCode = value; break;
                         case "--sim-pin": simPin = value; break;
                         case "--sim-number": simNumber = value; break;
+                        case "--call-dir": callDir = value; break;
                         case "--interval": interval = int.Parse(value); break;
                         case "--frames": EventLog.Frames006 = value == "006"; break;
                         case "--wireless": device.HeardWireless.Add(uint.Parse(value, NumberStyles.HexNumber)); break;
@@ -67,10 +68,11 @@ namespace SerialDevice
             catch (Exception e)
             {
                 Console.Error.WriteLine("SerialDevice: " + e.Message);
-                Console.Error.WriteLine("usage: SerialDevice.exe --port PATH [--peer PATH] [--image FILE] [--code CODE] [--installer-code CODE] [--firmware-code CODE] [--info ID=HEX]... [--text ID=TEXT]... [--sim-pin PIN] [--sim-number NUMBER] [--modem-on] [--wireless SERIAL_HEX]... [--monitor] [--interval MS] [--frames 006]");
+                Console.Error.WriteLine("usage: SerialDevice.exe --port PATH [--peer PATH] [--image FILE] [--code CODE] [--installer-code CODE] [--firmware-code CODE] [--info ID=HEX]... [--text ID=TEXT]... [--sim-pin PIN] [--sim-number NUMBER] [--modem-on] [--wireless SERIAL_HEX]... [--monitor] [--interval MS] [--frames 006] [--call-dir DIR]");
                 return 2;
             }
             device.Gsm = new GsmModule(simPin, simNumber);
+            device.Gsm.CallDir = callDir;
             if (modemOn)
             {
                 device.Gsm.OutputsChanged(0, 0x48);

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using Configurator.Devices.Events;
+using Configurator.Logic.Connection.Snap;
 using Configurator.Logic.Device;
 using Configurator.Logic.Monitor;
 using DeviceMonitor.Core.Events;
@@ -120,8 +121,13 @@ namespace DeviceMonitor.App.Tests
                     panel.Initialize(connection.DeviceModel);
                 }
                 // The device logs an event (the service code given over the same line), then streams again.
+                // A monitor frame still on its way may be read as the answer: ask again then.
                 var snap = new SnapService().GetSnapCommands(connection.SerialPort);
-                snap.CheckPIN("1234");
+                for (int attempt = 0; ; attempt++)
+                {
+                    try { snap.CheckPIN("1234"); break; }
+                    catch (SnapException) when (attempt < 5) { }
+                }
                 snap.SetDiagnosticModeRequest();
                 connectionService.StartListen(connection);
                 Func<string, bool> accessCodeLine = line => line.Contains(Resources.Resource.MonitorEventEvent_ACCESS_CODE);

@@ -24,7 +24,7 @@ namespace Memory
         private byte[] _map;
         private uint[] _NrOfParams;
         private byte sn_xored;
-        private bool _configHeaderNeedsRecalculation = true;
+        internal bool _configHeaderNeedsRecalculation = true;
         private DeviceCaps info;
         private uint _iLast3BlockAddress;
         #endregion

@@ -640,6 +640,38 @@ namespace Memory
             _memory.SetParam(new Param(param.Type, param.Length, param.Index, value));
         }
 
+        /// <summary>
+        /// A pool parameter of the newer generation, through this map's pool (pointer slot, then
+        /// size, length and data). AfterGet runs as MemoryMap runs it; BeforeSet, which reads a
+        /// MemoryMap, does not.
+        /// </summary>
+        public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.DtaParam param)
+        {
+            DtaParam p = new DtaParam(param.Index, false);
+            bool result = _memory.GetParam(p);
+            if (result)
+            {
+                param.SetDtaAllocated(p.GetDtaSize());
+                param.SetDtaLength(p.GetDtaLength());
+                param.Value = p.Value;
+                param.AfterGet(null, null);
+            }
+            else if (param.Value != null)
+            {
+                Array.Clear(param.Value, 0, param.Value.Length);
+            }
+            return result;
+        }
+
+        public void SetParam(Configurator.Logic.Device.Memory.ParamTypes.DtaParam param)
+        {
+            DtaParam p = new DtaParam(param.Index, false);
+            p.SetDtaSize(param.GetDtaAllocated());
+            p.SetDtaLength(param.GetDtaLength());
+            p.Value = param.Value;
+            _memory.SetParam(p);
+        }
+
         public bool GetParam(Configurator.Logic.Device.Memory.ParamTypes.Param param, ref uint value)
         {
             bool result = GetParam(param);

@@ -147,12 +147,12 @@ namespace ProgramatorLX
                     DelegateAddFirmwareMessage(ResourceConstans.WaitingDevice);
                     RSSnap.ReceivedError eReceivedError = RSSnap.ReceivedError.NONE;
                     // After reset the device gets up to 30 tries, 1000 ms apart, to answer. The
-                    // loop ends early on NONE or TERMINATE.
+                    // loop ends early on an answer (OK or TERMINATE).
                     for (int i = 0; i < 30; i++)
                     {
                         Thread.Sleep(0x3e8);
                         eReceivedError = RSSnap.SnapCommand_RespondAfterRestart(ref snapIOAdapter, ref str, ref this._bTerminate);
-                        if ((eReceivedError == RSSnap.ReceivedError.NONE) || (eReceivedError == RSSnap.ReceivedError.TERMINATE))
+                        if ((eReceivedError == RSSnap.ReceivedError.OK) || (eReceivedError == RSSnap.ReceivedError.TERMINATE))
                         {
                             break;
                         }

@@ -18,9 +18,9 @@ namespace ProgramatorLX
 		{
 			// EPX400 does not call PrepareTabAccess. Its access settings are initialised by
 			// epxController.
-			epxController.InitTabs();
-
 			ArrayList convTable = Memory.LxDevice.getEvtConTableForDevice(ENDeviceType.EPX400, true);
+			epxController.SetEvtConvTable(convTable);
+			epxController.InitTabs();
 
 			PrepareTabInputOutputEPX400(convTable, true, true, true, 9, 3);
 			

@@ -608,7 +608,7 @@ namespace ProgramatorLX
                         // A firmware file is not loaded here. Its path is placed in the firmware
                         // tab and the start button is enabled.
                         this.tabControl.SelectedTab = this.tabFirmware;
-                        this.txtFirmwareFile.Text = arg1;
+                        this.txtFirmwareFile.Text = this._FirmwareFile = arg1;
                         this.btnFirmStart.Enabled = true;
                     }
                 }

@@ -3179,8 +3179,10 @@ namespace ProgramatorLX
             this.mFileArchivization.Text = "Archiving";
             this.mFileArchivizationOn.Name = "mFileArchivizationOn";
             this.mFileArchivizationOn.Text = "On";
+            this.mFileArchivizationOn.CheckOnClick = true;
             this.mFileArchivizationOff.Name = "mFileArchivizationOff";
             this.mFileArchivizationOff.Text = "Off";
+            this.mFileArchivizationOff.CheckOnClick = true;
             this.mFileLanguage.Name = "mFileLanguage";
             this.mFileLanguage.Text = "Language";
             this.mFileLanguagePolish.Name = "mFileLanguagePolish";
@@ -4304,7 +4306,6 @@ namespace ProgramatorLX
             this.dgvSMSStatus.KeyDown += this.dgvSMSStatus_KeyDown;
             this.linkIOOutputSab.LinkClicked += this.linkIOOutputSab_LinkClicked;
             this.chkPhoneLineUseExtLine.CheckedChanged += this.chkPhoneLineUseExtLine_CheckedChanged;
-            this.toolDeviceCustomization.Click += this.toolDeviceCustomization_Click;
             this.btnDevCustRead.Click += this.btnDevCustRead_Click;
             this.txtDevCustCurrSN.TextChanged += this.txtDevCustCurrSN_TextChanged;
             this.btnDevCustSOLTAZOStart.Click += this.btnDevCustSOLTAZOStart_Click;
@@ -4322,7 +4323,6 @@ namespace ProgramatorLX
             this.btnDevCustRandom.Click += this.btnDevCustRandom_Click;
             this.chkDevCustWriteUseCurrConfig.CheckedChanged += this.chkDevCustWriteUseCurrConfig_CheckedChanged;
             this.mConnectionSetTime.Click += this.mConnectionSetTime_Click;
-            this.mConnectionEventHistory.Click += this.mConnectionEventHistory_Click;
             this.btnIO_NC_LX10.Click += this.btnIO_NC_LX10_Click;
             this.btnIO_NO_LX10.Click += this.btnIO_NO_LX10_Click;
             this.btnIO_NC_LX20.Click += this.btnIO_NC_LX20_Click;

@@ -41,10 +41,10 @@ namespace ProgramatorLX
             prepareTreeSMSDataset(convTable, showAux2);
 
             // select first node (first event)
-            _SMS_LastNode = treeSMSDataset.Nodes[0];
-            // Nodes[0] assumes that at least one event passes the filters; an empty tree throws
-            // ArgumentOutOfRangeException here.
-            _SMS_LastNode.BackColor = Color.LightGray;
+            // An empty tree (no event passes the filters) leaves no node selected.
+            _SMS_LastNode = treeSMSDataset.Nodes.Count > 0 ? treeSMSDataset.Nodes[0] : null;
+            if (_SMS_LastNode != null)
+                _SMS_LastNode.BackColor = Color.LightGray;
 
             // The Ext layout works with named groups and up to 128 phone numbers; the plain layout
             // has five fixed phone slots.
@@ -213,8 +213,9 @@ namespace ProgramatorLX
             prepareTreeSMSDataset(convTable, true);
 
             // select first node (first event)
-            _SMS_LastNode = treeSMSDataset.Nodes[0];
-            _SMS_LastNode.BackColor = Color.LightGray;
+            _SMS_LastNode = treeSMSDataset.Nodes.Count > 0 ? treeSMSDataset.Nodes[0] : null;
+            if (_SMS_LastNode != null)
+                _SMS_LastNode.BackColor = Color.LightGray;
 
             if (_appSettings._isSMSExtOn)
             {
