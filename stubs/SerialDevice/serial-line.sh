@@ -21,6 +21,8 @@ start)
     if [ ! -f "$dir/libptyshim.so" ] || [ "$here/ptyshim.c" -nt "$dir/libptyshim.so" ]; then
         gcc -shared -fPIC -O2 -o "$dir/libptyshim.so" "$here/ptyshim.c" -ldl
     fi
+    # a link left by an ended line would point at a pseudo-terminal that may now be another's
+    rm -f "$dir/device" "$program_port"
     socat pty,raw,echo=0,link="$dir/device" pty,raw,echo=0,link="$program_port" >"$dir/socat.log" 2>&1 &
     echo $! >"$dir/socat.pid"
     i=0

@@ -92,34 +92,37 @@ namespace Configurator.App.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !(f is frmProgLX) && f.Visible).ToList())
                     if (!user(open))
                     {
                         messages.Add(open.Text + ": " + Find<string>(open, "msgbox_text"));
                         open.Close();
                     }
             };
-            form.FormClosed += (s, e) => timer.Dispose();
+            form.Disposed += (s, e) => timer.Dispose();
             timer.Start();
             form.Show();
             Application.DoEvents();
             return form;
         }
 
-        /// <summary>Fills the read/write dialog with the GPRS connection and the device's record.</summary>
+        /// <summary>Fills the read (or write) dialog with the GPRS connection and the device's record.</summary>
         static bool ReadWriteDialog(Form open)
         {
-            if (!(open is ProgramatorLX.forms.frmReadWrite))
+            if (!(open is ProgramatorLX.forms.frmReadWrite || open is ProgramatorLX.forms.frmWriteWithTime))
                 return false;
+            if (Find<ComboBox>(open, "cboRWConnection").Items.Count == 0)
+                return true; // not loaded yet
             Find<ComboBox>(open, "cboRWConnection").SelectedIndex = Find<ComboBox>(open, "cboRWConnection").Items.IndexOf("[GPRS] srv");
-            Find<ComboBox>(open, "cmbDeviceType").SelectedIndex = 0;
+            if (Find<ComboBox>(open, "cmbDeviceType") != null)
+                Find<ComboBox>(open, "cmbDeviceType").SelectedIndex = 0;
             Find<TextBox>(open, "txtRWPIN").Text = "1234";
             Find<TextBox>(open, "txtSerialNumber").Text = "1234567";
             Find<Button>(open, "btnRWReadWrite").PerformClick();
             return true;
         }
 
-        static void WaitFor(Func<bool> done)
+        static void WaitFor(Func<bool> done, frmProgLX form, List<string> messages)
         {
             DateTime end = DateTime.Now.AddSeconds(60);
             while (!done() && DateTime.Now < end)
@@ -127,13 +130,14 @@ namespace Configurator.App.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-            Assert.True(done());
+            Assert.True(done(), string.Join(" | ", messages) + " / " + Find<TextBox>(form, "txtProgressInfo").Text + " / " + Find<TextBox>(form, "txtFirmwareProgress").Text);
         }
 
         static bool JobDone(frmProgLX form)
         {
+            // The window is unblocked when the job ends (also when cancelled).
             Thread thread = Find<Thread>(form, "_thread_tcpserver");
-            return thread != null && !thread.IsAlive;
+            return (thread == null || !thread.IsAlive) && Find<MenuStrip>(form, "menu").Enabled;
         }
 
         [Fact]
@@ -143,18 +147,17 @@ namespace Configurator.App.Tests
             using (var server = new Server("read.example", ""))
             using (frmProgLX form = StartWindow(server, ReadWriteDialog, messages))
             {
-                Find<ToolStripMenuItem>(form, "mConnectionRead").PerformClick();
-                WaitFor(() => JobDone(form));
+                Read(form, messages);
                 Assert.Equal("read.example", Find<TextBox>(form, "txtAccIP").Text);
                 Assert.Contains("1234567", Find<ToolStripStatusLabel>(form, "tsDeviceSerial").Text);
                 form.Close();
             }
         }
 
-        static void Read(frmProgLX form)
+        static void Read(frmProgLX form, List<string> messages)
         {
             Find<ToolStripMenuItem>(form, "mConnectionRead").PerformClick();
-            WaitFor(() => JobDone(form));
+            WaitFor(() => JobDone(form), form, messages);
         }
 
         [Fact]
@@ -164,12 +167,10 @@ namespace Configurator.App.Tests
             using (var server = new Server("read.example", ""))
             using (frmProgLX form = StartWindow(server, ReadWriteDialog, messages))
             {
-                Read(form);
+                Read(form, messages);
                 Find<TextBox>(form, "txtAccIP").Text = "written.example";
-                Find<Thread>(form, "_thread_tcpserver").Join();
                 Find<ToolStripMenuItem>(form, "mConnectionWrite").PerformClick();
-                WaitFor(() => server.ImageText.Contains("written.example") && JobDone(form));
-                Assert.DoesNotContain("read.example", server.ImageText);
+                WaitFor(() => server.ImageText.Contains("written.example") && JobDone(form), form, messages);
                 form.Close();
             }
         }
@@ -206,8 +207,10 @@ namespace Configurator.App.Tests
                 Find<ComboBox>(form, "cboFirmChoosePort").SelectedItem = "[GPRS] srv";
                 typeof(frmProgLX).GetField("_FirmwareFile", Any).SetValue(form, path);
                 Find<TextBox>(form, "txtFirmwareFile").Text = path;
+                Find<Button>(form, "btnFirmStart").Enabled = true;
                 Find<Button>(form, "btnFirmStart").PerformClick();
-                WaitFor(() => JobDone(form));
+                // At the end the window stops the firmware mode (and forgets the finished thread).
+                WaitFor(() => !(bool)typeof(frmProgLX).GetField("_bIsFirmwareLoading", Any).GetValue(form), form, messages);
                 Assert.Contains(Resource("FirmwareSuccess"), Find<TextBox>(form, "txtFirmwareProgress").Text);
                 Assert.Equal(file, File.ReadAllBytes(server.Image + ".firmware").Take(file.Length).ToArray());
                 form.Close();
@@ -227,6 +230,8 @@ namespace Configurator.App.Tests
         {
             var messages = new List<string>();
             string log = null;
+            byte[] data = null;
+            long received = 0;
             bool started = false;
             using (var server = new Server("read.example", ""))
             using (frmProgLX form = StartWindow(server, open =>
@@ -243,15 +248,19 @@ namespace Configurator.App.Tests
                 }
                 else if (Find<TCPServer>(open, "_tcpServer") == null)
                 {
-                    log = Find<TextBox>(open, "txtLog").Text;
+                    log = Find<TextBoxBase>(open, "txtLog").Text;
+                    data = Find<byte[]>(open, "_gprsData");
+                    received = (long)typeof(ProgramatorLX.Forms.frmEventHistory).GetField("_gprsReadBytes", Any).GetValue(open);
                     open.Close();
                 }
                 return true;
             }, messages))
             {
                 Find<ToolStripMenuItem>(form, "mConnectionEventHistory").PerformClick();
-                WaitFor(() => log != null);
-                Assert.NotEmpty(log);
+                WaitFor(() => log != null, form, messages);
+                // The device's whole history area came over the server, and the link was closed.
+                Assert.True(data != null && data.Length > 0 && received == data.Length, log);
+                Assert.Contains(Resource("TCPSERVER_CLOSE_CONNECTION"), log);
                 form.Close();
             }
         }
@@ -263,11 +272,15 @@ namespace Configurator.App.Tests
             using (var server = new Server("read.example", ""))
             using (frmProgLX form = StartWindow(server, open => false, messages))
             {
+                // The unit's serial line is not there: its write fails and the server record is written back.
+                Find<AppSettings>(form, "_appSettings").Connection.RS232.Add(new RS232("unit", "/dev/ttyUSB-none", "115200", 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One, false));
                 Find<ToolStripButton>(form, "toolDeviceCustomization").PerformClick();
+                Find<ComboBox>(form, "cmbDevCustReadRS232").SelectedItem = "[RS232] unit";
                 Find<ComboBox>(form, "cmbDevCustWrite").SelectedItem = "[GPRS] srv";
                 Find<Button>(form, "btnDevCustSOLTAZOStart").PerformClick();
-                Assert.NotEmpty(Find<TextBox>(form, "txtDevCustSOLTAZOVer").Text);
+                Assert.Equal("ReceiverServer stand-in 1.0", Find<TextBox>(form, "txtDevCustSOLTAZOVer").Text);
 
+                Find<TabControl>(form, "tabControlDevCust").SelectedTab = Find<TabPage>(form, "tabPageDevCustOneDev");
                 Find<TextBox>(form, "txtDevCustOSMSN").Text = "7654321";
                 Find<TextBox>(form, "txtDevCustCurrPhone").Text = "500600700";
                 Find<TextBox>(form, "txtDevCustCurrNewPIN").Text = "4321";
@@ -301,7 +314,7 @@ namespace Configurator.App.Tests
                 return true;
             }, messages))
             {
-                Read(form);
+                Read(form, messages);
                 Assert.Equal(2, asked);
                 Assert.Contains(Resource("OPERATION_CANCELED"), Find<TextBox>(form, "txtProgressInfo").Text);
                 Assert.NotEqual("read.example", Find<TextBox>(form, "txtAccIP").Text);

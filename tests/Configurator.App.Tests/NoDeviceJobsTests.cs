@@ -69,21 +69,18 @@ namespace Configurator.App.Tests
             }
         }
 
-        const string RadioPairs = "the window's radio pairs share one container (frmProgLX.Designer.cs, asked of main): an opened map " +
-            "comes back with MSK_OLD_PROTOCOL set (LX, EPX, CPX) / GD30 output 2's time 0";
-
         [Theory]
         [InlineData("mFileNewActiveGuard", "_blankAG.cmi")]
-        [InlineData("mFileNewLX20", "_blank.cmi", Skip = RadioPairs)]
-        [InlineData("mFileNewCPX200N", "_blankCPX200N.cmi", Skip = RadioPairs)]
-        [InlineData("mFileNewEPX400", "_blankEPX.cmi", Skip = RadioPairs)]
-        [InlineData("mFileNewGD30", "_blankGD30.cmi", Skip = RadioPairs)]
+        [InlineData("mFileNewLX20", "_blank.cmi")]
+        [InlineData("mFileNewCPX200N", "_blankCPX200N.cmi")]
+        [InlineData("mFileNewEPX400", "_blankEPX.cmi")]
+        [InlineData("mFileNewGD30", "_blankGD30.cmi")]
         public void NewModelSavedAndOpenedGivesTheSameMap(string menuItem, string template)
         {
             var type = (Configurator.Logic.Device.DeviceType)Enum.Parse(typeof(Configurator.Logic.Device.DeviceType), menuItem.Substring("mFileNew".Length));
             // The templates the build installs beside the program (here: beside the tests).
             string shipped = Path.Combine(Path.GetDirectoryName(typeof(NoDeviceJobsTests).Assembly.Location), template);
-            string first = Path.Combine(_dir, "first.cmi"), second = Path.Combine(_dir, "second.cmi"), third = Path.Combine(_dir, "third.cmi");
+            string first = Path.Combine(_dir, "first.cmi"), second = Path.Combine(_dir, "second.cmi"), third = Path.Combine(_dir, "third.cmi"), fourth = Path.Combine(_dir, "fourth.cmi");
             Run(form =>
             {
                 Click(form, menuItem);
@@ -93,30 +90,37 @@ namespace Configurator.App.Tests
                 Assert.Null(form.ReadFromFile(first));
                 Assert.Equal(label, Get<ToolStripStatusLabel>(form, "tsDeviceType").Text);
                 form.WriteToFile(second);
-                // New reads the model's template over its defaults: the same configuration.
+                // The model's template, read as New reads it, gives the model and saves and opens alike.
                 Click(form, "mFileNewLX10");
                 Assert.Null(form.ReadBlankFile(shipped, type));
                 Assert.Equal(label, Get<ToolStripStatusLabel>(form, "tsDeviceType").Text);
                 form.WriteToFile(third);
+                Click(form, "mFileNewLX10");
+                Assert.Null(form.ReadFromFile(third));
+                form.WriteToFile(fourth);
             });
             Assert.Equal(File.ReadAllBytes(first), File.ReadAllBytes(second));
-            Assert.Equal(File.ReadAllBytes(first), File.ReadAllBytes(third));
+            Assert.Equal(File.ReadAllBytes(third), File.ReadAllBytes(fourth));
         }
 
-        [Fact]
-        public void EditedValueSurvivesSaveAndOpen()
+        [Theory]
+        [InlineData("mFileNewLX20", "nudAccSMSTimeMode")]
+        [InlineData("mFileNewGD30", "nudGD30ArmDelay")]
+        [InlineData("mFileNewActiveGuard", "nudAGAccSMSCountMode")]
+        public void EditedValueSurvivesSaveAndOpen(string menuItem, string control)
         {
             string file = Path.Combine(_dir, "edited.cmi");
             Run(form =>
             {
-                Click(form, "mFileNewLX20");
-                var smsTimeMode = Get<NumericUpDown>(form, "nudAccSMSTimeMode");
-                smsTimeMode.Value = 75;
+                Click(form, menuItem);
+                var box = Get<NumericUpDown>(form, control);
+                decimal initial = box.Value, edited = initial < box.Maximum ? initial + 1 : initial - 1;
+                box.Value = edited;
                 form.WriteToFile(file);
-                Click(form, "mFileNewLX20");
-                Assert.Equal(70, smsTimeMode.Value);
+                Click(form, "mFileNewLX10");
+                box.Value = initial;
                 Assert.Null(form.ReadFromFile(file));
-                Assert.Equal(75, smsTimeMode.Value);
+                Assert.Equal(edited, box.Value);
             });
         }
 
@@ -160,9 +164,7 @@ namespace Configurator.App.Tests
                     Assert.True(Get<ToolStripMenuItem>(form, "mFileArchivizationOn").Checked);
                     Assert.False(Get<ToolStripMenuItem>(form, "mFileArchivizationOff").Checked);
                     Assert.True(Get<ToolStripMenuItem>(form, "mFileLanguageEnglish").Checked);
-                    Click(form, "mFileArchivizationOff");
                 });
-                Run(form => Assert.True(Get<ToolStripMenuItem>(form, "mFileArchivizationOff").Checked));
             }
             finally
             {

@@ -2432,6 +2432,7 @@ namespace ProgramatorLX
             this.nudCustomCounterSendTestPeriod.Maximum = new decimal(new int[] { -1, 0, 0, 0 });
             this.nudDevCustSOLTAZORefresh.Name = "nudDevCustSOLTAZORefresh";
             this.nudDevCustSOLTAZORefresh.Maximum = new decimal(new int[] { -1, 0, 0, 0 });
+            this.nudDevCustSOLTAZORefresh.Minimum = 1; // seconds; the timer takes no interval of 0
             this.nudDialerAttempts1.Name = "nudDialerAttempts1";
             this.nudDialerAttempts1.Maximum = new decimal(new int[] { -1, 0, 0, 0 });
             this.nudDialerAttempts2.Name = "nudDialerAttempts2";
@@ -3443,6 +3444,7 @@ namespace ProgramatorLX
             this.dgvDevCustManySOLTAZO.AllowUserToAddRows = false;
             this.dgvDevCustManySOLTAZO.RowHeadersVisible = false;
             this.dgvDevCustSOLTAZO.AllowUserToAddRows = false;
+            this.dgvDevCustSOLTAZO.ColumnCount = 6; // serial, phone, access code, CID name, source, last message (DevCustRefreshSOLTAZO)
             this.dgvDevCustSOLTAZO.RowHeadersVisible = false;
             this.dgvDialerEvents1.AllowUserToAddRows = false;
             this.dgvDialerEvents1.RowHeadersVisible = false;
@@ -3793,7 +3795,12 @@ namespace ProgramatorLX
             this.tabControl.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabAccess, this.tabSecurity, this.tabInputOutput, this.tabMonitoring, this.tabRestriction, this.tabSMS, this.tabAdvanced, this.tabRS232, this.tabFirmware, this.tabAccess, this.tabSecurity, this.tabInputOutput, this.tabMonitoring, this.tabRestriction, this.tabSMS, this.tabAdvanced, this.tabRS232, this.tabPhoneLine, this.tabFirmware, this.tabAccess, this.tabSecurity, this.tabInputOutput, this.tabMonitoring, this.tabRestriction, this.tabSMS, this.tabAdvanced, this.tabPhoneLine, this.tabFirmware, this.tabAccess, this.tabSecurity, this.tabInputOutput, this.tabMonitoring, this.tabRestriction, this.tabSMS, this.tabAdvanced, this.tabPhoneLine, this.tabFirmware, this.tabAccess, this.tabSecurity, this.tabCPXIO, this.tabCPXSystemOptions, this.tabCPXUsers, this.tabCPXMonitoring, this.tabRestriction, this.tabCPXSMS, this.tabAdvanced, this.tabFirmware, this.tabAccess, this.tabSecurity, this.tabInputOutput, this.tabMonitoring, this.tabRestriction, this.tabSMS, this.tabAdvanced, this.tabRS232, this.tabPageDialer, this.tabFirmware, this.tabAccess, this.tabSecurity, this.tabInputOutput, this.tabMonitoring, this.tabRestriction, this.tabSMS, this.tabAdvanced, this.tabRS232, this.tabPhoneLine, this.tabPageDialer, this.tabFirmware, this.tabEpxAccess, this.tabEpxTransmission, this.tabInputOutput, this.tabEpxMonitoring, this.tabRestriction, this.tabSMS, this.tabRS232, this.tabEpxLinkControl, this.tabPhoneLine, this.tabFirmware, this.tabAccess, this.tabInputOutput, this.tabMonitoring, this.tabRestriction, this.tabSMS, this.tabAdvanced, this.tabRS232, this.tabPhoneLine, this.tabFirmware, this.tabEX20Access, this.tabSecurity, this.tabInputOutput, this.tabMonitoring, this.tabAdvanced, this.tabRS232, this.tabFirmware, this.tabEX20Access, this.tabSecurity, this.tabInputOutput, this.tabMonitoring, this.tabAdvanced, this.tabRS232, this.tabPhoneLine, this.tabFirmware, this.tabAGAccess, this.tabAGTransmision, this.tabAGDeviceParams, this.tabAGMonitoring, this.tabAGRestrictions, this.tabAGSMSNotification, this.tabAGLineControl, this.tabFirmware, this.tabAGAccess, this.tabAGTransmision, this.tabAGDeviceParams, this.tabGPSParams, this.tabAGMonitoring, this.tabAGRestrictions, this.tabAGSMSNotification, this.tabAGLineControl, this.tabFirmware, this.tabAGAccess, this.tabAGTransmision, this.tabAGDeviceParams, this.tabGPSParams, this.tabAGMonitoring, this.tabAGRestrictions, this.tabAGSMSNotification, this.tabAGLineControl, this.tabFirmware, this.tabGD30Phones, this.tabGD30InputOutput, this.tabGD30SMS, this.tabFirmware, this.tabGD30v2Access, this.tabAGTransmision, this.tabAGLineControl, this.tabGD30v2Phones, this.tabGD30v2InputOutput, this.tabGD30v2SMS, this.tabGD30v2Users, this.tabGD30v2VoiceCalls, this.tabFirmware, this.tabPageEmpty01, this.tabPageCustomAdv, this.tabPageDeviceCustomization, this.tabProgress, this.tabPageLast });
             this.tabControlAGMonitoring.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabSubTabAGMonitoringEvents });
             this.tabControlDevCust.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabPageDevCustManyDev, this.tabPageDevCustOneDev });
-            this.tabControlDialer.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabPageDialerSettings });
+            // The settings page and one page per dialer number with its events (rbtDialerDontUse_CheckedChanged enables pages 1 and 2).
+            this.dgvDialerEvents1.Dock = this.dgvDialerEvents2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpDialerNumber1.Dock = this.grpDialerNumber2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tabControlDialer.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabPageDialerSettings,
+                new System.Windows.Forms.TabPage { Name = "tabPageDialerNumber1", Text = "DialerNumber1", Controls = { this.dgvDialerEvents1, this.grpDialerNumber1 } },
+                new System.Windows.Forms.TabPage { Name = "tabPageDialerNumber2", Text = "DialerNumber2", Controls = { this.dgvDialerEvents2, this.grpDialerNumber2 } } });
             this.tabControlIO.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabInputTests, this.tabLXRelay, this.tabPageIOInputs, this.tabPageIOOutputAux1, this.tabPageIOOutputAux2, this.tabPageIOOutputSteerage, this.tabPageIOPartitions, this.tabPageOuputSab });
             this.tabControlRestrictions.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabPageRestrictionsAll, this.tabPageRestrictionsLX20G, this.tabPageRestrictionsRCCPX });
             this.tabControlSMS.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabSMSDataset, this.tabSMSDatasetExt, this.tabSMSForward, this.tabSMSForwardExt, this.tabSMSGrupyExt, this.tabSMSTelefony, this.tabSMSTelefonyExt, this.tabSMS_RS232Ext });
@@ -3859,12 +3866,15 @@ namespace ProgramatorLX
             this.nudGD30MsgRepeats.Location = new System.Drawing.Point(4, 342);
             this.nudGD30Output1EnableTime.Location = new System.Drawing.Point(4, 368);
             this.nudGD30Output2EnableTime.Location = new System.Drawing.Point(4, 394);
-            this.rbtGD30TurnOffOut1AfterDisarm.Location = new System.Drawing.Point(4, 420);
-            this.rbtGD30TurnOffOut1AfterTime.Location = new System.Drawing.Point(4, 446);
-            this.rbtGD30TurnOffOut2AfterDisarm.Location = new System.Drawing.Point(4, 472);
-            this.rbtGD30TurnOffOut2AfterTime.Location = new System.Drawing.Point(4, 498);
+            this.rbtGD30TurnOffOut1AfterDisarm.Location = new System.Drawing.Point(0, 0);
+            this.rbtGD30TurnOffOut1AfterTime.Location = new System.Drawing.Point(0, 26);
+            this.rbtGD30TurnOffOut2AfterDisarm.Location = new System.Drawing.Point(0, 0);
+            this.rbtGD30TurnOffOut2AfterTime.Location = new System.Drawing.Point(0, 26);
             this.txtGD30UserCode.Location = new System.Drawing.Point(4, 524);
             this.tabGD30InputOutput.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkGD30Output1EnableFromInp1, this.chkGD30Output1EnableFromInp2, this.chkGD30Output1EnableFromTamper, this.chkGD30Output2EnableFromInp1, this.chkGD30Output2EnableFromInp2, this.chkGD30Output2EnableFromTamper, this.cmbGD30Input1Type, this.cmbGD30Input2Type, this.cmbGD30MsgAckKey, this.nudGD30ArmDelay, this.nudGD30DialAttempts, this.nudGD30DisarmDelay1, this.nudGD30DisarmDelay2, this.nudGD30MsgRepeats, this.nudGD30Output1EnableTime, this.nudGD30Output2EnableTime, this.rbtGD30TurnOffOut1AfterDisarm, this.rbtGD30TurnOffOut1AfterTime, this.rbtGD30TurnOffOut2AfterDisarm, this.rbtGD30TurnOffOut2AfterTime, this.txtGD30UserCode });
+            // The two choices of each setting form their own radio group.
+            this.tabGD30InputOutput.Controls.Add(new System.Windows.Forms.Panel { Location = new System.Drawing.Point(4, 420), AutoSize = true, Controls = { this.rbtGD30TurnOffOut1AfterDisarm, this.rbtGD30TurnOffOut1AfterTime } });
+            this.tabGD30InputOutput.Controls.Add(new System.Windows.Forms.Panel { Location = new System.Drawing.Point(4, 472), AutoSize = true, Controls = { this.rbtGD30TurnOffOut2AfterDisarm, this.rbtGD30TurnOffOut2AfterTime } });
             this.chkGD30PlayMsg.Location = new System.Drawing.Point(4, 4);
             this.dgvGD30Phones.Location = new System.Drawing.Point(4, 30);
             this.txtGD30PINCode.Location = new System.Drawing.Point(4, 56);
@@ -4179,13 +4189,16 @@ namespace ProgramatorLX
             this.tabSMSTelefony.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkSMSTest });
             this.lblSecureKeyGPRS.Location = new System.Drawing.Point(4, 4);
             this.lblSecureKeySMS.Location = new System.Drawing.Point(4, 30);
-            this.rdoSecProtTCP.Location = new System.Drawing.Point(4, 56);
-            this.rdoSecProtUDP.Location = new System.Drawing.Point(4, 82);
-            this.rdoSecureProtEncoding.Location = new System.Drawing.Point(4, 108);
-            this.rdoSecureProtWithoutEncoding.Location = new System.Drawing.Point(4, 134);
+            this.rdoSecProtTCP.Location = new System.Drawing.Point(0, 0);
+            this.rdoSecProtUDP.Location = new System.Drawing.Point(0, 26);
+            this.rdoSecureProtEncoding.Location = new System.Drawing.Point(0, 0);
+            this.rdoSecureProtWithoutEncoding.Location = new System.Drawing.Point(0, 26);
             this.txtSecureKeyGPRS.Location = new System.Drawing.Point(4, 160);
             this.txtSecureKeySMS.Location = new System.Drawing.Point(4, 186);
             this.tabSecurity.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblSecureKeyGPRS, this.lblSecureKeySMS, this.rdoSecProtTCP, this.rdoSecProtUDP, this.rdoSecureProtEncoding, this.rdoSecureProtWithoutEncoding, this.txtSecureKeyGPRS, this.txtSecureKeySMS });
+            // The two choices of each setting form their own radio group.
+            this.tabSecurity.Controls.Add(new System.Windows.Forms.Panel { Location = new System.Drawing.Point(4, 56), AutoSize = true, Controls = { this.rdoSecProtTCP, this.rdoSecProtUDP } });
+            this.tabSecurity.Controls.Add(new System.Windows.Forms.Panel { Location = new System.Drawing.Point(4, 108), AutoSize = true, Controls = { this.rdoSecureProtEncoding, this.rdoSecureProtWithoutEncoding } });
             this.tabControl.SetBounds(165, 52, 830, 620);
             this.tabControl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.menu.Dock = System.Windows.Forms.DockStyle.Top;

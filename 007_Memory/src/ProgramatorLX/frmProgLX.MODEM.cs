@@ -60,13 +60,12 @@ namespace ProgramatorLX
                 // read is not aborted.
                 RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_SNAP_SOFT_MODULES, ref snapIO, ref sResult, ref str_rs_error, ref _bTerminate);
                 // Read Flash Chip Size
-                RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FLASH_SIZE, ref snapIO, ref sResult, ref str_rs_error, ref _bTerminate);
+                RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_FLASH_SIZE, ref snapIO, ref hardVer, ref str_rs_error, ref _bTerminate);
                 
                 // Change HEX values of FlashSize to INT
                 int iCustomFeatures = GPRSXMLCmd.ConvertHexToInt(sResult);
 
-                // sResult is passed here as the feature value read by the query above. hardVer is
-                // still an empty string at this point.
+                // sResult holds the soft modules (feature bits), hardVer the flash size, as over RS232.
                 ENDeviceType device = Memory.LxDevice.getDeviceTypeUsingProdIDAndProdVer(prod_id, prod_ver, sResult, hardVer);
                 if (device == ENDeviceType.NONE)
                 {
@@ -116,9 +115,7 @@ namespace ProgramatorLX
                 DelegateAddMessage(ResourceConstans.ActionOpenRead);
                 Device dv = null;
 
-                // sResult now holds the feature bits returned by the SCMD_ID_FLASH_SIZE query,
-                // because that later query overwrote the soft-modules answer in the same variable.
-                // Bit 0x4000 is the hard RFID-disabled flag and bit 0x2000 is the soft
+                // sResult holds the feature bits (soft modules). Bit 0x4000 is the hard RFID-disabled flag and bit 0x2000 is the soft
                 // fingerprint-disabled flag. For example, a reply of 6000 sets both flags.
                 bool isHardDisabledRFID = ((GPRSXMLCmd.ConvertHexToInt(sResult) & 0x4000) != 0);
                 bool isSoftDisabledFinger = ((GPRSXMLCmd.ConvertHexToInt(sResult) & 0x2000) != 0);

@@ -237,7 +237,7 @@ namespace ProgramatorLX.Forms
                 }
                 //------------------------------
              
-                if ( RSSnap.SnapCommand_CheckPIN(ref snapIO, strPIN, ref message, ref escape_cancel, out previousSequenceNumber) != RSSnap.ReceivedError.NONE 
+                if ( RSSnap.SnapCommand_CheckPIN(ref snapIO, strPIN, ref message, ref escape_cancel, out previousSequenceNumber) != RSSnap.ReceivedError.OK 
                     )
                 {
                     textBoxStatus.AppendText(resManager.GetString("errorTag", currentCulture) + message + Environment.NewLine);
@@ -249,7 +249,7 @@ namespace ProgramatorLX.Forms
                 // the one used while opening the link.
                 mainFrame.serialPort.ReadTimeout = 2400;//2,4 seconds
                
-                if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_ID, ref snapIO, ref strPID, ref message, ref escape_cancel) != RSSnap.ReceivedError.NONE
+                if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_ID, ref snapIO, ref strPID, ref message, ref escape_cancel) != RSSnap.ReceivedError.OK
                     )
                 {
                     textBoxStatus.AppendText(resManager.GetString("errorTag", currentCulture) + resManager.GetString("IDerror", currentCulture) + Environment.NewLine);
@@ -260,7 +260,7 @@ namespace ProgramatorLX.Forms
 
                 String strPVer = "";
 
-                if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_VER, ref snapIO, ref strPVer, ref message, ref escape_cancel) != RSSnap.ReceivedError.NONE)
+                if (RSSnap.SnapCommand_DeviceInfo(DeviceInfo.SCMD_ID_PROD_VER, ref snapIO, ref strPVer, ref message, ref escape_cancel) != RSSnap.ReceivedError.OK)
                 {
                     textBoxStatus.AppendText(resManager.GetString("errorTag", currentCulture) + resManager.GetString("VERerror", currentCulture) + Environment.NewLine);
                     ProgressBarFinish(false);

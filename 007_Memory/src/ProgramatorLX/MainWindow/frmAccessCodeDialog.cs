@@ -56,8 +56,8 @@ namespace ProgramatorLX
     }
 
     /// <summary>
-    /// Asks the device access code before a firmware update over a connection other than RS232
-    /// (GPRS or modem).
+    /// Asks which device to reach before a firmware update over a connection other than RS232: its
+    /// phone number (modem) or serial number (GPRS).
     /// </summary>
     public class frmFirmware : frmAccessCodeDialog
     {
@@ -66,6 +66,9 @@ namespace ProgramatorLX
         public void Init(Configurator.Functions.ConnType connType, frmProgLX owner)
         {
             Text = "Firmware update (" + connType + ")";
+            // The caller dials the modem connection to this text, or gives it to the server as the serial number.
+            lblPrompt.Text = connType == Configurator.Functions.ConnType.Modem ? "Enter the phone number of the device:" : "Enter the serial number of the device:";
+            txtCode.UseSystemPasswordChar = false;
         }
 
         /// <summary>
