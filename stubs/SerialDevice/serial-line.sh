@@ -34,7 +34,12 @@ start)
     cat "$dir/socat.pid"
     ;;
 stop)
-    [ -f "$dir/socat.pid" ] && kill "$(cat "$dir/socat.pid")" 2>/dev/null || true
+    if [ -f "$dir/socat.pid" ]; then
+        pid=$(cat "$dir/socat.pid")
+        kill "$pid" 2>/dev/null || true
+        # socat removes its links as it ends: wait, so that a line started next keeps its own
+        i=0; while kill -0 "$pid" 2>/dev/null && [ $i -lt 50 ]; do i=$((i + 1)); sleep 0.1; done
+    fi
     rm -f "$dir/socat.pid"
     ;;
 *)
