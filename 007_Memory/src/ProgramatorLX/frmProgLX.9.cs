@@ -204,11 +204,11 @@ namespace ProgramatorLX {
                                                                                                 {ENDeviceType.ActiveTrack2, "\\_blankAT.cmi"},
                                                                                                 {ENDeviceType.CPX220NWB, "\\_blankCPX200N.cmi"},
                                                                                                 };
-            // A leading backslash in each name lets it be added directly to StartupPath. A type
-            // with no entry throws with a null message.
+            // Each name is joined to StartupPath without its leading backslash, so the path also
+            // holds where the separator is '/'. A type with no entry throws with a null message.
             bool didFindName = files.TryGetValue(type, out fileName);
             if (didFindName) {
-                fileName = Application.StartupPath + fileName;
+                fileName = Path.Combine(Application.StartupPath, fileName.TrimStart('\\'));
             }else{
                 throw new FileNotFoundException(null);
             }
