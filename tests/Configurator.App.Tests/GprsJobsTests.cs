@@ -14,6 +14,7 @@ using ProgramatorLX.Common;
 using ProgramatorLX.Konfiguracja;
 using ENDeviceType = Configurator.Logic.Device.DeviceType;
 using Xunit;
+using static Configurator.App.Tests.SerialJobsTests;
 
 namespace Configurator.App.Tests
 {
@@ -25,19 +26,6 @@ namespace Configurator.App.Tests
     public class GprsJobsTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T Find<T>(object form, string name) where T : class
-        {
-            for (Type type = form.GetType(); type != null; type = type.BaseType)
-                if (type.GetField(name, Any) != null)
-                    return type.GetField(name, Any).GetValue(form) as T;
-            return null;
-        }
-
-        static string Resource(string name)
-        {
-            return (string)typeof(ProgramatorLX.Localization.LocalizactionConstans).GetField(name).GetValue(frmProgLX.ResourceConstans);
-        }
 
         /// <summary>
         /// The stand-in with a fresh flash image: the program's default LX20B map, its server
@@ -86,7 +74,7 @@ namespace Configurator.App.Tests
         static frmProgLX StartWindow(Server server, Func<Form, bool> user, List<string> messages)
         {
             frmProgLX form = new frmProgLX();
-            AppSettings settings = Find<AppSettings>(form, "_appSettings");
+            AppSettings settings = Get<AppSettings>(form, "_appSettings");
             settings.Connection.GPRS.Clear();
             settings.Connection.GPRS.Add(new GPRS("srv", "analyser", "127.0.0.1", server.Port));
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -95,7 +83,7 @@ namespace Configurator.App.Tests
                 foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !(f is frmProgLX) && f.Visible).ToList())
                     if (!user(open))
                     {
-                        messages.Add(open.Text + ": " + Find<string>(open, "msgbox_text"));
+                        messages.Add(open.Text + ": " + Get<string>(open, "msgbox_text"));
                         open.Close();
                     }
             };
@@ -111,14 +99,14 @@ namespace Configurator.App.Tests
         {
             if (!(open is ProgramatorLX.forms.frmReadWrite || open is ProgramatorLX.forms.frmWriteWithTime))
                 return false;
-            if (Find<ComboBox>(open, "cboRWConnection").Items.Count == 0)
+            if (Get<ComboBox>(open, "cboRWConnection").Items.Count == 0)
                 return true; // not loaded yet
-            Find<ComboBox>(open, "cboRWConnection").SelectedIndex = Find<ComboBox>(open, "cboRWConnection").Items.IndexOf("[GPRS] srv");
-            if (Find<ComboBox>(open, "cmbDeviceType") != null)
-                Find<ComboBox>(open, "cmbDeviceType").SelectedIndex = 0;
-            Find<TextBox>(open, "txtRWPIN").Text = "1234";
-            Find<TextBox>(open, "txtSerialNumber").Text = "1234567";
-            Find<Button>(open, "btnRWReadWrite").PerformClick();
+            Get<ComboBox>(open, "cboRWConnection").SelectedIndex = Get<ComboBox>(open, "cboRWConnection").Items.IndexOf("[GPRS] srv");
+            if (Get<ComboBox>(open, "cmbDeviceType") != null)
+                Get<ComboBox>(open, "cmbDeviceType").SelectedIndex = 0;
+            Get<TextBox>(open, "txtRWPIN").Text = "1234";
+            Get<TextBox>(open, "txtSerialNumber").Text = "1234567";
+            Get<Button>(open, "btnRWReadWrite").PerformClick();
             return true;
         }
 
@@ -130,14 +118,14 @@ namespace Configurator.App.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-            Assert.True(done(), string.Join(" | ", messages) + " / " + Find<TextBox>(form, "txtProgressInfo").Text + " / " + Find<TextBox>(form, "txtFirmwareProgress").Text);
+            Assert.True(done(), string.Join(" | ", messages) + " / " + Get<TextBox>(form, "txtProgressInfo").Text + " / " + Get<TextBox>(form, "txtFirmwareProgress").Text);
         }
 
         static bool JobDone(frmProgLX form)
         {
             // The window is unblocked when the job ends (also when cancelled).
-            Thread thread = Find<Thread>(form, "_thread_tcpserver");
-            return (thread == null || !thread.IsAlive) && Find<MenuStrip>(form, "menu").Enabled;
+            Thread thread = Get<Thread>(form, "_thread_tcpserver");
+            return (thread == null || !thread.IsAlive) && Get<MenuStrip>(form, "menu").Enabled;
         }
 
         [Fact]
@@ -148,15 +136,15 @@ namespace Configurator.App.Tests
             using (frmProgLX form = StartWindow(server, ReadWriteDialog, messages))
             {
                 Read(form, messages);
-                Assert.Equal("read.example", Find<TextBox>(form, "txtAccIP").Text);
-                Assert.Contains("1234567", Find<ToolStripStatusLabel>(form, "tsDeviceSerial").Text);
+                Assert.Equal("read.example", Get<TextBox>(form, "txtAccIP").Text);
+                Assert.Contains("1234567", Get<ToolStripStatusLabel>(form, "tsDeviceSerial").Text);
                 form.Close();
             }
         }
 
         static void Read(frmProgLX form, List<string> messages)
         {
-            Find<ToolStripMenuItem>(form, "mConnectionRead").PerformClick();
+            Get<ToolStripMenuItem>(form, "mConnectionRead").PerformClick();
             WaitFor(() => JobDone(form), form, messages);
         }
 
@@ -168,8 +156,8 @@ namespace Configurator.App.Tests
             using (frmProgLX form = StartWindow(server, ReadWriteDialog, messages))
             {
                 Read(form, messages);
-                Find<TextBox>(form, "txtAccIP").Text = "written.example";
-                Find<ToolStripMenuItem>(form, "mConnectionWrite").PerformClick();
+                Get<TextBox>(form, "txtAccIP").Text = "written.example";
+                Get<ToolStripMenuItem>(form, "mConnectionWrite").PerformClick();
                 WaitFor(() => server.ImageText.Contains("written.example") && JobDone(form), form, messages);
                 form.Close();
             }
@@ -178,51 +166,34 @@ namespace Configurator.App.Tests
         [Fact]
         public void FirmwareUpdateOverGprsSendsTheFileToTheDevice()
         {
-            // An .efi2 file (as the serial firmware test builds it): its header names the firmware,
-            // the device's reference string; CRC-32 over the encrypted header and the part behind it.
-            var file = new byte[1024 + 4096];
-            new Random(1).NextBytes(file);
-            Encoding.ASCII.GetBytes("efi2\0\0\0\0\0\0\0\0\0\0\0\0").CopyTo(file, 0);
-            var key = new byte[128];
-            Encoding.ASCII.GetBytes("lx20b-stand-in").CopyTo(key, 0);
-            key.CopyTo(file, 32);
-            BitConverter.GetBytes(4096u).CopyTo(file, 20);
-            BitConverter.GetBytes(Crc(file, 416, 608)).CopyTo(file, 16);
-            BitConverter.GetBytes(Crc(file, 1024, 4096)).CopyTo(file, 24);
+            // The .efi2 file of the serial firmware test, named for the device's reference string.
+            var file = Efi2File();
             var messages = new List<string>();
             using (var server = new Server("read.example", "", "LX20B-stand-in"))
             using (frmProgLX form = StartWindow(server, open =>
             {
                 // The device's serial number asked before an update over GPRS.
                 if (!(open is frmFirmware)) return false;
-                Find<TextBox>(open, "txtCode").Text = "1234567";
-                Find<Button>(open, "btnOK").PerformClick();
+                Get<TextBox>(open, "txtCode").Text = "1234567";
+                Get<Button>(open, "btnOK").PerformClick();
                 return true;
             }, messages))
             {
                 string path = Path.Combine(server.Folder, "fw.efi2");
                 File.WriteAllBytes(path, file);
-                Find<TabControl>(form, "tabControl").SelectedTab = Find<TabPage>(form, "tabFirmware");
+                Get<TabControl>(form, "tabControl").SelectedTab = Get<TabPage>(form, "tabFirmware");
                 typeof(frmProgLX).GetMethod("tabFirmware_Enter", Any).Invoke(form, new object[] { null, EventArgs.Empty });
-                Find<ComboBox>(form, "cboFirmChoosePort").SelectedItem = "[GPRS] srv";
+                Get<ComboBox>(form, "cboFirmChoosePort").SelectedItem = "[GPRS] srv";
                 typeof(frmProgLX).GetField("_FirmwareFile", Any).SetValue(form, path);
-                Find<TextBox>(form, "txtFirmwareFile").Text = path;
-                Find<Button>(form, "btnFirmStart").Enabled = true;
-                Find<Button>(form, "btnFirmStart").PerformClick();
+                Get<TextBox>(form, "txtFirmwareFile").Text = path;
+                Get<Button>(form, "btnFirmStart").Enabled = true;
+                Get<Button>(form, "btnFirmStart").PerformClick();
                 // At the end the window stops the firmware mode (and forgets the finished thread).
                 WaitFor(() => !(bool)typeof(frmProgLX).GetField("_bIsFirmwareLoading", Any).GetValue(form), form, messages);
-                Assert.Contains(Resource("FirmwareSuccess"), Find<TextBox>(form, "txtFirmwareProgress").Text);
+                Assert.Contains(ResourceText("FirmwareSuccess"), Get<TextBox>(form, "txtFirmwareProgress").Text);
                 Assert.Equal(file, File.ReadAllBytes(server.Image + ".firmware").Take(file.Length).ToArray());
                 form.Close();
             }
-        }
-
-        static uint Crc(byte[] data, int offset, int length)
-        {
-            var crc = new Configurator.Logic.Security.Crc32();
-            crc.Reset();
-            crc.Update(data, offset, length);
-            return (uint)crc.Value;
         }
 
         [Fact]
@@ -240,27 +211,27 @@ namespace Configurator.App.Tests
                 if (!started)
                 {
                     started = true;
-                    Find<ComboBox>(open, "cboRWConnection").SelectedItem = "[GPRS] srv";
-                    Find<ComboBox>(open, "cboDeviceType").SelectedIndex = 0;
-                    Find<TextBox>(open, "txtSN").Text = "1234567";
-                    Find<TextBox>(open, "txtRWPIN").Text = "1234";
-                    Find<Button>(open, "btnRead").PerformClick();
+                    Get<ComboBox>(open, "cboRWConnection").SelectedItem = "[GPRS] srv";
+                    Get<ComboBox>(open, "cboDeviceType").SelectedIndex = 0;
+                    Get<TextBox>(open, "txtSN").Text = "1234567";
+                    Get<TextBox>(open, "txtRWPIN").Text = "1234";
+                    Get<Button>(open, "btnRead").PerformClick();
                 }
-                else if (Find<TCPServer>(open, "_tcpServer") == null)
+                else if (Get<TCPServer>(open, "_tcpServer") == null)
                 {
-                    log = Find<TextBoxBase>(open, "txtLog").Text;
-                    data = Find<byte[]>(open, "_gprsData");
+                    log = Get<TextBoxBase>(open, "txtLog").Text;
+                    data = Get<byte[]>(open, "_gprsData");
                     received = (long)typeof(ProgramatorLX.Forms.frmEventHistory).GetField("_gprsReadBytes", Any).GetValue(open);
                     open.Close();
                 }
                 return true;
             }, messages))
             {
-                Find<ToolStripMenuItem>(form, "mConnectionEventHistory").PerformClick();
+                Get<ToolStripMenuItem>(form, "mConnectionEventHistory").PerformClick();
                 WaitFor(() => log != null, form, messages);
                 // The device's whole history area came over the server, and the link was closed.
                 Assert.True(data != null && data.Length > 0 && received == data.Length, log);
-                Assert.Contains(Resource("TCPSERVER_CLOSE_CONNECTION"), log);
+                Assert.Contains(ResourceText("TCPSERVER_CLOSE_CONNECTION"), log);
                 form.Close();
             }
         }
@@ -273,19 +244,19 @@ namespace Configurator.App.Tests
             using (frmProgLX form = StartWindow(server, open => false, messages))
             {
                 // The unit's serial line is not there: its write fails and the server record is written back.
-                Find<AppSettings>(form, "_appSettings").Connection.RS232.Add(new RS232("unit", "/dev/ttyUSB-none", "115200", 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One, false));
-                Find<ToolStripButton>(form, "toolDeviceCustomization").PerformClick();
-                Find<ComboBox>(form, "cmbDevCustReadRS232").SelectedItem = "[RS232] unit";
-                Find<ComboBox>(form, "cmbDevCustWrite").SelectedItem = "[GPRS] srv";
-                Find<Button>(form, "btnDevCustSOLTAZOStart").PerformClick();
-                Assert.Equal("ReceiverServer stand-in 1.0", Find<TextBox>(form, "txtDevCustSOLTAZOVer").Text);
+                Get<AppSettings>(form, "_appSettings").Connection.RS232.Add(new RS232("unit", "/dev/ttyUSB-none", "115200", 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One, false));
+                Get<ToolStripButton>(form, "toolDeviceCustomization").PerformClick();
+                Get<ComboBox>(form, "cmbDevCustReadRS232").SelectedItem = "[RS232] unit";
+                Get<ComboBox>(form, "cmbDevCustWrite").SelectedItem = "[GPRS] srv";
+                Get<Button>(form, "btnDevCustSOLTAZOStart").PerformClick();
+                Assert.Equal("ReceiverServer stand-in 1.0", Get<TextBox>(form, "txtDevCustSOLTAZOVer").Text);
 
-                Find<TabControl>(form, "tabControlDevCust").SelectedTab = Find<TabPage>(form, "tabPageDevCustOneDev");
-                Find<TextBox>(form, "txtDevCustOSMSN").Text = "7654321";
-                Find<TextBox>(form, "txtDevCustCurrPhone").Text = "500600700";
-                Find<TextBox>(form, "txtDevCustCurrNewPIN").Text = "4321";
-                Find<Button>(form, "btnDevCustWrite").PerformClick();
-                var row = Find<DataGridView>(form, "dgvDevCustSOLTAZO").Rows[0];
+                Get<TabControl>(form, "tabControlDevCust").SelectedTab = Get<TabPage>(form, "tabPageDevCustOneDev");
+                Get<TextBox>(form, "txtDevCustOSMSN").Text = "7654321";
+                Get<TextBox>(form, "txtDevCustCurrPhone").Text = "500600700";
+                Get<TextBox>(form, "txtDevCustCurrNewPIN").Text = "4321";
+                Get<Button>(form, "btnDevCustWrite").PerformClick();
+                var row = Get<DataGridView>(form, "dgvDevCustSOLTAZO").Rows[0];
                 Assert.Equal("7654321", row.Cells[0].FormattedValue);
                 Assert.Equal("500600700", row.Cells[1].FormattedValue);
                 Assert.Equal("4321", row.Cells[2].FormattedValue);
@@ -306,18 +277,18 @@ namespace Configurator.App.Tests
                 // The first password is wrong; asked again, the user gives up.
                 if (asked++ == 0)
                 {
-                    Find<TextBox>(open, "txtCode").Text = "wrong";
-                    Find<Button>(open, "btnOK").PerformClick();
+                    Get<TextBox>(open, "txtCode").Text = "wrong";
+                    Get<Button>(open, "btnOK").PerformClick();
                 }
                 else
-                    Find<Button>(open, "btnCancel").PerformClick();
+                    Get<Button>(open, "btnCancel").PerformClick();
                 return true;
             }, messages))
             {
                 Read(form, messages);
                 Assert.Equal(2, asked);
-                Assert.Contains(Resource("OPERATION_CANCELED"), Find<TextBox>(form, "txtProgressInfo").Text);
-                Assert.NotEqual("read.example", Find<TextBox>(form, "txtAccIP").Text);
+                Assert.Contains(ResourceText("OPERATION_CANCELED"), Get<TextBox>(form, "txtProgressInfo").Text);
+                Assert.NotEqual("read.example", Get<TextBox>(form, "txtAccIP").Text);
                 form.Close();
             }
         }

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using ProgramatorLX;
 using ProgramatorLX.Common;
 using Xunit;
+using static Configurator.App.Tests.SerialJobsTests;
 
 namespace Configurator.App.Tests
 {
@@ -56,16 +57,6 @@ namespace Configurator.App.Tests
                 }
                 Run("stop " + Folder);
             }
-        }
-
-        private static T Get<T>(object owner, string name) where T : class
-        {
-            for (var type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, Any);
-                if (field != null) return field.GetValue(owner) as T;
-            }
-            return null;
         }
 
         /// <summary>Stands for the user: fills the dialogs the window opens (connection, number,
@@ -116,12 +107,6 @@ namespace Configurator.App.Tests
             if (cablePort != null)
                 connections.RS232.Add(new RS232("cable", cablePort, "9600", 8, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One, false));
             return form;
-        }
-
-        private static void Click(Form form, string item)
-        {
-            Get<ToolStripItem>(form, item).PerformClick();
-            Application.DoEvents();
         }
 
         private static string Progress(Form form) => Get<Control>(form, "txtProgressInfo").Text;
