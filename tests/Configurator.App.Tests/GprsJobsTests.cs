@@ -181,6 +181,8 @@ namespace Configurator.App.Tests
             {
                 string path = Path.Combine(server.Folder, "fw.efi2");
                 File.WriteAllBytes(path, file);
+                // A model first: the window starts without one where no template lies beside the program.
+                Click(form, "mFileNewLX20B");
                 Get<TabControl>(form, "tabControl").SelectedTab = Get<TabPage>(form, "tabFirmware");
                 typeof(frmProgLX).GetMethod("tabFirmware_Enter", Any).Invoke(form, new object[] { null, EventArgs.Empty });
                 Get<ComboBox>(form, "cboFirmChoosePort").SelectedItem = "[GPRS] srv";
