@@ -288,8 +288,10 @@ namespace DeviceMonitor.StateModule.ViewModels
                 {
                     ChangeViewStatus(true);
                     // Connect runs off the UI thread because it blocks while waiting for the
-                    // device; SelectedItem must be a SystemPort here.
-                    connection = await Task.Run(() => connectionService.Connect(((SystemPort)SelectedItem).PortName));
+                    // device; SelectedItem must be a SystemPort here. A Bluetooth port keeps its
+                    // prefix, by which Connect knows it; every other port goes by its plain name.
+                    var port = (SystemPort)SelectedItem;
+                    connection = await Task.Run(() => connectionService.Connect(port.PortType == Configurator.Logic.Common.PortType.Bluetooth ? port.PortNameWithPrefix : port.PortName));
                     // For an unsupported device the waiting dialog stays open until a supported
                     // one is detected.
                     if (connection.supported)
