@@ -46,7 +46,6 @@ namespace SerialDevice
         private bool _configChanged;
         private TimeSpan _clockOffset = TimeSpan.Zero;
         private bool _listening;
-        private int _heardReported;
         private ushort _wirelessCounter = 1;
         private readonly List<byte[]> _remotes = new List<byte[]>();
         private readonly List<byte[]> _wirelessInputs = new List<byte[]>();
@@ -444,7 +443,9 @@ namespace SerialDevice
         /// <summary>
         /// Wireless devices (RSSnap.SnapCommand_*WiLess*/_*Remote*, WiLessDeviceListen; SnapPacket_K*):
         /// "Ks"/"Kp" start/stop listening ("Ks1"/"Kp1"); "Kg" gives a device heard while listening
-        /// ("Kg1" + 13 bytes: encrypted word, counter word, serial word, status) or "Kg0";
+        /// ("Kg1" + 13 bytes: encrypted word, counter word, serial word, status): the first of the
+        /// --wireless serials not yet added as an input or a remote, so each learning call hears
+        /// the next device; "Kg0" when none is left;
         /// "Klk"/"Kld" list remotes/inputs (count, then 12-byte records line, serial, counter);
         /// "Kak"/"Kad" add a record ("...1", or "...0" and F full, I line taken, S serial taken);
         /// "Kdk"/"Kdd" remove by line ("...1", or "...0N").
@@ -456,19 +457,19 @@ namespace SerialDevice
             if (name.StartsWith("Ks") || name.StartsWith("Kp"))
             {
                 _listening = name[1] == 's';
-                if (_listening)
-                    _heardReported = 0;
                 return new byte[] { d[0], d[1], (byte)'1' };
             }
             if (name.StartsWith("Kg"))
             {
-                if (!_listening || _heardReported >= HeardWireless.Count)
+                int next = HeardWireless.FindIndex(s => !_remotes.Exists(r => EventLog.GetLE(r, 4, 4) == (s & 0x0FFFFFFF))
+                    && !_wirelessInputs.Exists(r => EventLog.GetLE(r, 4, 4) == (s & 0x0FFFFFFF)));
+                if (!_listening || next < 0)
                     return new byte[] { d[0], d[1], (byte)'0' };
                 byte[] heard = new byte[16];
                 heard[0] = d[0];
                 heard[1] = d[1];
                 heard[2] = (byte)'1';
-                uint serial = HeardWireless[_heardReported++];
+                uint serial = HeardWireless[next];
                 EventLog.PutLE(heard, 3, serial * 2654435761u, 4);
                 EventLog.PutLE(heard, 7, _wirelessCounter++, 4);
                 EventLog.PutLE(heard, 11, serial & 0x0FFFFFFF, 4);

@@ -22,6 +22,13 @@ namespace ProgramatorLX
         ComboBox cmbPort = new ComboBox();
         TextBox txtAddress = new TextBox();
         TextBox txtPortOrPin = new TextBox();
+        TextBox txtPhoneNumber = new TextBox();
+        Label lblKind = new Label();
+        Label lblName = new Label();
+        Label lblPort = new Label();
+        Label lblAddress = new Label();
+        Label lblPortOrPin = new Label();
+        Label lblPhoneNumber = new Label();
         Button btnAdd = new Button();
         Button btnRemove = new Button();
         Button btnClose = new Button();
@@ -34,28 +41,40 @@ namespace ProgramatorLX
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            ClientSize = new Size(420, 330);
+            ClientSize = new Size(420, 400);
             lstConnections.SetBounds(10, 10, 400, 160);
-            cmbKind.SetBounds(10, 180, 110, 21);
+            lblKind.SetBounds(10, 183, 140, 20);
+            lblKind.Text = frmProgLX.ResourceConstans.Conn_NewConnection;
+            cmbKind.SetBounds(155, 180, 110, 21);
             cmbKind.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbKind.Items.AddRange(new object[] { "RS232", "MINI-PROG", "MODEM", "GPRS" });
             cmbKind.SelectedIndexChanged += (s, e) => ShowFields();
-            txtName.SetBounds(130, 180, 280, 20);
-            cmbPort.SetBounds(10, 210, 110, 21);
+            lblName.SetBounds(10, 210, 140, 20);
+            lblName.Text = frmProgLX.ResourceConstans.Conn_ConnectionName;
+            txtName.SetBounds(155, 207, 255, 20);
+            lblPort.SetBounds(10, 237, 140, 20);
+            lblPort.Text = frmProgLX.ResourceConstans.ComPort;
+            cmbPort.SetBounds(155, 234, 110, 21);
             cmbPort.Items.AddRange(SerialPort.GetPortNames());
-            txtAddress.SetBounds(10, 210, 200, 20);
-            txtPortOrPin.SetBounds(220, 210, 190, 20);
-            btnAdd.SetBounds(10, 245, 75, 23);
+            lblAddress.SetBounds(10, 237, 140, 20);
+            lblAddress.Text = frmProgLX.ResourceConstans.IP;
+            txtAddress.SetBounds(155, 234, 200, 20);
+            lblPortOrPin.SetBounds(10, 264, 140, 20);
+            txtPortOrPin.SetBounds(155, 261, 190, 20);
+            lblPhoneNumber.SetBounds(10, 291, 140, 20);
+            lblPhoneNumber.Text = frmProgLX.ResourceConstans.PhoneNumber;
+            txtPhoneNumber.SetBounds(155, 288, 190, 20);
+            btnAdd.SetBounds(10, 320, 75, 23);
             btnAdd.Text = "Add";
             btnAdd.Click += btnAdd_Click;
-            btnRemove.SetBounds(95, 245, 75, 23);
+            btnRemove.SetBounds(95, 320, 75, 23);
             btnRemove.Text = "Remove";
             btnRemove.Click += btnRemove_Click;
-            btnClose.SetBounds(335, 297, 75, 23);
+            btnClose.SetBounds(335, 367, 75, 23);
             btnClose.Text = "Close";
             btnClose.DialogResult = DialogResult.OK;
             CancelButton = btnClose;
-            Controls.AddRange(new Control[] { lstConnections, cmbKind, txtName, cmbPort, txtAddress, txtPortOrPin, btnAdd, btnRemove, btnClose });
+            Controls.AddRange(new Control[] { lstConnections, lblKind, cmbKind, lblName, txtName, lblPort, cmbPort, lblAddress, txtAddress, lblPortOrPin, txtPortOrPin, lblPhoneNumber, txtPhoneNumber, btnAdd, btnRemove, btnClose });
             cmbKind.SelectedIndex = 0;
         }
 
@@ -79,9 +98,12 @@ namespace ProgramatorLX
         void ShowFields()
         {
             bool gprs = cmbKind.SelectedIndex == 3;
-            cmbPort.Visible = !gprs;
-            txtAddress.Visible = gprs;
-            txtPortOrPin.Visible = gprs || cmbKind.SelectedIndex == 2;
+            bool modem = cmbKind.SelectedIndex == 2;
+            lblPort.Visible = cmbPort.Visible = !gprs;
+            lblAddress.Visible = txtAddress.Visible = gprs;
+            lblPortOrPin.Visible = txtPortOrPin.Visible = gprs || modem;
+            lblPortOrPin.Text = gprs ? frmProgLX.ResourceConstans.IPPort : frmProgLX.ResourceConstans.PIN;
+            lblPhoneNumber.Visible = txtPhoneNumber.Visible = modem;
         }
 
         void RefreshList()
@@ -107,7 +129,9 @@ namespace ProgramatorLX
                     comm.RS232.Add(rs);
                     break;
                 case 2:
-                    comm.MODEM.Add(new RS232(name, cmbPort.Text, "9600", 8, Parity.None, StopBits.One, true, txtPortOrPin.Text.Trim()));
+                    RS232 modem = new RS232(name, cmbPort.Text, "9600", 8, Parity.None, StopBits.One, true, txtPortOrPin.Text.Trim());
+                    modem.PhoneNumber = txtPhoneNumber.Text.Trim();
+                    comm.MODEM.Add(modem);
                     break;
                 default:
                     comm.GPRS.Add(new GPRS(name, "", txtAddress.Text.Trim(), txtPortOrPin.Text.Trim()));
