@@ -53,5 +53,61 @@ namespace Configurator.App.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void NewLX20AfterNewGD30v2FillsItsTabs()
+        {
+            string[] pages = null;
+            string deviceType = null;
+            decimal smsTimeMode = 0;
+            // What the window's message loop could not handle (Mono would otherwise end the
+            // program with its exit question).
+            var errors = new System.Collections.Generic.List<System.Exception>();
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += onError;
+            try
+            {
+                using (var form = new frmProgLX())
+                using (var user = new Timer { Interval = 200 })
+                {
+                    // The user answers every message the window shows (GD30.2's access page asks
+                    // for the IP address, which puts the focus on that page) by closing it.
+                    user.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                            open.Close();
+                    };
+                    user.Start();
+                    form.Show();
+                    Application.DoEvents();
+                    try
+                    {
+                        Find<ToolStripMenuItem>(form, "mFileNewGD30v2").PerformClick();
+                        Application.DoEvents();
+                        Find<ToolStripMenuItem>(form, "mFileNewLX20").PerformClick();
+                        Application.DoEvents();
+
+                        pages = Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Name).Take(11).ToArray();
+                        deviceType = Find<ToolStripStatusLabel>(form, "tsDeviceType").Text;
+                        smsTimeMode = Find<NumericUpDown>(form, "nudAccSMSTimeMode").Value;
+                    }
+                    finally
+                    {
+                        // Closed while the user still answers (the exit question).
+                        form.Close();
+                    }
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+            Assert.Empty(errors);
+            // The LX20's pages and defaults, as after a first New LX20.
+            Assert.Equal(new[] { "tabAccess", "tabSecurity", "tabInputOutput", "tabMonitoring", "tabRestriction", "tabSMS",
+                "tabAdvanced", "tabRS232", "tabPhoneLine", "tabFirmware", "tabPageEmpty01" }, pages);
+            Assert.EndsWith("LX20", deviceType);
+            Assert.Equal(70, smsTimeMode);
+        }
     }
 }

@@ -127,8 +127,8 @@ namespace ProgramatorLX {
                     track.BackColor = Color.Red;
                 }
                 else {
-                    // Transparent restores the normal background after an earlier red highlight.
-                    track.BackColor = Color.Transparent;
+                    // The default background comes back after an earlier red highlight.
+                    track.ResetBackColor();
                     track.Value = val;
                 }
             }

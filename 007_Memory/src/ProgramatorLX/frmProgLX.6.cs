@@ -395,10 +395,22 @@ namespace ProgramatorLX
 			picProgressFirmwareOK.Visible = false;
 		}
 
+		// Set from the page's Enter to its Leave. Mono raises Enter again while the focus moves
+		// between the page's own controls (e.g. from the list to Start), with no Leave between.
+		bool _bFirmwareTabEntered;
+
 		private void tabFirmware_Enter(object sender, System.EventArgs e)
 		{
+			// The list is refilled once per entry, so the connection the user picked is kept.
+			if (_bFirmwareTabEntered) return;
+			_bFirmwareTabEntered = true;
 			// naplneni moznosti pripojeni
 			Functions.PopulateConnection(_appSettings.Connection, null, ref cboFirmChoosePort);
+		}
+
+		private void tabFirmware_Leave(object sender, System.EventArgs e)
+		{
+			_bFirmwareTabEntered = false;
 		}
 
 		private void PrepareTabCustom()

@@ -116,6 +116,7 @@ namespace ProgramatorLX
         public frmProgLX()
         {
             InitializeComponent();
+            tabFirmware.Leave += tabFirmware_Leave;
 
             epxController = new EPXController();
             tabEpxAccess.Controls.Add(epxController.Access);
@@ -517,7 +518,9 @@ namespace ProgramatorLX
                 TabPage selectedTab = tabControl.SelectedTab;
 
                 // The tab list is rebuilt from scratch for each model. Its order is the order of
-                // the calls below, and the navigator numbers follow that order.
+                // the calls below, and the navigator numbers follow that order. The focus is moved
+                // off the pages first: Mono's TabControl throws when a page holding it is removed.
+                if (tabControl.ContainsFocus) tabControl.Focus();
                 if (tabControl.TabPages.Count > 0) tabControl.TabPages.Clear();
                 switch (eNDeviceType)
                 {
@@ -770,6 +773,9 @@ namespace ProgramatorLX
         /// </summary>
         private void ChangeLanguage()
         {
+            // GetCultureInfo checks the chosen language's items; the others are unchecked here.
+            mFileLanguagePolish.Checked = mFileLanguageEnglish.Checked = mFileLanguageChinese.Checked = mFileLanguageSpanish.Checked = mFileLanguageRussian.Checked = mFileLanguageCzech.Checked = false;
+            toolLanguagePolish.Checked = toolLanguageEnglish.Checked = toolLanguageChinese.Checked = toolLanguageSpanish.Checked = toolLanguageRussian.Checked = toolLanguageCzech.Checked = false;
             CultureInfo cul = GetCultureInfo();
             foreach (FieldInfo constant in typeof(LocalizactionConstans).GetFields())
             {

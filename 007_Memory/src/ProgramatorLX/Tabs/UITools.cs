@@ -102,7 +102,7 @@ namespace ProgramatorLX.Tabs
                 }
                 else
                 {
-                    track.BackColor = Color.Transparent;
+                    track.ResetBackColor();
                     track.Value = v;
                 }
             }
