@@ -116,7 +116,6 @@ namespace ProgramatorLX
         public frmProgLX()
         {
             InitializeComponent();
-            tabFirmware.Leave += tabFirmware_Leave;
 
             epxController = new EPXController();
             tabEpxAccess.Controls.Add(epxController.Access);
