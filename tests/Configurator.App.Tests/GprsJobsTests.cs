@@ -192,7 +192,7 @@ namespace Configurator.App.Tests
                 Get<Button>(form, "btnFirmStart").PerformClick();
                 // At the end the window stops the firmware mode (and forgets the finished thread).
                 WaitFor(() => !(bool)typeof(frmProgLX).GetField("_bIsFirmwareLoading", Any).GetValue(form), form, messages);
-                Assert.Contains(ResourceText("FirmwareSuccess"), Get<TextBox>(form, "txtFirmwareProgress").Text);
+                Assert.Contains(ResourceText("TCPSERVER_FIRMWARE_FINISH"), Get<TextBox>(form, "txtFirmwareProgress").Text);
                 Assert.Equal(file, File.ReadAllBytes(server.Image + ".firmware").Take(file.Length).ToArray());
                 form.Close();
             }
