@@ -17,30 +17,40 @@ namespace Configurator.App.Tests
             return field.GetValue(form) as T;
         }
 
+        // The LX20's pages, in the navigator's order.
+        static readonly string[] LX20Pages = { "tabAccess", "tabSecurity", "tabInputOutput", "tabMonitoring", "tabRestriction", "tabSMS",
+            "tabAdvanced", "tabRS232", "tabPhoneLine", "tabFirmware", "tabPageEmpty01" };
+
+        /// <summary>
+        /// Shows the window, with the timer standing for the user answering the messages it shows
+        /// (e.g. a model's blank template not found beside the program): every other open window is closed.
+        /// </summary>
+        static void Show(frmProgLX form, Timer user)
+        {
+            user.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    open.Close();
+            };
+            user.Start();
+            form.Show();
+            Application.DoEvents();
+        }
+
         [Fact]
         public void NewConfigurationOfAModelFillsItsTabs()
         {
             using (var form = new frmProgLX())
             using (var user = new Timer { Interval = 200 })
             {
-                // Stands for the user answering the messages the window shows (e.g. a model's blank
-                // template not found beside the program): every other open window is closed.
-                user.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
-                        open.Close();
-                };
-                user.Start();
-                form.Show();
-                Application.DoEvents();
+                Show(form, user);
 
                 Find<ToolStripMenuItem>(form, "mFileNewLX20").PerformClick();
                 Application.DoEvents();
 
                 var tabControl = Find<TabControl>(form, "tabControl");
                 var pages = tabControl.TabPages.Cast<TabPage>().Select(p => p.Name).ToList();
-                Assert.Equal(new[] { "tabAccess", "tabSecurity", "tabInputOutput", "tabMonitoring", "tabRestriction", "tabSMS",
-                    "tabAdvanced", "tabRS232", "tabPhoneLine", "tabFirmware", "tabPageEmpty01" }, pages.Take(11));
+                Assert.Equal(LX20Pages, pages.Take(11));
                 Assert.True(Find<ToolStripMenuItem>(form, "mFileNewLX20").Checked);
                 Assert.EndsWith("LX20", Find<ToolStripStatusLabel>(form, "tsDeviceType").Text);
                 // The access tab holds the model's defaults (SMS time mode 70).
@@ -70,16 +80,8 @@ namespace Configurator.App.Tests
                 using (var form = new frmProgLX())
                 using (var user = new Timer { Interval = 200 })
                 {
-                    // The user answers every message the window shows (GD30.2's access page asks
-                    // for the IP address, which puts the focus on that page) by closing it.
-                    user.Tick += (s, e) =>
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
-                            open.Close();
-                    };
-                    user.Start();
-                    form.Show();
-                    Application.DoEvents();
+                    // GD30.2's access page asks for the IP address, which puts the focus on that page.
+                    Show(form, user);
                     try
                     {
                         Find<ToolStripMenuItem>(form, "mFileNewGD30v2").PerformClick();
@@ -104,8 +106,7 @@ namespace Configurator.App.Tests
             }
             Assert.Empty(errors);
             // The LX20's pages and defaults, as after a first New LX20.
-            Assert.Equal(new[] { "tabAccess", "tabSecurity", "tabInputOutput", "tabMonitoring", "tabRestriction", "tabSMS",
-                "tabAdvanced", "tabRS232", "tabPhoneLine", "tabFirmware", "tabPageEmpty01" }, pages);
+            Assert.Equal(LX20Pages, pages);
             Assert.EndsWith("LX20", deviceType);
             Assert.Equal(70, smsTimeMode);
         }
