@@ -195,6 +195,7 @@ namespace ProgramatorLX.Tabs.EPX
             this.tabTransmitter.Controls.Add(this.lbl_TransmitterPinCode);
             this.tabTransmitter.Controls.Add(this.tb_TransmitterPinCode);
             this.tabTransmitter.Controls.Add(this.cgb_TransmitterAccess);
+            this.tabTransmitter.Controls.Add(this.cgb_TransmitterSim);
             resources.ApplyResources(this.tabTransmitter, "tabTransmitter");
             this.tabTransmitter.Name = "tabTransmitter";
             // 
@@ -1281,6 +1282,9 @@ namespace ProgramatorLX.Tabs.EPX
             this.cgb_TransmitterSim.BackColor = System.Drawing.Color.Transparent;
             this.cgb_TransmitterSim.BorderColor = System.Drawing.Color.Black;
             this.cgb_TransmitterSim.BorderWidth = 1F;
+            this.cgb_TransmitterSim.Controls.Add(this.cb_TransmitterBackupSimEnable);
+            this.cgb_TransmitterSim.Controls.Add(this.lbl_TransmitterPinCodeBackup);
+            this.cgb_TransmitterSim.Controls.Add(this.tb_TransmitterPinCodeBackup);
             resources.ApplyResources(this.cgb_TransmitterSim, "cgb_TransmitterSim");
             this.cgb_TransmitterSim.Name = "cgb_TransmitterSim";
             this.cgb_TransmitterSim.TabStop = false;
