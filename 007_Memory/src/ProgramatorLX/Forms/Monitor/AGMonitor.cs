@@ -515,8 +515,6 @@ namespace ProgramatorLX.Forms.Monitor
             // buttonsSensorsGroupBox
             // 
             this.buttonsSensorsGroupBox.Location = new System.Drawing.Point(5, 78);
-            this.buttonsSensorsGroupBox.MaximumSize = new System.Drawing.Size(364, 78);
-            this.buttonsSensorsGroupBox.MinimumSize = new System.Drawing.Size(364, 78);
             this.buttonsSensorsGroupBox.Name = "buttonsSensorsGroupBox";
             this.buttonsSensorsGroupBox.Size = new System.Drawing.Size(364, 78);
             this.buttonsSensorsGroupBox.TabIndex = 4;

@@ -123,7 +123,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // ArmingGroupBox
             //
             this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.Inherit;
             this.Controls.Add(this.grpArming);
             this.Name = "ArmingGroupBox";
             this.Size = new Size(166, 75);

@@ -20,6 +20,11 @@ namespace ProgramatorLX.Forms.Monitor.Controls
         public ArmingGroupBox()
         {
             InitializeComponent();
+            // Mono measures a group box by its docked child's bounds plus the caption height, so an
+            // AutoSize group box grows by a line on every layout, past this control; there it keeps
+            // to the control's size, as its anchors give it on .NET.
+            if (System.Type.GetType("Mono.Runtime") != null)
+                grpArming.AutoSize = false;
 
             resManager = new ComponentResourceManager(GetType());
             currentCul = Thread.CurrentThread.CurrentUICulture;

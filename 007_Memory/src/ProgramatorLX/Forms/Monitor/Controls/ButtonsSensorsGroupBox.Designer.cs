@@ -182,10 +182,8 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // ButtonsSensorsGroupBox
             //
             this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.Inherit;
             this.Controls.Add(this.grpAGButtons);
-            this.MaximumSize = new Size(364, 78);
-            this.MinimumSize = new Size(364, 78);
             this.Name = "ButtonsSensorsGroupBox";
             this.Size = new Size(364, 78);
             this.grpAGButtons.ResumeLayout(false);

@@ -358,7 +358,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // CommunicationGroupBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.grpPower);
             this.Name = "CommunicationGroupBox";
             this.Size = new System.Drawing.Size(268, 68);

@@ -249,7 +249,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // DeviceDescriptionGroupBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.grpDeviceDescription);
             this.Name = "DeviceDescriptionGroupBox";
             this.Size = new System.Drawing.Size(252, 98);

@@ -163,7 +163,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // GSMModemGroupBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.grpModem);
             this.Name = "GSMModemGroupBox";
             this.Size = new System.Drawing.Size(299, 86);

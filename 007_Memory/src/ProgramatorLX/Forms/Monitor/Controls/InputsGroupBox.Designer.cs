@@ -101,7 +101,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // InputsGroupBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.grpInputs);
             this.Name = "InputsGroupBox";
             this.Size = new System.Drawing.Size(652, 332);

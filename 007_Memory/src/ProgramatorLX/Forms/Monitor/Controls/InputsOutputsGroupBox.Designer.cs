@@ -175,7 +175,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // InputsOutputsGroupBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.grpIO);
             this.Name = "InputsOutputsGroupBox";
             this.Size = new System.Drawing.Size(222, 60);

@@ -565,7 +565,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // LogGroupBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.grpLog);
             this.Name = "LogGroupBox";
             this.Size = new System.Drawing.Size(612, 486);

@@ -87,7 +87,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // NoConnectionPanel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.pnlNoConnectionToDevice);
             this.Name = "NoConnectionPanel";
             this.Size = new System.Drawing.Size(383, 66);

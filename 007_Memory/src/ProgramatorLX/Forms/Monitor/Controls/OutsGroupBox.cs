@@ -148,7 +148,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             this.btnOUT1.Text = "OUT1";
             this.btnOUT1.UseVisualStyleBackColor = false;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
+            base.AutoScaleMode = AutoScaleMode.Inherit;
             base.Controls.Add(this.grpOutputs);
             base.Name = "OutsGroupBox";
             base.Size = new Size(270, 0x40);

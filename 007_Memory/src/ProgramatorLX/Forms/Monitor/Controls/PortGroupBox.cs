@@ -119,7 +119,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             this.lblDeviceMonitorPort.Text = "Port";
             this.lblDeviceMonitorPort.TextAlign = ContentAlignment.TopRight;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
+            base.AutoScaleMode = AutoScaleMode.Inherit;
             base.Controls.Add(this.grpPort);
             base.Name = "PortGroupBox";
             base.Size = new Size(0xde, 0x44);

@@ -503,7 +503,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
       // PowerGroupBox
       //
       AutoScaleDimensions = new SizeF(6F, 13F);
-      AutoScaleMode = AutoScaleMode.Font;
+      AutoScaleMode = AutoScaleMode.Inherit;
       Controls.Add(grpPower);
       Name = "PowerGroupBox";
       Size = new Size(364, 128);

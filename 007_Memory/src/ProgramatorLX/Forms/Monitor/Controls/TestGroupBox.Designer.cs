@@ -124,7 +124,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // TestGroupBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.gbTest);
             this.Name = "TestGroupBox";
             this.Size = new System.Drawing.Size(345, 366);

@@ -102,7 +102,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             // ZonesGroupBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.grpZones);
             this.Name = "ZonesGroupBox";
             this.Size = new System.Drawing.Size(222, 58);
