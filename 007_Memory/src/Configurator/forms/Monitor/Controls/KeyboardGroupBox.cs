@@ -178,8 +178,6 @@ namespace Configurator.Forms.Monitor.Controls
             grpKB.Controls.Add(btnKB2);
             grpKB.Controls.Add(btnKB1);
             grpKB.Location = new Point(0, 0);
-            grpKB.MaximumSize = new Size(386, 128);
-            grpKB.MinimumSize = new Size(386, 128);
             grpKB.Name = "grpKB";
             grpKB.Size = new Size(386, 128);
             grpKB.TabIndex = 0;
@@ -485,7 +483,7 @@ namespace Configurator.Forms.Monitor.Controls
             // KeyboardGroupBox
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.Inherit;
             Controls.Add(grpKB);
             Name = "KeyboardGroupBox";
             Size = new Size(386, 128);
