@@ -171,6 +171,10 @@ namespace ProgramatorLX
             // that needs it must show it again in its own preparation method.
             HideTabPage(tabControlIO, tabLXRelay);
 
+            // Every panel's controls are shown before the per-model preparation, which hides those
+            // its model lacks; the installer view then hides them all after it.
+            showInstallerView(false);
+
             // A device type with no case here skips all tab defaults and goes straight to the menu
             // and installer view.
             switch (_lxConfiguration.DeviceType)
@@ -261,7 +265,7 @@ namespace ProgramatorLX
             // the current model.
             PrepareMenuButtonForTabs();
 
-            showInstallerView(desiredInstallerViewMode);
+            if (desiredInstallerViewMode) showInstallerView(true);
         }
         /// <summary>
         /// Resets the phones, inputs/outputs and SMS tabs of the GD30 to factory-style defaults.

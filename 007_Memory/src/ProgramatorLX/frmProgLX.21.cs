@@ -823,8 +823,9 @@ namespace ProgramatorLX
 
         private void tabControl_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            // The tab being left must pass validation, or the switch is cancelled.
-            if ((this._lastTab != null) && !this._lastTab.ValidateConfig())
+            // The tab being left must pass validation, or the switch is cancelled (not checked
+            // while PrepareTabPages rebuilds the pages).
+            if (!_inPrepareTabPages && (this._lastTab != null) && !this._lastTab.ValidateConfig())
             {
                 e.Cancel = true;
             }

@@ -3410,6 +3410,7 @@ namespace ProgramatorLX
             this.dgvDevCustDevices.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewCheckBoxColumn() });
             this.dgvDevCustManySOLTAZO.AllowUserToAddRows = false;
             this.dgvDevCustManySOLTAZO.RowHeadersVisible = false;
+            this.dgvDevCustManySOLTAZO.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Serial number" }, new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "PhoneNumber" }, new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "AccessCode" }, new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "FullCIDName" }, new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Src" }, new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "FullLastMessageTime" } });
             this.dgvDevCustSOLTAZO.AllowUserToAddRows = false;
             this.dgvDevCustSOLTAZO.ColumnCount = 6; // serial, phone, access code, CID name, source, last message (DevCustRefreshSOLTAZO)
             this.dgvDevCustSOLTAZO.RowHeadersVisible = false;
@@ -3474,6 +3475,7 @@ namespace ProgramatorLX
             this.dgvSMSForwardRS232Ext.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn(), new System.Windows.Forms.DataGridViewTextBoxColumn() });
             this.dgvSMSStatus.AllowUserToAddRows = false;
             this.dgvSMSStatus.RowHeadersVisible = false;
+            this.dgvSMSStatus.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "evtType", ReadOnly = true }, new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "zal" }, new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "wyl" }, new System.Windows.Forms.DataGridViewTextBoxColumn { Visible = false }, new System.Windows.Forms.DataGridViewTextBoxColumn { Visible = false } });
             this.dgvTexPhoneAllow.AllowUserToAddRows = false;
             this.dgvTexPhoneAllow.RowHeadersVisible = false;
             this.dgvTexPhoneAllow.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colTexPhoneAllow });

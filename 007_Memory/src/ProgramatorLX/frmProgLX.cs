@@ -81,6 +81,7 @@ namespace ProgramatorLX
         public bool _isClosing;
         bool _inPanelButtons_Click;
         bool _intabControl_SelectedIndexChanged;
+        bool _inPrepareTabPages;
         bool inDialerEventCellValueChanged;
         bool dgvPhoneNotifyEventsExt_CellValueChanging;
         bool skipTxtRS232TestMessageChangedForEcCounters;
@@ -503,6 +504,9 @@ namespace ProgramatorLX
             Memory.Common.LockWindowUpdate(this.Handle);
             try
             {
+                // While the pages are removed and added, tabControl_Selecting does not check the
+                // page being left: the program, not the user, changes the page.
+                _inPrepareTabPages = true;
                 chkAdvWatchGSMWyjSab.Visible = true;
                 chkAdvWatchGSMWyjDod.Visible = true;
 
@@ -726,6 +730,7 @@ namespace ProgramatorLX
             }
             finally
             {
+                _inPrepareTabPages = false;
                 Memory.Common.LockWindowUpdate(IntPtr.Zero);
             }
         }

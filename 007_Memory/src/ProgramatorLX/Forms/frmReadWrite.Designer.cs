@@ -151,6 +151,7 @@ namespace ProgramatorLX.forms {
             // 
             // btnRWReadWrite
             // 
+            this.btnRWReadWrite.AutoSize = true;
             this.btnRWReadWrite.Location = new System.Drawing.Point(51, 200);
             this.btnRWReadWrite.Name = "btnRWReadWrite";
             this.btnRWReadWrite.Size = new System.Drawing.Size(75, 23);
