@@ -800,6 +800,7 @@ namespace ProgramatorLX
             foreach (Configurator.Tabs.IConfigurationTab tab in new Configurator.Tabs.IConfigurationTab[] {
                 gd30v2Access1, gd30v2InputsOutputs, gd30v2SMS, atGPSParams, cpxInputsOutputs, cpxMonitoring, cpxUsers })
                 tab.InitLocale(cul);
+            epxController.SetLocale(cul);
             RenameNavigatorButtons(cul, false);
         }
 
