@@ -327,11 +327,16 @@ namespace ProgramatorLX.Tabs.Cpx
                 OutputNames.Add("");
             }
             // Reading Handle forces the native window to be created, so the pages keep working
-            // after they are detached by TabPages.Clear.
-            wlessHandle = tabWlessInputs.Handle;
-            remotesHandle = tabRemotes.Handle;
-            inputsHandle = tabInputs.Handle;
-            emergencyHandle = tabEmergency.Handle;
+            // after they are detached by TabPages.Clear. Mono never moves a page window made
+            // before tabIO's own into tabIO (the page then stays blank, as after File > Open),
+            // so under Mono the pages wait until tabIO has its window.
+            if (tabIO.IsHandleCreated || Type.GetType("Mono.Runtime") == null)
+            {
+                wlessHandle = tabWlessInputs.Handle;
+                remotesHandle = tabRemotes.Handle;
+                inputsHandle = tabInputs.Handle;
+                emergencyHandle = tabEmergency.Handle;
+            }
             tabIO.TabPages.Clear();
             switch (deviceType)
             {
