@@ -65,6 +65,24 @@ namespace Configurator.App.Tests
         }
 
         [Fact]
+        public void NewCPX200NWBFillsItsSMSStatusList()
+        {
+            using (var form = new frmProgLX())
+            using (var user = new Timer { Interval = 200 })
+            {
+                Show(form, user);
+
+                Find<ToolStripMenuItem>(form, "mFileNewCPX200NWB").PerformClick();
+                Application.DoEvents();
+
+                // The status list takes a row per status event of the model's table (a row could
+                // not be added while the grid had no columns, and New stopped there).
+                Assert.NotEqual(0, Find<DataGridView>(form, "dgvSMSStatus").Rows.Count);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void NewLX20AfterNewGD30v2FillsItsTabs()
         {
             string[] pages = null;
