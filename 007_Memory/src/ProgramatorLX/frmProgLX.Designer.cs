@@ -5529,6 +5529,7 @@ namespace ProgramatorLX
             this.chkSMSPhoneZ4.Tag = this.txtSMSPhoneZ4.Tag = "4";
             this.chkSMSPhoneZ5.Tag = this.txtSMSPhoneZ5.Tag = "5";
             this.tabControl.SetBounds(165, 52, 830, 620);
+            this.tabAccess.SetBounds(4, 22, 822, 594);
             this.tabControl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.menu.Dock = System.Windows.Forms.DockStyle.Top;
             this.toolStrip.Dock = System.Windows.Forms.DockStyle.Top;
