@@ -3988,14 +3988,14 @@ namespace ProgramatorLX
             this.lblIOOpoznienieLX2N.AutoSize = true;
             this.lblIOOpoznienieLX2N.Location = new System.Drawing.Point(8, 20);
             this.inputConfigControlTableControl1.Location = new System.Drawing.Point(8, 39);
-            this.inputConfigControlTableControl1.Size = new System.Drawing.Size(540, 360);
+            this.inputConfigControlTableControl1.Size = new System.Drawing.Size(600, 400);
             this.grpIOConfigurationL2N.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblIOOpoznienieLX2N, this.inputConfigControlTableControl1 });
             this.grpIOConfiguration.Location = new System.Drawing.Point(4, 4);
             this.grpIOConfiguration.Size = new System.Drawing.Size(770, 357);
             this.grpIOConfigurationLX20.Location = new System.Drawing.Point(4, 4);
             this.grpIOConfigurationLX20.Size = new System.Drawing.Size(1006, 221);
             this.grpIOConfigurationL2N.Location = new System.Drawing.Point(4, 4);
-            this.grpIOConfigurationL2N.Size = new System.Drawing.Size(556, 407);
+            this.grpIOConfigurationL2N.Size = new System.Drawing.Size(616, 447);
             this.tabPageIOInputs.Controls.AddRange(new System.Windows.Forms.Control[] { this.grpIOConfiguration, this.grpIOConfigurationLX20, this.grpIOConfigurationL2N });
             this.chkIOOutputAux1NoServ.AutoSize = true;
             this.chkIOOutputAux1NoServ.Location = new System.Drawing.Point(8, 20);
