@@ -15,7 +15,7 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
     {
         PhoneNumbers phoneNumbers = new PhoneNumbers(10) { Dock = DockStyle.Top };
         SMSMessages smsMessages = new SMSMessages(32) { Dock = DockStyle.Top };
-        SMSEvents smsEvents = new SMSEvents { Dock = DockStyle.Fill };
+        SMSEvents smsEvents = new SMSEvents { Dock = DockStyle.Top };
         CheckBox chkFlushFifo = new CheckBox { Dock = DockStyle.Bottom, Text = "Flush the SMS queue on disarming" };
 
         /// <summary>The main window; its device type and CPX event options are the events' base.</summary>
