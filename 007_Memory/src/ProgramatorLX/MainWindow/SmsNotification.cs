@@ -35,6 +35,8 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
             smsEvents.messagesList = smsMessages.messagesList;
             smsEvents.InitControl();
             smsEvents.SetDeviceType(ENDeviceType.CPX200N);
+            // The events' message lists offer the texts as they stand in the messages grid now.
+            smsEvents.Enter += (s, e) => { smsEvents.messagesList = smsMessages.messagesList; smsEvents.RefreshMessageTexts(); };
         }
 
         public bool IsFlushFifoEnabled
