@@ -15,7 +15,7 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
     {
         PhoneNumbers phoneNumbers = new PhoneNumbers(10) { Dock = DockStyle.Top };
         SMSMessages smsMessages = new SMSMessages(32) { Dock = DockStyle.Top };
-        SMSEvents smsEvents = new SMSEvents { Dock = DockStyle.Fill };
+        SMSEvents smsEvents = new SMSEvents { Dock = DockStyle.Top };
         CheckBox chkFlushFifo = new CheckBox { Dock = DockStyle.Bottom, Text = "Flush the SMS queue on disarming" };
 
         /// <summary>The main window; its device type and CPX event options are the events' base.</summary>
@@ -35,6 +35,8 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
             smsEvents.messagesList = smsMessages.messagesList;
             smsEvents.InitControl();
             smsEvents.SetDeviceType(ENDeviceType.CPX200N);
+            // The events' message lists offer the texts as they stand in the messages grid now.
+            smsEvents.Enter += (s, e) => { smsEvents.messagesList = smsMessages.messagesList; smsEvents.RefreshMessageTexts(); };
         }
 
         public bool IsFlushFifoEnabled
