@@ -3313,7 +3313,7 @@ namespace ProgramatorLX
             this.updatesToolStripMenuItem.Text = "Update check";
             this.updatesEvery0ToolStripMenuItem.Name = "updatesEvery0ToolStripMenuItem";
             this.updatesEvery0ToolStripMenuItem.Text = "Never";
-            this.updatesEvery0ToolStripMenuItem.Tag = "0";
+            this.updatesEvery0ToolStripMenuItem.Tag = "-1";
             this.updatesEvery1ToolStripMenuItem.Name = "updatesEvery1ToolStripMenuItem";
             this.updatesEvery1ToolStripMenuItem.Text = "Every day";
             this.updatesEvery1ToolStripMenuItem.Tag = "1";

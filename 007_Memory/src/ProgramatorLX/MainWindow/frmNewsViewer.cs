@@ -25,6 +25,8 @@ namespace ProgramatorLX.Forms
             txtNews.Multiline = true;
             txtNews.ReadOnly = true;
             int days = appSettings.getUpdateCheckDays();
+            // 0 is no choice saved, which the main window shows as every 30 days.
+            if (days == 0) days = 30;
             txtNews.Text = "No update notices." + Environment.NewLine + Environment.NewLine
                 + (days > 0 ? "Updates are looked for every " + days + " day(s)." : "Updates are not looked for.");
             btnOK.SetBounds(315, 215, 75, 23);
