@@ -83,6 +83,56 @@ namespace Configurator.App.Tests
         }
 
         [Fact]
+        public void NewWithTheDeviceMonitorShownFillsItsTabs()
+        {
+            var errors = new System.Collections.Generic.List<System.Exception>();
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += onError;
+            try
+            {
+                using (var form = new frmProgLX())
+                using (var user = new Timer { Interval = 200 })
+                {
+                    Show(form, user);
+                    try
+                    {
+                        Find<ToolStripMenuItem>(form, "mFileNewCPX200N").PerformClick();
+                        Application.DoEvents();
+                        // The user clicks in the monitor's log (the last page), turns to another
+                        // window, then comes back to File > New: the log is still the window's
+                        // active control, but the window has no focus.
+                        Find<ToolStripMenuItem>(form, "mConnectionDeviceMonitor").PerformClick();
+                        Application.DoEvents();
+                        form.Activate();
+                        form.currentDeviceMonitor.getLogGroupBox().Focus();
+                        user.Stop();
+                        using (var other = new Form())
+                        {
+                            other.Show();
+                            other.Activate();
+                            Application.DoEvents();
+                            user.Start();
+                            Find<ToolStripMenuItem>(form, "mFileNewLX20").PerformClick();
+                            Application.DoEvents();
+                        }
+
+                        Assert.Equal(LX20Pages, Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Name).Take(11));
+                        Assert.EndsWith("LX20", Find<ToolStripStatusLabel>(form, "tsDeviceType").Text);
+                    }
+                    finally
+                    {
+                        form.Close();
+                    }
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+            Assert.Empty(errors);
+        }
+
+        [Fact]
         public void NewLX20AfterNewGD30v2FillsItsTabs()
         {
             string[] pages = null;

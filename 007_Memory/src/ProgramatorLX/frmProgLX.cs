@@ -523,7 +523,10 @@ namespace ProgramatorLX
                 // The tab list is rebuilt from scratch for each model. Its order is the order of
                 // the calls below, and the navigator numbers follow that order. The focus is moved
                 // off the pages first: Mono's TabControl throws when a page holding it is removed.
+                // Under Mono the same holds for the window's active control while the window has
+                // no focus (e.g. the device monitor's log, with another window active).
                 if (tabControl.ContainsFocus) tabControl.Focus();
+                else if (Type.GetType("Mono.Runtime") != null && tabControl.Contains(ActiveControl)) ActiveControl = tabControl;
                 if (tabControl.TabPages.Count > 0) tabControl.TabPages.Clear();
                 switch (eNDeviceType)
                 {

@@ -619,7 +619,8 @@ namespace ProgramatorLX.Forms.Monitor.Controls
         }
         private void richLog_Enter(object sender, EventArgs e)
         {
-            if (currentLogMode == LogMode.VIEW)
+            // Mono's user32 has no HideCaret.
+            if (currentLogMode == LogMode.VIEW && System.Type.GetType("Mono.Runtime") == null)
             {
                 // The handle passed is this control's handle, not richLog's.
                 HideCaret(this.Handle);
