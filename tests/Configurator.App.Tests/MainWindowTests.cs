@@ -82,8 +82,12 @@ namespace Configurator.App.Tests
             }
         }
 
-        [Fact]
-        public void NewWithTheDeviceMonitorShownFillsItsTabs()
+        /// <summary>
+        /// Shows the window (see Show) and runs the user's steps on it, then closes it while the
+        /// user still answers (the exit question). Returns what the window's message loop could not
+        /// handle (Mono would otherwise end the program with its exit question).
+        /// </summary>
+        static System.Collections.Generic.List<System.Exception> RunShown(System.Action<frmProgLX, Timer> steps)
         {
             var errors = new System.Collections.Generic.List<System.Exception>();
             System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
@@ -96,28 +100,7 @@ namespace Configurator.App.Tests
                     Show(form, user);
                     try
                     {
-                        Find<ToolStripMenuItem>(form, "mFileNewCPX200N").PerformClick();
-                        Application.DoEvents();
-                        // The user clicks in the monitor's log (the last page), turns to another
-                        // window, then comes back to File > New: the log is still the window's
-                        // active control, but the window has no focus.
-                        Find<ToolStripMenuItem>(form, "mConnectionDeviceMonitor").PerformClick();
-                        Application.DoEvents();
-                        form.Activate();
-                        form.currentDeviceMonitor.getLogGroupBox().Focus();
-                        user.Stop();
-                        using (var other = new Form())
-                        {
-                            other.Show();
-                            other.Activate();
-                            Application.DoEvents();
-                            user.Start();
-                            Find<ToolStripMenuItem>(form, "mFileNewLX20").PerformClick();
-                            Application.DoEvents();
-                        }
-
-                        Assert.Equal(LX20Pages, Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Name).Take(11));
-                        Assert.EndsWith("LX20", Find<ToolStripStatusLabel>(form, "tsDeviceType").Text);
+                        steps(form, user);
                     }
                     finally
                     {
@@ -129,6 +112,37 @@ namespace Configurator.App.Tests
             {
                 Application.ThreadException -= onError;
             }
+            return errors;
+        }
+
+        [Fact]
+        public void NewWithTheDeviceMonitorShownFillsItsTabs()
+        {
+            var errors = RunShown((form, user) =>
+            {
+                Find<ToolStripMenuItem>(form, "mFileNewCPX200N").PerformClick();
+                Application.DoEvents();
+                // The user clicks in the monitor's log (the last page), turns to another window,
+                // then comes back to File > New: the log is still the window's active control, but
+                // the window has no focus.
+                Find<ToolStripMenuItem>(form, "mConnectionDeviceMonitor").PerformClick();
+                Application.DoEvents();
+                form.Activate();
+                form.currentDeviceMonitor.getLogGroupBox().Focus();
+                user.Stop();
+                using (var other = new Form())
+                {
+                    other.Show();
+                    other.Activate();
+                    Application.DoEvents();
+                    user.Start();
+                    Find<ToolStripMenuItem>(form, "mFileNewLX20").PerformClick();
+                    Application.DoEvents();
+                }
+
+                Assert.Equal(LX20Pages, Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Name).Take(11));
+                Assert.EndsWith("LX20", Find<ToolStripStatusLabel>(form, "tsDeviceType").Text);
+            });
             Assert.Empty(errors);
         }
 
@@ -138,40 +152,18 @@ namespace Configurator.App.Tests
             string[] pages = null;
             string deviceType = null;
             decimal smsTimeMode = 0;
-            // What the window's message loop could not handle (Mono would otherwise end the
-            // program with its exit question).
-            var errors = new System.Collections.Generic.List<System.Exception>();
-            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
-            Application.ThreadException += onError;
-            try
+            var errors = RunShown((form, user) =>
             {
-                using (var form = new frmProgLX())
-                using (var user = new Timer { Interval = 200 })
-                {
-                    // GD30.2's access page asks for the IP address, which puts the focus on that page.
-                    Show(form, user);
-                    try
-                    {
-                        Find<ToolStripMenuItem>(form, "mFileNewGD30v2").PerformClick();
-                        Application.DoEvents();
-                        Find<ToolStripMenuItem>(form, "mFileNewLX20").PerformClick();
-                        Application.DoEvents();
+                // GD30.2's access page asks for the IP address, which puts the focus on that page.
+                Find<ToolStripMenuItem>(form, "mFileNewGD30v2").PerformClick();
+                Application.DoEvents();
+                Find<ToolStripMenuItem>(form, "mFileNewLX20").PerformClick();
+                Application.DoEvents();
 
-                        pages = Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Name).Take(11).ToArray();
-                        deviceType = Find<ToolStripStatusLabel>(form, "tsDeviceType").Text;
-                        smsTimeMode = Find<NumericUpDown>(form, "nudAccSMSTimeMode").Value;
-                    }
-                    finally
-                    {
-                        // Closed while the user still answers (the exit question).
-                        form.Close();
-                    }
-                }
-            }
-            finally
-            {
-                Application.ThreadException -= onError;
-            }
+                pages = Find<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Name).Take(11).ToArray();
+                deviceType = Find<ToolStripStatusLabel>(form, "tsDeviceType").Text;
+                smsTimeMode = Find<NumericUpDown>(form, "nudAccSMSTimeMode").Value;
+            });
             Assert.Empty(errors);
             // The LX20's pages and defaults, as after a first New LX20.
             Assert.Equal(LX20Pages, pages);
