@@ -872,6 +872,10 @@ namespace ProgramatorLX
             _isClosing = true;
             _bTerminate = true;
 
+            // A running device monitor is stopped so its port is closed and its receiver thread ends.
+            if (isConnectedWithDevice())
+                currentDeviceMonitor.StartStop(true);
+
             if (_modem != null)
                 _modem.terminate();
 
