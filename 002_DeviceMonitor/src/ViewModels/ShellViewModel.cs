@@ -125,6 +125,10 @@ namespace DeviceMonitor.ViewModels
             }
             catch
             {
+                foreach (var tabItem in tabItems)
+                {
+                    (tabItem.Parent as ItemsControl)?.Items.Remove(tabItem);
+                }
                 configurationService.ResetConfiguration();
                 configuration = configurationService.GetConfiguration();
                 layout = configuration.Layout;
