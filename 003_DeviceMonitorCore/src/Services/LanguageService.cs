@@ -98,7 +98,11 @@ namespace DeviceMonitor.Core.Services
         /// </summary>
         public void RefreshCultureInfo()
         {
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture;
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            if (culture != null)
+            {
+                Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = culture;
+            }
         }
 
         private bool Contains(string shortCut)
