@@ -75,9 +75,9 @@ namespace DeviceMonitor.Core.Services.Mocks
 
             try
             {
-                // The view-model updates are queued on the UI thread and run later, so exceptions
-                // thrown inside them do not reach the catch below.
-                Application.Current.Dispatcher.InvokeAsync(() =>
+                // The view-model updates run on the UI thread and are awaited, so exceptions
+                // thrown inside them reach the catch below.
+                Application.Current.Dispatcher.Invoke(() =>
                 {
                     DoActionForMonitorEvent(monitorEvent);
                     DoActionForMonitorEventEvent(monitorEvent);
@@ -87,8 +87,7 @@ namespace DeviceMonitor.Core.Services.Mocks
                     DoActionForMonitorEventMultiStatus(monitorEvent);
                 }, System.Windows.Threading.DispatcherPriority.ContextIdle);
                 
-                // The log entry is added synchronously, so it can appear before the queued state
-                // updates have been applied.
+                // The log entry is added synchronously, after the state updates have been applied.
                 AddEventToLog(monitorEvent);
             }
             catch (Exception ex)
