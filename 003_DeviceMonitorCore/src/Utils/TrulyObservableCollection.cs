@@ -47,6 +47,13 @@ namespace DeviceMonitor.Core.Utils
             }
         }
 
+        protected override void ClearItems()
+        {
+            foreach (T item in Items)
+                item.PropertyChanged -= ItemPropertyChanged;
+            base.ClearItems();
+        }
+
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
         {
             var eventHandler = CollectionChanged;
