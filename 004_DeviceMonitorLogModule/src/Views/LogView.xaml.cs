@@ -31,6 +31,7 @@ namespace DeviceMonitor.LogModule.Views
         public void AppendCollection(ICollection<AppendTextModel> appendTextCollection)
         {
             AvalonLog.Clear();
+            AvalonLog.TextArea.TextView.LineTransformers.Clear();
 
             foreach (var appendText in appendTextCollection)
             {
@@ -70,6 +71,7 @@ namespace DeviceMonitor.LogModule.Views
             if (appendText.ColoredText.Text == string.Empty && !appendText.IsAutoScrolling)
             {
                 AvalonLog.Clear();
+                AvalonLog.TextArea.TextView.LineTransformers.Clear();
             }
             if (appendText.ColoredText.Text != string.Empty)
             {
