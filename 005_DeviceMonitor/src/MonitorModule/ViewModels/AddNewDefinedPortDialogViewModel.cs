@@ -137,7 +137,11 @@ namespace DeviceMonitor.MonitorModule.ViewModels
 
         private void Add()
         {
-            // SelectedPort must be set before Add runs, or reading PortName throws.
+            // Without a selected port there is nothing to add.
+            if (SelectedPort == null)
+            {
+                return;
+            }
             DefinedPort newDefinedPort = new DefinedPort { OwnName = OwnName, ConnectionType = SelectedConnectionType, PortName = SelectedPort.PortName, PortType = SelectedPort.PortType };
             // Publishing through the close event passes the new port back as the dialog result.
             eventAggregator.GetEvent<CloseDefinedPortsDialogEvent>().Publish(newDefinedPort);
