@@ -32,6 +32,8 @@ namespace DeviceMonitor.StateModule.Services
 
         private ListenMode mode;
         private CancellationToken cancellationToken;
+        private Task<byte[]> pendingRead;
+        private System.IO.Ports.SerialPort pendingReadPort;
         private IMonitorState monitorState;
         private IDeviceInfoService deviceInfoService;
         private IRegionManager regionManager;
@@ -268,25 +270,32 @@ namespace DeviceMonitor.StateModule.Services
         {
             try
             {
-                Task<byte[]> task = Task.Run(
+                if (pendingRead == null || pendingRead.IsFaulted || pendingRead.IsCanceled || pendingReadPort != serialPort)
+                {
+                    pendingReadPort = serialPort;
+                    pendingRead = Task.Run(
                                  () =>
                                     {
                                         return ReadBuffer(serialPort);
                                     }
                                 );
+                }
+                Task<byte[]> task = pendingRead;
                 // If no data arrives within the timeout, a non-blocking DeviceException is raised,
-                // which leads to a reconnect. The read task keeps polling until the token is
-                // cancelled or the port fails.
+                // which leads to a reconnect. The read task is kept and awaited again by the next
+                // read, so bytes it receives later are still fed.
                 if (!task.Wait(Constants.ConnectTimeout))
                 {
                     monitorState.Clear();
                     throw new DeviceException(Resources.Resource.DeviceNotResponse, false);
                 }
 
+                pendingRead = null;
                 monitorState.Feed(task.Result);
             }
             catch (AggregateException ae)
             {
+                pendingRead = null;
                 if (ae.InnerExceptions[0] is TaskCanceledException)
                 {
                     throw ae.InnerExceptions[0];
