@@ -78,6 +78,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 				{
 					foreach (var monitorEvent in this.Listen(connection))
 					{
+						this.CheckCancellationToken();
 						
 
 						this.eventExecutorService.Execute(monitorEvent);
