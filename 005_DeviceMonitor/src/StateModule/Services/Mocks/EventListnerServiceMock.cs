@@ -179,9 +179,10 @@ namespace DeviceMonitor.StateModule.Services.Mocks
         {
             while (true)
             {
-                // Emits a dummy event every 1000 ms. Cancellation is never checked here, so the
-                // loop stops only when an exception occurs.
+                // Emits a dummy event every 1000 ms. The loop stops when cancellation is requested
+                // or an exception occurs.
                 Thread.Sleep(1000);
+                this.CheckCancellationToken();
 
                 yield return new MonitorEventEvent(DateTime.Now, (byte)12, (byte)12, new byte[] { 1, 2, 3 }, 0);
             }
