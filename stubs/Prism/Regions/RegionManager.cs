@@ -29,6 +29,8 @@ namespace Prism.Regions
         /// The region of that name, or null when none has been created yet.
         /// </summary>
         IRegion this[string regionName] { get; }
+
+        bool ContainsRegionWithName(string regionName);
     }
 
     public interface IRegion
@@ -187,6 +189,8 @@ namespace Prism.Regions
             private readonly List<IRegion> regions = new List<IRegion>();
 
             public IRegion this[string regionName] => regions.FirstOrDefault(r => r.Name == regionName);
+
+            public bool ContainsRegionWithName(string regionName) => regions.Any(r => r.Name == regionName);
 
             public void Add(IRegion region) => regions.Add(region);
 

@@ -51,7 +51,7 @@ namespace DeviceMonitor.StateModule.Services
 		{
 			// When the region has not been created, there is nothing to initialize, so the method
 			// returns without error.
-			if (regionManager.Regions == null || regionManager.Regions[RegionNames.StateRegion] == null)
+			if (regionManager.Regions == null || !regionManager.Regions.ContainsRegionWithName(RegionNames.StateRegion))
 			{
 				return;
 			}
