@@ -317,8 +317,9 @@ namespace DeviceMonitor.StateModule.ViewModels
                     // call, and this pass exits without resetting the views because the finally
                     // block skips that when ok is true.
                     Stop();
+                    ok = true;
                     Play();
-                    continue;
+                    return;
                 }
                 catch (DeviceException deviceException)
                 {
