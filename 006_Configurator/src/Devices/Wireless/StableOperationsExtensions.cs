@@ -69,7 +69,7 @@ namespace Configurator.Devices.Wireless
 
         public static IEnumerable<T> Accumulate<T>(this IEnumerable<T> @this, IComparer<T> comparer)
         {
-            return @this.Accumulate(PredicateFrom(comparer, true));
+            return @this.Accumulate(PredicateFrom(comparer, false));
         }
 
         /// <summary>
