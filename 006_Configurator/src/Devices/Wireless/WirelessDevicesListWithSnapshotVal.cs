@@ -154,8 +154,8 @@ namespace Configurator.Devices.Wireless
         public void UpdateAfterAdding(IEnumerable<IWirelessDeviceInfo> newSnapshot)
         {
             // Line-numbered devices from the new snapshot come first; current devices are added
-            // only when their line number is not present yet.
-            var listWithSnapLine = newSnapshot.OfType<ISupportOldRsSnapWithSnAndLine>().StableUnion((IEnumerable<ISupportOldRsSnapWithSnAndLine>)current.OfType<ISupportOldRsSnapWithSnAndLine>(), n => n.LineNum).ToList();
+            // only when their line number and class are not present yet.
+            var listWithSnapLine = newSnapshot.OfType<ISupportOldRsSnapWithSnAndLine>().StableUnion((IEnumerable<ISupportOldRsSnapWithSnAndLine>)current.OfType<ISupportOldRsSnapWithSnAndLine>(), n => (n.LineNum, n.Class)).ToList();
             List<IWirelessDeviceInfo> change = new List<IWirelessDeviceInfo>();
             foreach (IWirelessDeviceInfo item in newSnapshot)
             {
@@ -271,8 +271,8 @@ namespace Configurator.Devices.Wireless
 
         private bool DoTryAdd(IWirelessDeviceInfo item)
         {
-            // Duplicates are detected with the serial-and-line comparer, not by reference.
-            if (Contains(item)) return false;
+            // Duplicates are detected with the serial-and-line comparer and by serial, not by reference.
+            if (Contains(item) || current.Exists(c => c.Sn == item.Sn)) return false;
             // Stores a clone so the caller cannot later change the stored item.
             this.current.Add(DeepClone(item));
             return true;
@@ -384,7 +384,7 @@ namespace Configurator.Devices.Wireless
         }
         private bool TryInsert(int index, IWirelessDeviceInfo item)
         {
-            if (Contains(item))
+            if (Contains(item) || current.Exists(c => c.Sn == item.Sn))
                 return false;
             // Stores a clone at the given position; an index outside 0 to Count throws.
             current.Insert(index, DeepClone(item));
