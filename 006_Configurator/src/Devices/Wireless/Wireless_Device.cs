@@ -169,10 +169,12 @@ namespace Configurator.Devices.Wireless
             }
 
             int I = 0;
+            encryptedData = 0;
+            decryptedData = 0;
+            fixedData = 0;
             for (; I < 4; I++)
             {
-                // Bytes are added onto the current field value, so the result matches the packet
-                // only when the fields start at zero.
+                // The fields were cleared above, so the bytes replace any earlier value.
                 encryptedData += ((uint)source[I]) << 8 * I;
             }
 
