@@ -135,7 +135,7 @@ namespace Domain.Monitor.MonitorTypes
 		private object GetValue(byte[] data, int offset, int length)
 		{
 			ulong value = 0;
-			// Lengths 3 and 4 are read as four bytes; 0 or above 8 gives 0.
+			// Length 3 is read as a ushort and a byte; 0 or above 8 gives 0.
 			switch (length)
 			{
 				case 1:
@@ -145,6 +145,9 @@ namespace Domain.Monitor.MonitorTypes
 					value = Configurator.Logic.Common.Functions.getLEUshort(data, offset);
 					break;
 				case 3:
+					value = (ulong)Configurator.Logic.Common.Functions.getLEUshort(data, offset)
+						| ((ulong)Configurator.Logic.Common.Functions.getLEByte(data, offset + 2) << 16);
+					break;
 				case 4:
 					value = Configurator.Logic.Common.Functions.getLEUint(data, offset);
 					break;
