@@ -84,8 +84,12 @@ namespace Domain.Services
 				{
 					var PortName = device.name.ToString();
 					// Takes the port name out of a display name such as "USB Serial Port (COM5)",
-					// giving "COM5"; a name without "COM" or ")" makes Substring throw.
-					PortName = PortName.Substring(PortName.IndexOf("COM"), (PortName.IndexOf(")", PortName.IndexOf("COM")) - PortName.IndexOf("COM")));
+					// giving "COM5"; a name without "COM" or ")" is skipped.
+					var comIndex = PortName.IndexOf("COM");
+					var closeIndex = comIndex < 0 ? -1 : PortName.IndexOf(")", comIndex);
+					if (closeIndex < 0)
+						continue;
+					PortName = PortName.Substring(comIndex, closeIndex - comIndex);
 
 					SystemPort port = new SystemPort()
 					{
