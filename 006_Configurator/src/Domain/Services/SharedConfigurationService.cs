@@ -36,8 +36,12 @@ namespace Domain.Services
 			try
 			{
 				fileData = fileIOService.LoadData(Path);
-				// A null or empty file deserializes to null, which is not caught here.
+				// A null or empty file deserializes to null, so the defaults are used instead.
 				configuration = new JavaScriptSerializer().Deserialize(fileData, typeof(SharedConfiguration)) as SharedConfiguration;
+				if (configuration == null)
+				{
+					ResetConfiguration();
+				}
 			}
 			catch (Exception)
 			{
