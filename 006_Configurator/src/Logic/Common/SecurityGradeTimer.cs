@@ -37,7 +37,7 @@ namespace Configurator.Logic.Common
             this.TimerBlock = new Timer(this.TimeoutBlock * 1000);
             this.TimerAttempts.Elapsed += new ElapsedEventHandler(OnTimedAttempts);
             this.TimerBlock.Elapsed += new ElapsedEventHandler(OnTimedBlock);
-            // Both timers start stopped; only the block timer is ever enabled here.
+            // Both timers start stopped; a failed PIN starts them.
             this.TimerAttempts.Stop();
             this.TimerBlock.Stop();
 
@@ -62,6 +62,7 @@ namespace Configurator.Logic.Common
         /// <param name="e">Event Arg</param>
         private void OnTimedBlock(object sender, ElapsedEventArgs e)
         {
+            this.Attempts = 0;
             this.Blocked = false;
         }
 
@@ -71,13 +72,16 @@ namespace Configurator.Logic.Common
         public void PasswordFailed()
         {
             this.Attempts++;
+            this.TimerAttempts.Stop();
+            this.TimerAttempts.Start();
             // The block starts on the fourth failure, since Attempts must exceed 3.
             if (this.Attempts > this.AttemptsMax)
             {
                 this.Blocked = true;
                 // The timer repeats by default, so it keeps firing every 90 seconds and clears
                 // Blocked each time.
-                this.TimerBlock.Enabled = true;
+                this.TimerBlock.Stop();
+                this.TimerBlock.Start();
             }
         }
     }
