@@ -410,8 +410,8 @@ namespace Configurator.Logic.Connection
                 }
                 catch (SnapException ex)
                 {
-                    // A SnapException with any other status is swallowed: result stays false and
-                    // there is no retry.
+                    // A SnapException with any other status is thrown again to the caller, with
+                    // no retry.
                     if (ex.Status == SnapException.ErrorStatus.AuthorizationRequired)
                     {
                         var password = GetFirmwarePaswordDelegate();
@@ -430,6 +430,8 @@ namespace Configurator.Logic.Connection
                         else
                             throw new OperationCanceledException();
                     }
+                    else
+                        throw;
                 }
             } while (repeat);
 
