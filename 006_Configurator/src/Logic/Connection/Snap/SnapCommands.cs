@@ -1028,8 +1028,8 @@ namespace Configurator.Logic.Connection.Snap
                 catch (SnapException ex)
                 {
                     // A SnapException is retried only when it is marked RepeatAttempt. Other Snap
-                    // errors, and any error after a cancel, are swallowed here and the method
-                    // returns normally.
+                    // errors are passed on. Any error after a cancel is swallowed here and the
+                    // method returns normally.
                     if (ex.RepeatAttempt && !packet.Cancel())
                     {
                         if (i + 1 < AttempsCount)
@@ -1037,8 +1037,10 @@ namespace Configurator.Logic.Connection.Snap
                         else
                             throw;
                     }
-                    else
+                    else if (packet.Cancel())
                         break;
+                    else
+                        throw;
                 }
                 break;
             }
