@@ -128,6 +128,7 @@ namespace Configurator.Logic.Device.Memory
 
             _iFirstFreeAddressInPool = otherMemory._iFirstFreeAddressInPool;
             _iLast3BlockAddress = otherMemory._iLast3BlockAddress;
+            sn_xored = otherMemory.sn_xored;
         }
 
         #endregion
@@ -773,7 +774,7 @@ namespace Configurator.Logic.Device.Memory
 
             _configHeaderNeedsRecalculation = true;
 
-            CheckCrcAndMapLength(newMap, ignoreCrcError);
+            CheckCrcAndMapLength(bOnlyBlock3 ? newMap : newMap.Skip((int)EFLASH.FIRST_BLOCK_ADDR).ToArray(), ignoreCrcError);
 
             for (int i = 0; i < newMap.Length; i++)
             {
