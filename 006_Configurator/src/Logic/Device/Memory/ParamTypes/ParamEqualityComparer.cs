@@ -1,16 +1,18 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Configurator.Logic.Device.Memory.ParamTypes
 {
     /// <summary>
-    /// Compares type, index and mask; Mask is compared by reference, so equal masks in different
-    /// arrays are not equal.
+    /// Compares type, index and mask; Mask is compared by contents, so equal masks in different
+    /// arrays are equal.
     /// </summary>
     public class ParamEqualityComparer : IEqualityComparer<Param>
     {
         public bool Equals(Param x, Param y)
         {
-            return x.Type == y.Type && x.Index == y.Index && x.Mask == y.Mask;
+            return x.Type == y.Type && x.Index == y.Index
+                && (x.Mask == y.Mask || (x.Mask != null && y.Mask != null && x.Mask.SequenceEqual(y.Mask)));
         }
         public int GetHashCode(Param p)
         {
