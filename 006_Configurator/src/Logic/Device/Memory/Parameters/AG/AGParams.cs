@@ -782,7 +782,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.AG
             {
                 byte iType = _evt_opt_conf[i].evt_type;
                 byte iNumber = _evt_opt_conf[i].evt_number;
-                int iEventTypeId = (Enum.IsDefined(typeof(LXEventType), iType)) ? (int)iType : 255;
+                int iEventTypeId = (Enum.IsDefined(typeof(LXEventType), (int)iType)) ? (int)iType : 255;
 
                 var evtId = new EventId((LXEventType)iEventTypeId, iNumber);
                 byte iTempOpt = _evt_opt_conf[i].evt_options;
