@@ -46,8 +46,8 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
         {
             for (int i = 0; i < admins.adminNumbers.Length; ++i)
             {
-                // Copies over what is already there without clearing, so a shorter number leaves
-                // the end of a longer old one in place.
+                // Clears the slot first, so a shorter number leaves nothing of a longer old one.
+                Array.Clear(admins.adminNumbers[i].phoneNumber, 0, admins.adminNumbers[i].phoneNumber.Length);
                 adminList[i].ToCharArray().CopyTo(admins.adminNumbers[i].phoneNumber, 0);
             }
         }
@@ -86,7 +86,8 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
 
         public void SetPassword(string pass)
         {
-            // Copies over what is already there without clearing, like SetAdmins.
+            // Clears what is already there before copying, like SetAdmins.
+            Array.Clear(admins.security.password, 0, admins.security.password.Length);
             pass.ToCharArray().CopyTo(admins.security.password, 0);
         }
 
