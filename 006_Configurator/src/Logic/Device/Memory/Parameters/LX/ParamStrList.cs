@@ -144,8 +144,8 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
 
         public virtual void PrepareValue()
         {
-            // Null slots still count the additional data length, so the buffer can end up larger
-            // than the bytes actually written. Only iIndex, the written length, is passed on.
+            // Null slots count the additional data length and are written as empty strings.
+            // Only iIndex, the written length, is passed on.
             int all_string_len = 0;
             for (int i = 0; i < _table.Length; i++)
                 if (_table[i] != null)
@@ -171,12 +171,11 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
 
             for (int i = 0; i < _offset.Length; i++)  // fill offsets
             {
-                // Null slots get no offset entry, so every later offset entry moves forward by 4
-                // bytes. The count field still reports every slot.
-                if (_table[i] != null)
+                // Null slots get an offset entry too and are stored as empty strings, so the
+                // entries match the count field.
                 {
                     _offset[i] = Functions.ReverseBytes(offset);
-                    offset += (uint)(_table[i].Length + getStringAddtionalDataLen());
+                    offset += (uint)((_table[i] != null ? _table[i].Length : 0) + getStringAddtionalDataLen());
                     byte[] p = Functions.ObjToBytes(_offset[i]);
                     for (int p_byte_i = 0; p_byte_i < p.Length; p_byte_i++)
                         byteTable[iIndex + p_byte_i] = p[p_byte_i];
@@ -186,13 +185,11 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
 
             for (int i = 0; i < _table.Length; i++)
             {
-                if (_table[i] != null)
                 {
-                    iIndex = SetByteTableFromString(_table[i], byteTable, iIndex);
+                    iIndex = SetByteTableFromString(_table[i] ?? new byte[0], byteTable, iIndex);
                 }
             }
-            // Passes iIndex rather than byteTable.Length, so any unused tail left by null slots is
-            // not stored.
+            // Passes iIndex, the written length.
             PrepareValue(byteTable, iIndex);
         }
 
