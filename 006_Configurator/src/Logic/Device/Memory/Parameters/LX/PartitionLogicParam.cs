@@ -90,12 +90,16 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
 
         public void PrepareValue()
         {
-            // The buffer size must match the offsets computed in the constructor, or the written
+            // The buffer size must match the partition offsets, or the written
             // offsets would point wrong.
-            byte[] bytes = new byte[2 +                      // ushort nr_of_par
-                            (4 * partition.nr_of_partition) +  // partition.nr_of_partition*uint
-                            (partition.nr_of_partition * (2 +        // ushort nr_of_and_gates +
-                                (8 * iNrOfGates)))];         // iNrOfGates * 2*int
+            int iSize = 2 +                                  // ushort nr_of_par
+                            (4 * partition.nr_of_partition);   // partition.nr_of_partition*uint
+            for (int i = 0; i < partition.nr_of_partition; i++)
+            {
+                iSize += 2 +                                 // ushort nr_of_and_gates +
+                    (8 * partition.partitionInfo[i].nr_of_and_gates); // nr_of_and_gates * 2*int
+            }
+            byte[] bytes = new byte[iSize];
             int index = 0;
 
             // The first field is a 2-byte count, and index moves forward by the size of the field
