@@ -23,7 +23,7 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
         public UserSmsConfigParam(UInt16 usNrOfEvents)
             : base(12)
         {
-            // The elements stay null after this constructor, so PrepareValue and Set throw until
+            // The elements stay null after this constructor, so PrepareValue throws until
             // every slot has been filled.
             _phone_text = new s_phone_text[usNrOfEvents];
             _offset = new UInt32[usNrOfEvents];
@@ -65,6 +65,8 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
             // An empty list leaves the event's earlier pairs unchanged; it does not clear them.
             if (aryListOfIndex.Count > 0)
             {
+                if (_phone_text[iEventIndex] == null)
+                    _phone_text[iEventIndex] = new s_phone_text();
                 _phone_text[iEventIndex].nr_of_pairs = (UInt16)aryListOfIndex.Count;
                 _phone_text[iEventIndex].pair = new PhoneNumberWithTextPair[aryListOfIndex.Count];
                 for (int i = 0; i < aryListOfIndex.Count; i++)
