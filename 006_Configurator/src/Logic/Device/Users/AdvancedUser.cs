@@ -155,7 +155,7 @@ namespace Configurator.Logic.Device.Users
         }
 
         /// <summary>
-        /// The name is padded to 32 bytes but not cut. Non-ASCII characters are written as '?'.
+        /// The name is padded or cut to 32 bytes. Non-ASCII characters are written as '?'.
         /// </summary>
         private byte[] getNameToSend()
         {
@@ -165,7 +165,7 @@ namespace Configurator.Logic.Device.Users
             {
                 toRet.Add((byte)0);   
             }
-            return toRet.ToArray();
+            return toRet.Take(AdvancedUser.UserNameSizeMax).ToArray();
         }
 
     }
