@@ -163,6 +163,7 @@ namespace Configurator.Logic.Device.Users
             {
                 // Load Code
                 int endOfCode = Array.IndexOf(rawCode, (byte)0);
+                if (endOfCode < 0) endOfCode = rawCode.Length;
                 Code = Encoding.UTF8.GetString(rawCode, 0, endOfCode);
             }
             else
@@ -237,9 +238,10 @@ namespace Configurator.Logic.Device.Users
         {
             List<byte> toRet = new List<byte>();
             toRet.AddRange(Encoding.ASCII.GetBytes(this.Code));
-            // A zero terminator always follows the code, then 0xFF fills up to 8 bytes. A code of
-            // 8 digits or more therefore makes the record longer than 8 bytes.
-            toRet.Add((byte)0);
+            // A zero terminator follows a code shorter than 8 bytes, then 0xFF fills up to 8 bytes.
+            // A code longer than 8 bytes still makes the record longer than 8 bytes.
+            if (toRet.Count < BasicUser.UserCodePasswordSizeMax)
+                toRet.Add((byte)0);
             while (toRet.Count < BasicUser.UserCodePasswordSizeMax)
             {
                 toRet.Add((byte)0xff);
