@@ -36,8 +36,8 @@ namespace Configurator.Logic.Device.Users
         }
 
         /// <summary>
-        /// Collections built without a DeviceType leave _deviceModel null. FromByteList would then
-        /// fail at its first line.
+        /// Collections built without a DeviceType leave _deviceModel null. FromByteList then
+        /// treats them as models without a memory map.
         /// </summary>
         public UsersCollection(ICollection<IUser> usersList, UserType userType)
             : base(usersList)
@@ -62,7 +62,7 @@ namespace Configurator.Logic.Device.Users
         public void FromByteList(IEnumerable<byte> usersData, bool gprsData = false)
         {
             // Memory-map models always use the basic, lenient format.
-            if (_deviceModel.Has.UsersFromMemoryMap)
+            if (_deviceModel != null && _deviceModel.Has.UsersFromMemoryMap)
                 gprsData = true;
 
             bool fOK = false;
@@ -75,7 +75,7 @@ namespace Configurator.Logic.Device.Users
                 else
                 {
                     // Data format variations: either with or without prefix
-                    fOK = FromByteListAdvanced(usersData, this._deviceModel.Caps.UsersCount);
+                    fOK = FromByteListAdvanced(usersData, _maxUsersCount);
                 }
             }
             catch (Exception)
@@ -104,7 +104,7 @@ namespace Configurator.Logic.Device.Users
             if (!fAdminAdded)
             {
                 IUser admin = UserFactory.GetUser(this._userType, 0);
-                this.Add(admin);
+                this.Insert(0, admin);
             }
             // The admin is forced to both partitions and category 1, and gets code "1111" when its
             // code is blank.
@@ -171,7 +171,7 @@ namespace Configurator.Logic.Device.Users
             try
             {
                 // get only the number of users that the device supports
-                int usersDataLength = (this._deviceModel.Caps.UsersCount * usersSize);
+                int usersDataLength = (_deviceModel != null) ? (this._deviceModel.Caps.UsersCount * usersSize) : usersData.Length;
                 // Memory-map data can be longer than the model needs, so it is cut to UsersCount
                 // records.
                 if (gprsData && (usersData.Length > usersDataLength))
