@@ -147,6 +147,10 @@ namespace Configurator.Firmware
                         }
                     }
                 }
+                if (bytesFile.Length < 1024)
+                {
+                    return false;
+                }
                 ef_header ef_header = (ef_header)Common.BytesToObj(bytesFile, typeof(ef_header), 0);
                 string def_form = new string(ef_header.format);
                 // The format field must contain "efi2". referenceKey is a fixed-size array, so the
@@ -155,7 +159,7 @@ namespace Configurator.Firmware
                 {
                     //sprawdza CRC Naglowka
                     Crc = new Crc32(bytesFile, 416, 608);
-                    if (Crc.Value == ef_header.encHeaderCrc)
+                    if (Crc.Value == ef_header.encHeaderCrc && ef_header.encryptedLen <= bytesFile.Length - 1024)
                     {
                         Crc = new Crc32(bytesFile, 1024, (int)ef_header.encryptedLen);
                         if (Crc.Value == ef_header.encryptedCrc)
@@ -188,13 +192,17 @@ namespace Configurator.Firmware
                 }
                 else
                 {
+                    if (bytesFile.Length < 1024)
+                    {
+                        return false;
+                    }
                     ef_header ef_header = (ef_header)Common.BytesToObj(bytesFile, typeof(ef_header), 0);
                     string def_form = new string(ef_header.format);
                     if (ef_header.referenceKey.Length != 0 && def_form.Contains("efi2"))
                     {
                         //sprawdza CRC Naglowka
                         ICrc Crc = new Crc32(bytesFile, 416, 608);
-                        if (Crc.Value == ef_header.encHeaderCrc)
+                        if (Crc.Value == ef_header.encHeaderCrc && ef_header.encryptedLen <= bytesFile.Length - 1024)
                         {
                             Crc = new Crc32(bytesFile, 1024, (int)ef_header.encryptedLen);
                             if (Crc.Value == ef_header.encryptedCrc)
