@@ -201,7 +201,8 @@ namespace Configurator
                 device = Functions.ReadMapFromByteStream(settings, binReader, strFile, bOnlyBlock3, bEncoded,
                                                          ref error, out sn, out firmware, ignoreCrcError);
             }
-            catch (Exception) {
+            catch (Exception e) {
+                error = LocalResource.FileAccessGeneralErrorRead.Replace("{0}", strFile).Replace("{1}", e.Message);
             }
 
             if (binReader != null)
@@ -374,6 +375,10 @@ namespace Configurator
                             decodedReadMemoryArray = new byte[bytes.Length];
                             System.Array.Copy(bytes, decodedReadMemoryArray, decodedReadMemoryArray.Length > bytes.Length ? bytes.Length : decodedReadMemoryArray.Length);
                             try {
+                                if (bEncoded)
+                                    decodedReadMemoryArray =
+                                        Decrypt(decodedReadMemoryArray, _ciperPassPhrase, _ciperSaltValue, _ciperHashAlgorithm,
+                                                _ciperPasswordIterations, _ciperInitVector, _ciperKeySize);
                                 device.SetMap(decodedReadMemoryArray, bOnlyBlock3, true);
                             }
                             catch (Exception) {
