@@ -52,7 +52,7 @@ namespace Configurator.Model.ActiveTrackBP
             Communication.SaveData(device, ref options);
             uint optionsOld = 0;
             device.GetParam(new AG_GLOBAL_OPTIONS(0), ref optionsOld);
-            uint optionsNew = options | optionsOld;
+            uint optionsNew = options;
             device.SetParam(new AG_GLOBAL_OPTIONS(optionsNew));
         }
 
@@ -195,7 +195,7 @@ namespace Configurator.Model.ActiveTrackBP
                 device.SetParam(new AG_SERVER(Server1.Address));
                 device.SetParam(new AG_PORT_NUMBER(Server1.Port));
 
-                device.SetParam(new AG_SMS(""));
+                device.SetParam(new AG_SMS(Phone));
 
                 device.SetParam(new AG_APN(APN));
                 device.SetParam(new AG_UN(UserId));
@@ -330,8 +330,9 @@ namespace Configurator.Model.ActiveTrackBP
                 device.SetParam(new AG_SMSMODE_DELAY(smsModeAfterAttempts));
                 device.SetParam(new AG_SMS_TEST_PERIOD(SmsTestEventsPeriod.Value));
 
-                // This only sets the bit and never clears it, since OR with 0 leaves options
-                // unchanged.
+                // The bit is cleared when connecting always starts with the primary server, and
+                // set otherwise.
+                options &= ~(uint)AG_GLOBAL_OPTIONS.MSK_CONNECT_NEXT;
                 options |= AlwaysStartWithPrimary ? 0 : AG_GLOBAL_OPTIONS.MSK_CONNECT_NEXT;
             }
         }
