@@ -479,9 +479,8 @@ namespace Configurator.Model.EPX
         #endregion prop
 
         /// <summary>
-        /// The periods here are raw values of 15 and 12 ten-millisecond units, not 15 minutes or 12
-        /// hours. So SwitchBackPeriod reads back as 0.15 s expressed in minutes, unlike the values
-        /// the SwitchBack and TestBackup setters produce.
+        /// The periods here default to 15 minutes and 12 hours, the same values the SwitchBack and
+        /// TestBackup setters produce.
         /// </summary>
         public void InitModel()
         {
@@ -493,8 +492,8 @@ namespace Configurator.Model.EPX
             smsResetTime = 0x00;
             mainAntenna = 0x00;
             enableSwitching = 0x00;
-            switchBackPeriod = 15;
-            testBackupPeriod = 12;
+            switchBackPeriod = Functions.MinutesToTenMiliSecond(15);
+            testBackupPeriod = Functions.HoursToTenMiliSecond(12);
         }
 
         /// <summary>
