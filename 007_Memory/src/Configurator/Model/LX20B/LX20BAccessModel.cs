@@ -199,7 +199,7 @@ namespace Configurator.Model.LX20B
       // written.
       device.SetParam(new Configurator.Logic.Device.Memory.Parameters.LX.DISCONNECT_TIMEOUT_SECONDARY(Communication.Server2.DisconnectEnabled ? Communication.Server2.Disconnect.Value : 0));
       device.SetParam(new Configurator.Logic.Device.Memory.Parameters.LX.SMSMODE_DELAY(Communication.smsModeAfterAttempts));
-      device.SetParam(new Configurator.Logic.Device.Memory.Parameters.LX.SMS_TEST_PERIOD(Communication.SmsTestEventsPeriod.Value));
+      device.SetParam(new Configurator.Logic.Device.Memory.Parameters.LX.SMS_TEST_PERIOD(Communication.SmsTestEventsPeriodEnabled ? Communication.SmsTestEventsPeriod.Value : 0));
       device.SetParam(new Configurator.Logic.Device.Memory.Parameters.LX.OPT_FAST_SMS(Communication.FastEvents));
     }
 
