@@ -190,17 +190,20 @@ namespace Configurator.Model.WX2NB
                 }
             }
 
+            private bool disconnectEnabled = true;
+
             /// <summary>
-            /// Setting this to true does nothing. Only false changes Disconnect, by zeroing it.
+            /// Setting this to true keeps Disconnect as it is. Setting false also zeroes Disconnect.
             /// </summary>
             public bool DisconnectEnabled
             {
                 get
                 {
-                    return Disconnect.Value != 0;
+                    return disconnectEnabled && Disconnect.Value != 0;
                 }
                 set
                 {
+                    disconnectEnabled = value;
                     if (!value)
                         Disconnect.Value = 0;
                 }
@@ -265,8 +268,8 @@ namespace Configurator.Model.WX2NB
             }
 
             /// <summary>
-            /// The SMS delay and SMS test period are always written as 0. The options bit is only
-            /// ORed in, never cleared.
+            /// The SMS delay and SMS test period are always written as 0. The options bit is set or
+            /// cleared to match AlwaysStartWithPrimary.
             /// </summary>
             public void SaveData(Memory.Device device, ref UInt32 options)
             {
@@ -282,6 +285,7 @@ namespace Configurator.Model.WX2NB
                 device.SetParam(new GPRS_TEST_PERIOD(TestEventsPeriod.Value));
                 device.SetParam(new SMSMODE_DELAY(0));
                 device.SetParam(new SMS_TEST_PERIOD(0));
+                options &= ~(UInt32)GLOBAL_OPTIONS.MSK_WIFI_CONNECT_NEXT;
                 options |= (AlwaysStartWithPrimary ? 0 : GLOBAL_OPTIONS.MSK_WIFI_CONNECT_NEXT);
             }
         }
@@ -344,11 +348,10 @@ namespace Configurator.Model.WX2NB
                 DataCM.SaveData(device, ref options);
             }
 
-            // Options are ORed with a fresh read of GLOBAL_OPTIONS. Bits set on the device stay
-            // set, so this save can set bits but never clear them.
+            // Options start from the GLOBAL_OPTIONS read above, so bits may be set or cleared.
             UInt32 globalOptions = 0;
             device.GetParam(new GLOBAL_OPTIONS(0), ref globalOptions);
-            UInt32 newOptions = options | globalOptions;
+            UInt32 newOptions = options;
 
             device.SetParam(new GLOBAL_OPTIONS(newOptions));
         }
