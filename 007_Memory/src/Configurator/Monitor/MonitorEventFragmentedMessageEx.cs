@@ -98,8 +98,9 @@ public class MonitorEventFragmentedMessageEx : MonitorEventEx
 
             if (m.getFragment() == getFragment() + 1)
             {
-                this.setInfo(this.GetInfo() + m.GetInfo());
+                this.setInfo(m.GetInfo());
                 this.fragment = m.getFragment();
+                this._nullCharFound = m.isNullCharFound();
                 return true;
             }
         }
