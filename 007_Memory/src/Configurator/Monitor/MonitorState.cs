@@ -193,6 +193,12 @@ namespace Configurator.Monitor
                     // The end index is derived from the length byte. For example, with the frame
                     // starting at 0 and len=20, _frameEndIdx = 0 + 22 - 1 = 21.
                     _frameEndIdx = _frameBeginIdx + (((byte)b) + 2) - 1;
+                    if (_frameEndIdx <= i)
+                    {
+                        //Длина кадра слишком мала, кадр отбрасывается.
+                        _buffer.Clear();
+                        _inFrame = false;
+                    }
                 }
                 else
                 {
