@@ -66,7 +66,7 @@ namespace Configurator.MonitoringEventTable
 			// The call events use on identifiers 51 to 53 and off identifiers 54 to 56, so each
 			// off identifier is its on identifier plus 3.
 			devEvents.Add( new event_info(GetLabel("OutgoingVoiceCall"), Resources.LocalResource.Naruszenie, Resources.LocalResource.Powrot, 0x00000010u, 51, LXEventType.ServiceOn, 0x01, 54, LXEventType.ServiceOff, 0x01));
-			devEvents.Add( new event_info(GetLabel("IncomingVoiceCall"), Resources.LocalResource.Naruszenie, Resources.LocalResource.Powrot, 0x00000010u, 53, LXEventType.ServiceOn, 0x03, 56, LXEventType.ServiceOff, 0x02));
+			devEvents.Add( new event_info(GetLabel("IncomingVoiceCall"), Resources.LocalResource.Naruszenie, Resources.LocalResource.Powrot, 0x00000010u, 53, LXEventType.ServiceOn, 0x03, 56, LXEventType.ServiceOff, 0x03));
 			devEvents.Add( new event_info(GetLabel("IncomingDataCall"), Resources.LocalResource.Naruszenie, Resources.LocalResource.Powrot, 0x00000010u, 52, LXEventType.ServiceOn, 0x02, 55, LXEventType.ServiceOff, 0x02));
 
 			devEvents.Add( new event_info(GetLabel("GSM"), Resources.LocalResource.Zalaczone, Resources.LocalResource.Wylaczone, "", "130500997", "", "FA997", 0x00010f19u, 32, LXEventType.ModemChannelOn, 0x00, 33, LXEventType.ModemChannelOff, 0x00)); // Zalaczone - Kanal GSM
