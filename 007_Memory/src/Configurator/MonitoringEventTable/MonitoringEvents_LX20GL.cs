@@ -390,7 +390,7 @@ namespace Configurator.MonitoringEventTable
                 (byte)CommunicationBits.VoiceIn,
                 56,
                 LXEventType.LX2221_ErrGSM_Stop,
-                (byte)CommunicationBits.DataIn));
+                (byte)CommunicationBits.VoiceIn));
 
             tab.Add(new event_info(
                 GetLabel("IncomingDataCall"),
