@@ -368,7 +368,7 @@ namespace Configurator
 
                     if (_threadWorkingMode != DeviceOperationType.SET_FIRMWARE && _strPIN != null && _strPIN.Length > 0)
                         UpdateStatus(LocalResource.StepCheckPIN);
-                    if (_threadWorkingMode == DeviceOperationType.SET_FIRMWARE || (_strPIN != null && _strPIN.Length == 0))
+                    if (_threadWorkingMode == DeviceOperationType.SET_FIRMWARE || _strPIN != null)
                     {
                         snapCommands.CheckPIN(_strPIN);
                         UpdateProgressBar(iCurrentProgress++);
@@ -683,7 +683,7 @@ namespace Configurator
                                         UpdateStatus(LocalResource.FirmwareMsgLoadingNewSoft);
                                         foreach (int dr in snapCommands.SendFirmware(_bytesFirmware))
                                         {
-                                            ChangeProgress.Invoke(dr);
+                                            UpdateProgressBar(dr);
                                         }
                                         UpdateStatus(LocalResource.StepModemFirmwareSwap);
                                         snapCommands.SwapFirmware();
@@ -1137,7 +1137,8 @@ namespace Configurator
                                                 string mess = " * " + LocalResource.TCPSERVER_TAKE_N_DATA_PACKET.Replace("{0}", (tmp).ToString()).Replace("{1}", LastFrameIdx.ToString());
 
                                                 UpdateStatus(mess);
-                                                SendCommandAndWaitForAnswer(GPRSStateType.GET_MEMORY_DTA, iFrameIdx++, strCommand);
+                                                if (SendCommandAndWaitForAnswer(GPRSStateType.GET_MEMORY_DTA, iFrameIdx++, strCommand))
+                                                    return;
                                             }
                                             if (!IsCancelled())
                                             {
