@@ -183,9 +183,8 @@ namespace Configurator.Tabs.ActiveTrackBP
 			// Lines up the disconnect checkbox with the loaded disconnect value: checked when the
 			// value is above zero, unchecked when it is zero.
 			num_CommDisconnect2_ValueChanged(num_CommDisconnect2, null);
-			// The attempts field for the main server is reset to its minimum after the model load,
-			// replacing the loaded value.
-			num_CommAttempts1.Value = num_CommAttempts1.Minimum;
+			// The attempts field for the main server keeps the value loaded from the model.
+			num_CommAttempts1.Value = _model.Communication.Server1.Attempts;
 			_ignoreValueChange--;
 			// These calls come after the decrement because SetDependencies returns early while the
 			// counter is above zero.
