@@ -1099,10 +1099,12 @@ namespace Configurator.Tabs.Cpx
 				}
 				else
 				{
-					// Position 1 is taken as the specific-time entry. It is raised to the
+					// The type's specific-time position is taken as the mode. The duration is raised to the
 					// per-output minimum, which the designer sets to 1 s for wired outputs and 10
 					// s for wireless outputs.
-					durationMode = 1;
+					durationMode = CPXFamily.SpecificTimeIndex[output.SelectedTypeNumeric];
+					if (durationMode < 0)
+						durationMode = 0;
 					if (outputDurationValue < CPXFamily.MinimumOutputDuration[output.Index])
 						outputDurationValue = CPXFamily.MinimumOutputDuration[output.Index];
 				}
@@ -1367,10 +1369,10 @@ namespace Configurator.Tabs.Cpx
 
 			string PartitionTemplate = monitoringResource.GetString("PartitionTemplate");
 			if (PartitionTemplate == null)
-				PartitionTemplate = "P{1}";
+				PartitionTemplate = "P{0}";
 
-			names[0] = PartitionTemplate.Replace("{1}", "1");
-			names[1] = PartitionTemplate.Replace("{1}", "2");
+			names[0] = PartitionTemplate.Replace("{0}", "1");
+			names[1] = PartitionTemplate.Replace("{0}", "2");
 
 			return names;
 		}
