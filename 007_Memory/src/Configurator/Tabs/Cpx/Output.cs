@@ -95,6 +95,7 @@ namespace Configurator.Tabs.Cpx {
 		public void InitializeTypeList () {
 			// Keep the current selection, because replacing the DataSource resets it.
 			var type = Type.SelectedIndex;
+			var value = Type.SelectedValue;
 			ArrayList typeList = new ArrayList();
 
 			foreach (OutputType.OutType outType in Enum.GetValues(typeof(OutputType.OutType)))
@@ -119,11 +120,22 @@ namespace Configurator.Tabs.Cpx {
             Type.ValueMember = "Value";
             Type.DisplayMember = "Name";
 
-            // Restoring the old index can fail when the new list is shorter, as on a wireless row.
-            // The row then falls back to the first item.
+            // The old value is restored, because positions differ between wired and wireless rows.
+            // When that value is not in the new list, the row falls back to the first item.
             try
             {
-                Type.SelectedIndex = type;
+                if (type < 0)
+                {
+                    Type.SelectedIndex = type;
+                }
+                else
+                {
+                    Type.SelectedValue = value;
+                    if (Type.SelectedIndex < 0)
+                    {
+                        Type.SelectedIndex = 0;
+                    }
+                }
             }
             catch (Exception)
             {
