@@ -129,7 +129,7 @@ namespace Configurator.Tabs.Cpx
             chkTempKeyboardLock.Checked = _DeviceModel.Has.TempKeyboardLock && ((value & CPX_SYSTEM_OPTIONS.TEMP_KEYB_LOCK_MSK) != 0);
             chkUserDuressCode.Checked = _DeviceModel.Has.UserDuressCode && ((value & CPX_SYSTEM_OPTIONS.DURESS_ENABLED) != 0);
             chkShowPartitionModeSetup((value & CPX_SYSTEM_OPTIONS.SHOW_PARTITION_ARM_MODE) != 0);
-            if (_DeviceModel.Has.WirelessDevice)
+            if (_DeviceModel.Has.DefaultsRestoralLock)
             {
                 chkDefaultsRestoralLock.Checked = ((value & CPX_SYSTEM_OPTIONS.DEFAULTS_RESTORAL_LOCK) != 0);
             }
