@@ -264,9 +264,9 @@ namespace Configurator.Tabs.LX20B
             this.chk_CommDisconnect2.Checked = this.model.Communication.Server2.DisconnectEnabled;
             this.chk_CommAlwaysStartWithPrimary.Checked = this.model.Communication.AlwaysStartWithPrimary;
 
-            // This assigns Value directly without range clamping, so a model value outside
-            // 1..65535 throws.
-            this.num_ConnSMSModeAfterAttempts.Value = this.model.Communication.SMSModeAfterAttempts;
+            // The value is set through the safe setter, so a model value outside the spin box
+            // range does not throw.
+            Functions.SafeSetNumericUpDown(this.num_ConnSMSModeAfterAttempts, this.model.Communication.SMSModeAfterAttempts);
             this.chk_CommFastEvents.Checked = this.model.Communication.FastEvents;
             Functions.SetUpDownValueAndRange(ref this.num_CommSmsTestEvents, this.model.Communication.SmsTestEventsPeriod.Minutes,
                 this.device.Properties.MinSmsTestPeriodMinutes, this.device.Properties.MaxSmsTestPeriodMinutes);
