@@ -388,7 +388,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
 
             /// <summary>
             /// Known remote controls, P300 and Rc10, are treated the same as an unknown remote:
-            /// shown in red. Their branch never changes dataValid, so validity is left as it was.
+            /// shown in red. Their branch marks the row invalid.
             /// </summary>
             private void VisitPilot(IWirelessDeviceInfo wdi)
             {
@@ -397,8 +397,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
             }
 
             /// <summary>
-            /// This branch does not set dataValid, so a remote keeps whatever validity the row had
-            /// before.
+            /// This branch sets dataValid to false, because a remote is not valid in a sensor zone.
             /// </summary>
             private void DoVisitUnknownPilot()
             {
@@ -406,6 +405,7 @@ namespace Configurator.Forms.Controls.InputsOutputs
                 context.descriptionLabel.ForeColor = Color.Red;
                 context.labelDetectorType.Text = "Pilot???";
                 context.textSerial.ForeColor = Color.Red;
+                context.dataValid = false;
             }
 
             /// <summary>
