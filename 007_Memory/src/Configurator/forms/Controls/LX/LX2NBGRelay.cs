@@ -41,6 +41,8 @@ namespace Configurator.Forms.Controls.LX
             tb_accBalanceCode.Clear();
             tb_password.Text = "0000";
             tb_UserNumber.Clear();
+            cbToggle.Checked = false;
+            cb_callbackEnable.Checked = false;
             numCloseDuration.Value = 10;
             cbPeriodic.Checked = false;
             numDays.Enabled = false;
@@ -236,7 +238,7 @@ namespace Configurator.Forms.Controls.LX
             list_Users.SelectedIndex = -1;
             // sprawdzanie czy użytkownik dostepny
 
-            Regex r = new Regex(@"^\+?(\d{1,30})*$");
+            Regex r = new Regex(@"^\+?(\d{1,30})+$");
             // Accepts an optional leading plus followed by digits. Once the list holds 500 entries
             // nothing is added, but the text box is still cleared.
             if (r.IsMatch(tb_UserNumber.Text) && !(userList.Count >= 500))
@@ -298,6 +300,11 @@ namespace Configurator.Forms.Controls.LX
                     catch (System.UnauthorizedAccessException UAe)
                     {
                         MessageBox.Show(UAe.Message);
+                        return;
+                    }
+                    catch (IOException IOe)
+                    {
+                        MessageBox.Show(IOe.Message);
                         return;
                     }
 
