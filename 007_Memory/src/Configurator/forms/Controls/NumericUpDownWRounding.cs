@@ -56,17 +56,19 @@ namespace Configurator.Forms.Controls
                 // Decimal % keeps the sign of the dividend, so with Value 7.3 and Increment 1 the
                 // remainder is 0.3 and the up step lands on 8, not 8.3.
                 decimal remainder = Value % Increment;
+                if (remainder < 0)
+                    remainder += Increment;
                 if (remainder == 0)// the value itself is already a rounded one
                     base.UpButton();
                 else
                 {
                     // Adding the gap to the next multiple snaps upward: 7.3 + (1 - 0.3) = 8. For a
-                    // negative value such as -7.3 the remainder is -0.3 and this adds 1.3, giving
-                    // -6.
+                    // negative value such as -7.3 the remainder is shifted to 0.7 and this adds 0.3,
+                    // giving -7.
                     decimal diffToAdd = Increment - remainder;
                     // Assigning base.Value skips the hidden Value setter, so the exceed colour is
                     // set only through OnValueChanged.
-                    base.Value += diffToAdd;
+                    base.Value = System.Math.Min(base.Value + diffToAdd, Maximum);
                 }
             }
             else
@@ -84,14 +86,16 @@ namespace Configurator.Forms.Controls
             if (CustRoundingEnabled)
             {
                 // For 7.3 with Increment 1 the remainder is 0.3, and subtracting it gives 7, the
-                // next lower multiple. For -7.3 it subtracts -0.3 and gives -7, which is a step
-                // up.
+                // next lower multiple. For -7.3 the remainder is shifted to 0.7 and subtracting it
+                // gives -8.
                 decimal remainder = Value % Increment;
+                if (remainder < 0)
+                    remainder += Increment;
                 if (remainder == 0) // the value itself is already a rounded one
                     base.DownButton();
                 else
                 {
-                    base.Value -= remainder;
+                    base.Value = System.Math.Max(base.Value - remainder, Minimum);
                 }
             }
             else
