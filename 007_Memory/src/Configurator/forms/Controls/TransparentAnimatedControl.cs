@@ -64,6 +64,16 @@ namespace Configurator.Forms.Controls
         {
             RecreateHandle();
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                refresher.Stop();
+                refresher.Tick -= TimerOnTick;
+                refresher.Dispose();
+            }
+            base.Dispose(disposing);
+        }
         private void TimerOnTick(object source, EventArgs e)
         {
             // Each tick recreates the handle so the transparent area is repainted before the next
