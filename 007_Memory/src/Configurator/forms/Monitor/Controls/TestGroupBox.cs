@@ -798,6 +798,8 @@ namespace Configurator.Forms.Monitor.Controls
             // name is looked up from the connection selected in the port panel.
             SerialPort serialPort = new SerialPort(Functions.getPortNameUsingConnectionName(Configurator.Forms.Monitor.MonitorFactory.frm._appSettings, (string)monitor.getPortGroupBox().cmbPorts.SelectedItem), 115200, Parity.None, 8, StopBits.One);
     
+            try
+            {
             if (serialPort.IsOpen == false) serialPort.Open();
             // Get something.
             Configurator.Logic.Connection.Snap.SnapCommands protocolcomm = new Configurator.Logic.Connection.Snap.SnapCommands(new Configurator.Logic.Connection.Snap.InputOutput.SnapSerialPort(serialPort, false));
@@ -813,8 +815,13 @@ namespace Configurator.Forms.Monitor.Controls
             {
                 protocolcomm.SetDiagnosticModeRequest();
             }
-            // The port is closed only when the steps above complete without throwing.
-            if (serialPort.IsOpen == true) serialPort.Close();
+            }
+            finally
+            {
+                // The port is closed and released whether or not the steps above throw.
+                if (serialPort.IsOpen == true) serialPort.Close();
+                serialPort.Dispose();
+            }
         }//TestMethode
     }
 }
