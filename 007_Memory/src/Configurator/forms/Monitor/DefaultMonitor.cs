@@ -447,7 +447,7 @@ namespace Configurator.Forms.Monitor
 		        DeviceCaps mastDevCaps = DeviceCapsFactory.GetDeviceCaps(mastDeviceType);
 
 		        getCommunicationGroupBox().WithEth = mastDevCaps.IsEthernetDevice;
-                getCommunicationGroupBox().WithWiFi = deviceModel.Has.WiFiModule;
+                getCommunicationGroupBox().WithWiFi = DeviceModelFactory.GetDeviceModel(mastDeviceType).Has.WiFiModule;
 
 		        // Input count is recomputed only when the product/version/serial string changes or
 		        // was empty, and only for units with at most 9 inputs. Listed newer models show
