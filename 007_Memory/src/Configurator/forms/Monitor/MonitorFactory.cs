@@ -262,7 +262,7 @@ namespace Configurator.Forms.Monitor
                 getPortGroupBox().serialPort.RtsEnable = true;
 
                 // Both threads end on their own. The receiver stops when the port closes; the
-                // display thread stops when the form closes.
+                // display thread stops when the form closes or this session's state is replaced.
                 Thread thr = new Thread(new ThreadStart(ReceiverThread));
                 thr.Start();
 
@@ -450,7 +450,8 @@ namespace Configurator.Forms.Monitor
             const int htimeOutAllowedInMilliseconds = 100;
             int timeOutAllowedInMilliseconds = htimeOutAllowedInMilliseconds;
             int logCount = 0;
-            while (!frm._isClosing)
+            MonitorState session = state;
+            while (!frm._isClosing && session != null && state == session)
             {
                 try
                 {
