@@ -130,9 +130,12 @@ namespace Configurator.Forms.Monitor
             {
                 monitor.getPortGroupBox().Enabled = enabled;
             }
-            // Runs whether or not the port box is excluded, and with a null model when none is
-            // given.
-            monitor.getPortGroupBox().PrepareForDevice(deviceModel);
+            // Runs whenever the view has a port box, whether or not it is excluded, and with a
+            // null model when none is given.
+            if (monitor.getPortGroupBox() != null)
+            {
+                monitor.getPortGroupBox().PrepareForDevice(deviceModel);
+            }
             if (monitor.getPowerGroupBox() != null)
             {
                 monitor.getPowerGroupBox().Enabled = enabled;
