@@ -16,10 +16,11 @@ namespace Configurator.Forms
             {
                 // Capture the caret before Text is replaced, because assigning Text moves it.
                 var selstart = SelectionStart;
+                var tail = TextLength - selstart - SelectionLength;
                 Text = GetStringValidate(Clipboard.GetText(), MaxLength);
-                // Put the caret after the pasted text, but never past the end when the paste was
-                // trimmed.
-                SelectionStart = System.Math.Min(TextLength, selstart + Clipboard.GetText().Length);
+                // Put the caret after the pasted text, which may have been trimmed, before the kept
+                // text that followed the selection.
+                SelectionStart = TextLength - tail;
                 return;
             }
             // Обрабатываем всё остальное без вмешательства.
@@ -44,11 +45,13 @@ namespace Configurator.Forms
         {
             var newStr = new StringBuilder(Text.Substring(0, SelectionStart) + name + Text.Substring(SelectionStart + SelectionLength));
 
-            // Trim one char at a time until the UTF-8 size fits; with maxSize 3, "aéé" (5 bytes)
-            // becomes "aé" (3).
-            while (Encoding.UTF8.GetBytes(newStr.ToString()).Length > maxSize)
+            // Trim the pasted text one char at a time until the UTF-8 size fits; with maxSize 3,
+            // pasting "aéé" (5 bytes) into an empty box gives "aé" (3).
+            var end = SelectionStart + name.Length;
+            while (Encoding.UTF8.GetBytes(newStr.ToString()).Length > maxSize && end > SelectionStart)
             {
-                newStr.Remove(newStr.Length - 1, 1);
+                newStr.Remove(end - 1, 1);
+                end--;
             }
 
             return newStr.ToString();
