@@ -377,6 +377,21 @@ namespace Configurator.Forms
         }
 
         /// <summary>
+        /// Ends any open session when the dialog closes by any route
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            isListening = false;
+            timerListening.Enabled = false;
+            if (mainFrame.serialPort.IsOpen)
+            {
+                try { DisconnectRS232(); }
+                catch (SnapException) { }
+            }
+            base.OnFormClosing(e);
+        }
+
+        /// <summary>
         /// OK is clicked
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
