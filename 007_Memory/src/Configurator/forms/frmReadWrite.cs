@@ -194,6 +194,7 @@ namespace Configurator.forms
             // them again.
             operation = READWRITEOPERATION.NONE;
             connType = Functions.ConnType.None;
+            bIsCanceled = true;
         }
 
         private void frmReadWrite_Load(object sender, EventArgs e)
