@@ -93,6 +93,7 @@ namespace Memory
             if (_nr_of_pair == 0)
             {
                 /*nu e nici o pereche*/
+                _pairs = new s_pair_t[0];
                 return;
             }
 
