@@ -610,6 +610,7 @@ namespace Memory
                     catch
                     {
                         Message("! " + number);
+                        throw;
                     }
 
                     // The phase index moves on only after the whole wireless phase, so all
