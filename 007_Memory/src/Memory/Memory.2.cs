@@ -123,6 +123,9 @@ namespace Memory
             System.Array.Copy(otherMemory._config_header.table, _config_header.table, _config_header.table.Length);
 
             memorySize = otherMemory.memorySize;
+            blockSize = otherMemory.blockSize;
+            secondBlockAddress = otherMemory.secondBlockAddress;
+            sn_xored = otherMemory.sn_xored;
             _map = new byte[memorySize];
             System.Array.Copy(otherMemory._map, _map, memorySize);
             _iFirstFreeAddressInPool = otherMemory._iFirstFreeAddressInPool;
@@ -145,8 +148,9 @@ namespace Memory
             _config_header.table = new s_ptr_tbl[_NrOfParams.Length];
             System.Array.Copy(otherMemory._config_header.table, _config_header.table, _config_header.table.Length);
 
+            sn_xored = otherMemory.sn_xored;
             _map = new byte[memorySize];
-            System.Array.Copy(otherMemory._map, _map, memorySize);
+            System.Array.Copy(otherMemory._map, _map, Math.Min(memorySize, otherMemory.memorySize));
             _iFirstFreeAddressInPool = otherMemory._iFirstFreeAddressInPool;
             _iLast3BlockAddress = otherMemory._iLast3BlockAddress;
         }
@@ -655,7 +659,7 @@ namespace Memory
                 }
                 else
                 {
-                    iSize = _iLast3BlockAddress < 1 ? _iFirstFreeAddressInPool : _iLast3BlockAddress;
+                    iSize = _iLast3BlockAddress < 1 ? _iFirstFreeAddressInPool : _iLast3BlockAddress - EFLASH.FIRST_BLOCK_ADDR;
                 }
 
                 byte[] iret = new byte[iSize];
@@ -689,7 +693,7 @@ namespace Memory
             {
                 _map[offset + i] = newMap[i];
             }
-            _iFirstFreeAddressInPool = (uint)offset + (uint)newMap.Length;
+            _iFirstFreeAddressInPool = (uint)newMap.Length;
         }
 
         /// <summary>
