@@ -83,10 +83,11 @@ namespace Memory
       public void PrepareFromValue()
       {
           _nr_of_pair = Common.GetUshortWithReverseFromByteTable(0, 2, Value);
-          // With zero pairs the previous pair array stays in place.
+          // With zero pairs the pair array is emptied.
           if (_nr_of_pair == 0)
           {
               /*nu e nici o pereche*/
+              _pairs = new s_pair_t[0];
               return;
           }
           _pairs = new s_pair_t[_nr_of_pair];
