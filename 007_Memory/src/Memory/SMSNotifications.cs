@@ -232,7 +232,7 @@ namespace Memory
                 }
             }
             // fill with non-enabled all other numbers;
-            for (int i = sphones.nr_of_pairs; i < userSMSNumber._nr_of_string; i++)
+            for (int i = 0; i < userSMSNumber._nr_of_string; i++)
             {
                 String phoneNumber = userSMSNumber.Get(i);
                 String message = " ";
@@ -241,6 +241,7 @@ namespace Memory
                 {
                     notificationList.addNumber(phoneNumber, maxEvents);
                     n = notificationList.getForNumber(phoneNumber);
+                    if (n == null) continue;
                     // The placeholder space is counted as one character even though the record is
                     // disabled.
                     Messages.replace(null, message);
