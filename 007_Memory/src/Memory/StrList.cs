@@ -64,7 +64,8 @@ namespace Memory {
 		}
 
 		/// <summary>
-		/// Returns the slot used, which is either an existing equal entry or the first free slot.
+		/// Returns the slot used, which is either an existing equal entry or the first free slot,
+		/// or -1 when no slot is free.
 		/// </summary>
 		public int Set(string strValue) {
 			return this.SetBytes(_enc.GetBytes(strValue));
@@ -80,7 +81,7 @@ namespace Memory {
 		// If element if found returns its index
 		// If element is not found then puts it where is the next free slot and returns the addr
 		public int SetBytes(byte[] byteValue) {
-			int idx = 0;
+			int idx = -1;
 			for (int i = 0; i < _table.Length; i++) {
 				if (_table[i] == null) {
 					idx = i;
@@ -90,17 +91,19 @@ namespace Memory {
 				}
 			}
 
+			if (idx < 0)
+				return -1;
 			this._table[idx] = byteValue;
 			return idx;
 		}
 
 		/// <summary>
-		/// Returns -1 when the string is absent. Every slot is decoded, including null slots.
+		/// Returns -1 when the string is absent. Null slots are skipped.
 		/// </summary>
 		public int GetIndex(string strValue) {
 			for (int i = 0; i < _table.Length; i++) {
 				String temp;
-				temp = Get(i);
+				temp = _table[i] != null ? Get(i) : null;
 				if (temp != null && temp.Equals(strValue)) {
 					return i;
 				}
@@ -127,7 +130,8 @@ namespace Memory {
 		/// Layout size is body bytes plus 2 + 4 * capacity, with each slot costing its length plus
 		/// the terminator or prefix. For example, 3 slots holding "12" and "345" and one null give
 		/// 3 + 4 + 1 = 8 body bytes and 2 + 12 = 14 header bytes, so the buffer is 22 bytes. Only
-		/// non-null slots get an offset written, so unused header and tail bytes stay zero.
+		/// non-null slots get an offset written, each at its own slot, so a null slot's offset and
+		/// the unused tail bytes stay zero.
 		/// </summary>
 		public virtual void PrepareValue() {
 			int total_length = 0;
@@ -152,13 +156,13 @@ namespace Memory {
 					iDataTable += (uint)(this._table[j].Length + getStringAddtionalDataLen());
 					Byte[] byteOffset = Common.ObjToBytes(this._offset[j]);
 					for (int i = 0; i < byteOffset.Length; i++)
-						byteValue[iIndexData + i] = byteOffset[i];
-					iIndexData += byteOffset.Length;
+						byteValue[2 + 4 * j + i] = byteOffset[i];
 				}
 			}
 
 			// Bodies must be written in the same order as the offsets above, or the offsets point
 			// at the wrong strings.
+			iIndexData = (int)(2 + (4 * this._offset.Length));
 			for (int j = 0; j < this._table.Length; j++) {
 				if (_table[j] != null) {
 					iIndexData = this.SetByteTableFromString(_table[j], byteValue, iIndexData);
