@@ -215,7 +215,7 @@ namespace Memory {
                         uint elem_offset = Common.GetUIntWithReverseFromByteTable(2 + i * 4, 4, Value);
 						
 						// Elements whose offset is 0 or too close to the end stay null.
-						if (elem_offset != 0 && elem_offset < Value.Length - 4) {	//empty items in array point to offset 0 x< Value.Length - four bytes should be number_of_elems and words_in_elem
+						if (elem_offset != 0 && elem_offset <= Value.Length - 4) {	//empty items in array point to offset 0 x<= Value.Length - four bytes should be number_of_elems and words_in_elem
 
 							ushort number_of_elems_in_elem = Common.GetUshortWithReverseFromByteTable((int)elem_offset, 2, Value);
 							ushort words_in_elem = Common.GetUshortWithReverseFromByteTable((int)elem_offset + 2, 2, Value);
