@@ -20,7 +20,7 @@ namespace Memory
         }
 
         /// <summary>
-        /// An empty list keeps the earlier pairs; the cast of each element is redundant since the
+        /// An empty list clears the earlier pairs; the cast of each element is redundant since the
         /// list is typed.
         /// </summary>
         public void Set(List<s_pair> aryListOfIndex)
@@ -36,6 +36,11 @@ namespace Memory
                     _phone_text.pair[i].PhoneNumber_idx = sPair.PhoneNumber_idx;
                     _phone_text.pair[i].text_idx = sPair.text_idx;
                 }
+            }
+            else
+            {
+                _phone_text.nr_of_pairs = 0;
+                _phone_text.pair = new s_pair[0];
             }
         }
 
