@@ -38,8 +38,8 @@ namespace ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDevic
                 }
             }
             foreach (XmlNode nodeToRemove in nodesToRemove) {
-                // The search starts at the document node and walks siblings first and first
-                // children only when no sibling is left.
+                // The search starts at the document node and walks both the siblings and the
+                // first child of every node.
                 FindNodeAndPerformActionOnIt(nodeToRemove, xmldocUrzDocelowy, node => {
                     if (node.ParentNode != null) {
                         node.ParentNode.RemoveChild(nodeToRemove);
@@ -139,7 +139,8 @@ namespace ProgramatorLX.Devices.Wireless.WirelessDeviceInfoDetails.WirelessDevic
             }
             if (startNode.NextSibling != null) {
                 FindNodeAndPerformActionOnIt(nodeToFind, startNode.NextSibling, actionToPerform);
-            } else if (startNode.FirstChild != null) {
+            }
+            if (startNode.FirstChild != null) {
                 FindNodeAndPerformActionOnIt(nodeToFind, startNode.FirstChild, actionToPerform);
             }
         }
