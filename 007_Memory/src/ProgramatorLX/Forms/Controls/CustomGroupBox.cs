@@ -63,23 +63,27 @@ namespace ProgramatorLX.Forms.Controls
             borderRect.Height -= (tSize.Height / 2);
 
             // Construct a rounder-rectangle path
-            GraphicsPath path = CreatePath(0, borderRect.Y,
-               this.Width - 1, borderRect.Height - 1, 5, true, true, true, true);
-
+            using (GraphicsPath path = CreatePath(0, borderRect.Y,
+               this.Width - 1, borderRect.Height - 1, 5, true, true, true, true))
+            using (SolidBrush fillBrush = new SolidBrush(ActualBackColor))
+            using (Pen borderPen = new Pen(BorderColor, BorderWidth))
+            {
             // Draw the background
-            e.Graphics.FillPath(new SolidBrush(ActualBackColor), path);
+            e.Graphics.FillPath(fillBrush, path);
 
            
 
             // Draw the border
-            e.Graphics.DrawPath(new Pen(BorderColor, BorderWidth), path);
+            e.Graphics.DrawPath(borderPen, path);
+            }
 
             // Draw the text
             borderRect.X += 6;
             // Fixed offsets of 6 right and 7 up place the caption over the top border line. They
             // do not follow the font size.
             borderRect.Y -= 7;
-            e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), borderRect);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+                e.Graphics.DrawString(Text, Font, textBrush, borderRect);
         }
 
         /// <summary>
