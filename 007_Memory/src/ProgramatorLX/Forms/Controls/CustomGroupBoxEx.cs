@@ -64,7 +64,7 @@ namespace ProgramatorLX.Forms.Controls
 
             // Uses x 0 and the full control width, so the left and right margins do not narrow the
             // drawn border.
-            GraphicsPath roundRect = CreatePath(0,
+            using (GraphicsPath roundRect = CreatePath(0,
                                       rect.Y,
                                       this.Width - 1,
                                       rect.Height - 1,
@@ -72,18 +72,22 @@ namespace ProgramatorLX.Forms.Controls
                                       true,
                                       true,
                                       true,
-                                      true, nameSize.Width);
+                                      true, nameSize.Width))
+            using (SolidBrush backBrush = new SolidBrush(ActualBackColor))
+            using (Pen borderPen = new Pen(BorderColor, BorderWidth))
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+            {
+                e.Graphics.FillPath(backBrush, roundRect);
 
-            e.Graphics.FillPath(new SolidBrush(ActualBackColor), roundRect);
+                e.Graphics.DrawPath(borderPen, roundRect);
 
-            e.Graphics.DrawPath(new Pen(BorderColor, BorderWidth), roundRect);
+                // The caption is offset 6 pixels right and 7 up to sit in the gap left in the top
+                // edge.
+                rect.X += 6;
+                rect.Y -= 7;
 
-            // The caption is offset 6 pixels right and 7 up to sit in the gap left in the top
-            // edge.
-            rect.X += 6;
-            rect.Y -= 7;
-
-            e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), rect);
+                e.Graphics.DrawString(Text, Font, textBrush, rect);
+            }
         }
 
         public static GraphicsPath CreatePath(float x, float y,
