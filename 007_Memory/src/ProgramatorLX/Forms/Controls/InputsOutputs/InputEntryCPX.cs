@@ -165,6 +165,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
             // can shift what that index points to. An index past the new list's end makes the
             // SelectedIndex assignment throw.
             int previousSelectedIndex = comboResponseType.SelectedIndex;
+            comboResponseType.SelectedIndexChanged -= comboResponseType_SelectedIndexChanged;
             comboResponseType.Items.Clear();
             for (int i = 0; i < 8; i++)
             {
@@ -185,9 +186,10 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
             {
                 comboResponseType.Items.Add(new ResponseTypeItem(11, resources.GetString("comboResponseType.Items11", cu)));
             }
-            // Assigning the index raises SelectedIndexChanged, which resets the delay and
-            // checkboxes in comboResponseType_SelectedIndexChanged.
+            // The handler is detached while the list is rebuilt and the index restored, so the
+            // delay and checkboxes keep their current values.
             comboResponseType.SelectedIndex = previousSelectedIndex;
+            comboResponseType.SelectedIndexChanged += comboResponseType_SelectedIndexChanged;
         }
         /// <summary>
         /// Sets the locale using specified cultureinfo.
@@ -379,6 +381,8 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
             {
                 numDelay.Enabled = true;
                 numDelay.Value = 20;
+                checkAlarmWArmed.Enabled = true;
+                checkIgnDurArm.Enabled = true;
             }
             else if (selectedId == 8)
             {
