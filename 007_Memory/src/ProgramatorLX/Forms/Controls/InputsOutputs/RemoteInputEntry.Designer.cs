@@ -108,11 +108,11 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
             // comboButton3
             // 
             this.comboButton3.FormattingEnabled = true;
-            this.comboButton1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.comboButton2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.comboButton3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.comboButton4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.comboUser.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+            this.comboButton1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboButton2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboButton3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboButton4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboUser.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboButton3.Items.AddRange(new object[] {
             resources.GetString("comboButton3.Items"),
             resources.GetString("comboButton3.Items1"),
