@@ -123,7 +123,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
                             entry = new WiLessInputEntry((int)line.LineNum + inputIdOffset);
                             if (wilessLinesNames.Count > (int)line.LineNum + inputIdOffset - 1 && ((int)line.LineNum + inputIdOffset - 1) >= 0
                                 && wilessLinesNames[(int)line.LineNum + inputIdOffset - 1] != "")
-                                (entry as WiLessInputEntry).WilessLineName((int)line.LineNum + inputIdOffset, wilessLinesNames[(int)line.LineNum]);
+                                (entry as WiLessInputEntry).WilessLineName((int)line.LineNum + inputIdOffset, wilessLinesNames[(int)line.LineNum + inputIdOffset - 1]);
                             entry.SetDeviceSerial((IWiLessDeviceInfo)line);
                         }
                         else
@@ -689,12 +689,12 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
                 if (entries[i].IsSelected)
                 {
                     selectedEntries++;
-                    selectedEntry = (WiLessInputEntry)entries[i];
+                    selectedEntry = entries[i] as WiLessInputEntry;
                 }
             }
             // Editing works only with exactly one entry selected. That entry is cast to
             // WiLessInputEntry.
-            if (selectedEntries != 1)
+            if (selectedEntries != 1 || selectedEntry == null)
             {
                 MessageBox.Show(resManager.GetString(SELECT_ONE_DEVICE_MSG));
                 return;
