@@ -49,6 +49,7 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
                 inputComboBox.SelectedItem = availiableInputs[0];
 
             Model = new WiLessInputEditEntryModel();
+            checkOkButton();
         }
 
         public WiLessInputEditEntry(int[] availiableInputs, WiLessInputEditEntryModel Model)
