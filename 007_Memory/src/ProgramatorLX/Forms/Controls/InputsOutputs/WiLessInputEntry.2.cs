@@ -171,9 +171,8 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
                 {
                     labelDetectorType.Text = resources.GetString("noType",cul);
                 }
-                // When the localized noType text is not literally "None", this branch is taken
-                // even for an unknown serial, which marks the data valid.
-                if (labelDetectorType.Text != "None")
+                // Only a serial of a known type marks the data valid.
+                if (OldCpxWiLessDevicesSerializer.CheckSerialToString(serial) != "None")
                 {
                     textSerial.ForeColor = Color.Black;
                     dataValid = true;
