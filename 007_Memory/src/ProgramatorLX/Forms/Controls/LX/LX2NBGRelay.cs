@@ -304,6 +304,11 @@ namespace ProgramatorLX.Forms.Controls.LX
                         MessageBox.Show(ex.Message);
                         return;
                     }
+                    catch (System.IO.IOException ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                     List<string> users = new List<string>();
                     int numberOfBadNumbers = 0;
                     while (!sr.EndOfStream)
