@@ -261,6 +261,10 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
                     }
                 }
             }
+            if (eventsList == eventsListFromDevice)
+            {
+                UpdateView();
+            }
         }
 
         /// <summary>
@@ -723,7 +727,7 @@ namespace ProgramatorLX.Forms.Controls.SMSNotifications
         private void dgv_SMSEvents_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewColumn c = dgv_SMSEvents.Columns[e.ColumnIndex];
-            if (c is DataGridViewComboBoxColumn)
+            if (c is DataGridViewComboBoxColumn && e.RowIndex >= 0)
             {
                 DataGridViewComboBoxCell comboCell = (DataGridViewComboBoxCell)dgv_SMSEvents[e.ColumnIndex, e.RowIndex];
                 dgv_SMSEvents.CurrentCell = comboCell;
