@@ -31,7 +31,7 @@ namespace ProgramatorLX.Forms
                      base[Key] = value; 
                 }
                 else
-                    Add(Key, value);
+                    base[Key] = value;
             }
         }
         /// <summary>
@@ -41,7 +41,7 @@ namespace ProgramatorLX.Forms
         {
             foreach (object obj in base.Values)
             {
-                if (obj.GetType().GetInterface("System.IDisposable") != null)
+                if (obj != null && obj.GetType().GetInterface("System.IDisposable") != null)
                      ((IDisposable)obj).Dispose();
             }
         }
