@@ -40,17 +40,17 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             switch (value)
             {
                 case 0:
-                    btn.Text = resManager.GetString("disarmed");
+                    btn.Text = resManager.GetString("disarmed", currentCul);
                     btn.BackColor = Color.LawnGreen;
                     break;
 
                 case 1:
-                    btn.Text = resManager.GetString("peripheralArmed");
+                    btn.Text = resManager.GetString("peripheralArmed", currentCul);
                     btn.BackColor = Color.Orange;
                     break;
 
                 case 2:
-                    btn.Text = resManager.GetString("fullArmed");
+                    btn.Text = resManager.GetString("fullArmed", currentCul);
                     btn.BackColor = Color.Red;
                     break;
             }
@@ -76,15 +76,16 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             SuspendLayout();
 
             resManager.ApplyResources(this, "$this", cul);
-            // Button texts come from resManager at the culture current when they were set, so
-            // re-running changeArming re-reads them after the switch.
-            changeArming(currentArmingValue);                       // wymuszenie zmiany wartości
 
             resManager.ApplyResources(grpArming, grpArming.Name, cul);
             foreach (Control c in tlpArming.Controls)
             {
                 resManager.ApplyResources(c, c.Name, cul);
             }
+
+            // Button texts come from resManager at the culture current when they were set, so
+            // re-running changeArming re-reads them after the switch.
+            changeArming(currentArmingValue);                       // wymuszenie zmiany wartości
 
             ResumeLayout();
         }
