@@ -108,13 +108,13 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             switch (value)
             {
                 case (uint)CommunicationGSMRangeMessages.Levels.noSignal:
-                    lblGSMRange.Text = resManager.GetString("noSignal");
+                    lblGSMRange.Text = resManager.GetString("noSignal", currentCul);
                     break;
                 case (uint)CommunicationGSMRangeMessages.Levels.signal2G:
-                    lblGSMRange.Text = resManager.GetString("signal2G");
+                    lblGSMRange.Text = resManager.GetString("signal2G", currentCul);
                     break;
                 case (uint)CommunicationGSMRangeMessages.Levels.signal3G:
-                    lblGSMRange.Text = resManager.GetString("signal3G");
+                    lblGSMRange.Text = resManager.GetString("signal3G", currentCul);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("MobileTech");
@@ -166,10 +166,17 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             this.SuspendLayout();
 
             resManager.ApplyResources(this, "$this", cul);
+            resManager.ApplyResources(this.grpPower, this.grpPower.Name, cul);
+            // Applying resources to every cell control may also reset lblGSMRange from its
+            // resource entry.
+            foreach (Control ctrl in this.tlpCommunication.Controls)
+            {
+                resManager.ApplyResources(ctrl, ctrl.Name, cul);
+            }
             // Ethernet mode wins over the signal level, matching the WithEth setter.
             if (withEth)
             {
-                lblGSMRange.Text = resManager.GetString("Ethernet");
+                lblGSMRange.Text = resManager.GetString("Ethernet", cul);
             }
             else if ( WithGSMRange == true )
             {
@@ -177,14 +184,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             }
             else
             {
-                lblGSMRange.Text = resManager.GetString("signalGSM");
-            }
-            resManager.ApplyResources(this.grpPower, this.grpPower.Name, cul);
-            // Applying resources to every cell control may also reset lblGSMRange from its
-            // resource entry.
-            foreach (Control ctrl in this.tlpCommunication.Controls)
-            {
-                resManager.ApplyResources(ctrl, ctrl.Name, cul);
+                lblGSMRange.Text = resManager.GetString("signalGSM", cul);
             }
 
             this.ResumeLayout();
