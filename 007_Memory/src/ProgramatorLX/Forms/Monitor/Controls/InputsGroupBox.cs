@@ -131,7 +131,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                         tPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 17));
                         tPanel.Controls.Add(lblRSSI,0,1);
 
-                        for(int i = 0;i < inputsCount;++i)
+                        for(int i = 0;i < MAX_VALUE;++i)
                             tPanel.Controls.Add(lblSignals[i], i + 1, 1);
 
                         // The row count is raised only after the cells are filled, so the removal
@@ -231,7 +231,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             if (index == 0)
                 return btnWilessINTMP;
 
-            if (changeToCorrectIndex(index) == -1)
+            if (changeToCorrectIndex(index) == -1 || changeToCorrectIndex(index) >= btnSignals.Count)
                 return null;
 
             return btnSignals[changeToCorrectIndex(index)];
@@ -251,14 +251,14 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             currentCul = cul;
             this.SuspendLayout();
             resManager.ApplyResources(this, "$this", cul);
-            grpInputs.Text = resManager.GetString("grpInputs");
+            grpInputs.Text = resManager.GetString("grpInputs", cul);
             // The grpInputs resource text holds {0}, {1} and {2}. They are filled with the wired
             // text, a separator only when both kinds are enabled, and the wireless text. A
             // disabled kind becomes an empty string.
-            grpInputs.Text = grpInputs.Text.Replace("{0}", withWired ? (withWireless ? resManager.GetString("wiredInputs") : resManager.GetString("inputs")) : "");
-            grpInputs.Text = grpInputs.Text.Replace("{1}", (withWired && withWireless) ? resManager.GetString("separator") : "");
-            grpInputs.Text = grpInputs.Text.Replace("{2}", withWireless ? resManager.GetString("wirelessInputs") : "");
-            lblWilessInputs.Text = resManager.GetString("lblWilessInputs.Text");            
+            grpInputs.Text = grpInputs.Text.Replace("{0}", withWired ? (withWireless ? resManager.GetString("wiredInputs", cul) : resManager.GetString("inputs", cul)) : "");
+            grpInputs.Text = grpInputs.Text.Replace("{1}", (withWired && withWireless) ? resManager.GetString("separator", cul) : "");
+            grpInputs.Text = grpInputs.Text.Replace("{2}", withWireless ? resManager.GetString("wirelessInputs", cul) : "");
+            lblWilessInputs.Text = resManager.GetString("lblWilessInputs.Text", cul);            
             resManager.ApplyResources(grpInputs, grpInputs.Name, cul);
             foreach (Control control in grpInputs.Controls)
                 resManager.ApplyResources(control, control.Name, cul);           
