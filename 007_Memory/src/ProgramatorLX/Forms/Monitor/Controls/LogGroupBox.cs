@@ -122,8 +122,9 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             {
                 // The file is opened, appended to and closed on every call, so no handle stays
                 // open between calls; a bad path or locked file throws back to the caller.
+                string fileMsg = withFileSeparator(normalMsgWithCrLf.TrimStart('\r', '\n'));
                 StreamWriter w = File.AppendText(logFileName);
-                w.Write(normalMsgWithCrLf);
+                w.Write(fileMsg);
                 w.Close();
             }
         }
@@ -293,7 +294,7 @@ namespace ProgramatorLX.Forms.Monitor.Controls
                         + ev.getDeviceTime().ToString("yyyy-MM-dd HH:mm:ss") + "." + ev.getHundreth().ToString("D2") + "   " + txt;
                     // The file line has the same time stamp followed by the CSQ value, which the
                     // on-screen line leaves out.
-                    string eventInFile = (((richLog.Text.Length == 0) && (normalCount == 0)) ? "" : Environment.NewLine)
+                    string eventInFile = ((logInFile.Length == 0) ? "" : Environment.NewLine)
                         + ev.getDeviceTime().ToString("yyyy-MM-dd HH:mm:ss") + "." + ev.getHundreth().ToString("D2") + " " + ev.getCSQ()
                         + "  " + txt;
                     // Events marked file-only get no colour or screen line and do not advance
@@ -320,8 +321,9 @@ namespace ProgramatorLX.Forms.Monitor.Controls
             {
                 if (logFileName.Length > 0)
                 {
+                    string fileText = withFileSeparator(logInFile.ToString());
                     StreamWriter w = File.AppendText(logFileName);
-                    w.Write(logInFile.ToString());
+                    w.Write(fileText);
                     w.Close();
                 }
             }
@@ -351,6 +353,14 @@ namespace ProgramatorLX.Forms.Monitor.Controls
         }
         #endregion
         #region Private methods
+        /// <summary>
+        /// Puts a newline before the text only when the log file already holds something.
+        /// </summary>
+        private string withFileSeparator(string text)
+        {
+            FileInfo fi = new FileInfo(logFileName);
+            return ((fi.Exists && fi.Length > 0) ? Environment.NewLine : "") + text;
+        }
         private void btnClearLog_Click(object sender, System.EventArgs e)
         {
             // Only the screen is cleared; the log file is left as it is.
