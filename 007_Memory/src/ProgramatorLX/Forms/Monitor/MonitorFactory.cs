@@ -174,7 +174,9 @@ namespace ProgramatorLX.Forms.Monitor
 					{
 						byte[] destBuf = new byte[getPortGroupBox().serialPort.BytesToRead];
 						
-						getPortGroupBox().serialPort.Read( destBuf, 0, destBuf.Length );
+						int readCount = getPortGroupBox().serialPort.Read( destBuf, 0, destBuf.Length );
+						if ( readCount < destBuf.Length )
+							Array.Resize( ref destBuf, readCount );
 						state.feed( destBuf );
 
 						// Drains every complete event the state can produce from the bytes fed so
