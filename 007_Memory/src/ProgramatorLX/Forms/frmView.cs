@@ -382,11 +382,10 @@ namespace ProgramatorLX.Forms {
                 if (!overbox.IntersectsWith(invalidRect)) continue;
                 DrawCellBox(i, e.Graphics, false);
 
-                // This compares the group id with the byte index, not with the hovered group.
-                // Matches are therefore incidental and decide which borders are drawn dark on
-                // repaint.
-                bool d0 = Boxes[i].groups[0].group == i;
-                bool d1 = Boxes[i].groups[1].group == i;
+                // This compares the cell's group ids with the hovered groups, so only the hovered
+                // groups' borders are drawn dark on repaint.
+                bool d0 = group0 > -1 && Boxes[i].groups[0].group == group0;
+                bool d1 = group1 > -1 && Boxes[i].groups[1].group == group1;
 
                 DrawCellGroupBorders(i, e.Graphics, d0, d1, d0, d1);
             }
