@@ -216,7 +216,7 @@ namespace ProgramatorLX
             // Group names must be unique because groups are looked up by name everywhere else;
             // only the edited item is left out of the comparison.
             foreach (ListViewItem it in lstGroupsExt.Items)
-                if (e.Item != it.Index && it.Text.Equals(e.Label))
+                if (e.Item != it.Index && it.Text.Equals(e.Label.Trim()))
                 {
                     e.CancelEdit = true;
                     return;
@@ -236,7 +236,10 @@ namespace ProgramatorLX
             // When the label had surrounding spaces, the item text is set to the trimmed value;
             // otherwise the edit keeps the label as typed.
             if (!txt.Equals(e.Label))
+            {
                 lstGroupsExt.Items[e.Item].Text = txt;
+                e.CancelEdit = true;
+            }
             // The notification entry, the group name and the SMS forwarding rules are keyed by the
             // group name, so all three must move from the old name to the new one before the views
             // are refreshed.
@@ -593,6 +596,8 @@ namespace ProgramatorLX
         }
         private void dgvSMSForwardRS232Ext_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            // Only column 2 holds message text counted in the budget.
+            if (e.ColumnIndex != 2) return;
             // The value stored in CellBeginEdit is used to swap the old message for the new one in
             // the budget.
             string strOLDValue = _LastGridStringValue;
