@@ -163,7 +163,7 @@ namespace ProgramatorLX.Model
 
             type = (byte)this.responseType;
             // Writes 0 when locking is off, which loads back as locking disabled.
-            lockCount = (byte)(this.InterlockingEnabled ? disruptions : dDisruptions);
+            lockCount = (byte)(this.InterlockingEnabled ? Disruptions : dDisruptions);
             delay = this.delay;
             sens = this.sensitivity;
             device.SetParam(new Memory.CPX_INPUT_MODE(Id, mode));
