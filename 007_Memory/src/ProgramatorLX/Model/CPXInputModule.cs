@@ -49,9 +49,11 @@ namespace ProgramatorLX.Model
 
         public void SetInput(CPXInputModel input)
         {
-            // Uses Id as the list index, so it replaces the entry after the one whose Id it
-            // carries.
-            InputList[input.Id] = input;
+            // Maps the one-based Id to its list position; wireless zones follow the 7 wired ones.
+            int index = (int)input.Id - 1;
+            if (input.GetType() == typeof(CPXWirelessInputModel))
+                index += 7;
+            InputList[index] = input;
         }
 
         /// <summary>
