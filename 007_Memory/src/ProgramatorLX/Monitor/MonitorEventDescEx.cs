@@ -36,9 +36,9 @@ namespace ProgramatorLX.Monitor
                 offset += 4;
                 board_version = Memory.Common.getLEUint(input, offset);
                 offset += 4;
-                // prog_modules is read only when the whole buffer is at least 48 bytes long. The
-                // test is on input.Length, not offset + 26, so otherwise the field stays 0.
-                if (input.Length >= 48)
+                // prog_modules is read only when the whole buffer is at least 48 bytes long and
+                // still holds 4 bytes after board_version; otherwise the field stays 0.
+                if (input.Length >= 48 && input.Length >= offset + 4)
                 {
                     prog_modules = Memory.Common.getLEUint(input, offset);
                     offset += 4;
