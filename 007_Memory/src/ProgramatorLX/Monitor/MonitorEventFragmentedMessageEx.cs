@@ -9,7 +9,7 @@ namespace ProgramatorLX.Monitor
         /// Starts as true so that a record too short to hold a fragment byte counts as complete and
         /// does not wait for continuation fragments.
         /// </summary>
-        private readonly bool _nullCharFound = true;
+        private bool _nullCharFound = true;
 
         protected byte fragment
         {
@@ -88,6 +88,7 @@ namespace ProgramatorLX.Monitor
                 {
                     setInfo(getInfo() + fragm.getInfo());
                     this.fragment = fragm.getFragment();
+                    this._nullCharFound = fragm.isNullCharFound();
                     return true;
                 }
             }
