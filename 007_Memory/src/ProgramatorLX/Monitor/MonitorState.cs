@@ -75,6 +75,7 @@ namespace ProgramatorLX.Monitor
         {
             MonitorEvent me = _meLast;
             _meLast = null;
+            _lastMessageType = MixedMessageType.NONE;
 
             return me;
         }
@@ -134,7 +135,14 @@ namespace ProgramatorLX.Monitor
                 // The byte right after the CRC is the length. Example: frame begins at index 0
                 // with length 20, so the frame ends at index 0 + 20 + 2 - 1 = 21.
                 if (idxNow == frameLenStartIdx + 1)
+                {
                     _frameEndIdx = _frameBeginIdx + b + 2 - 1;
+                    if (b < 3)
+                    {
+                        _buffer.Clear();
+                        _inFrame = false;
+                    }
+                }
                 else if (idxNow > (frameLenStartIdx + 1) && idxNow == _frameEndIdx)
                 {
 
@@ -192,10 +200,13 @@ namespace ProgramatorLX.Monitor
 
                     // Formats 0x10..0x1F are the _EX variants, which carry 12 extra bytes (batt 2,
                     // power 2, acceleration 4, status 4) before the payload. This moves the
-                    // payload offset from 10 to 22. A frame shorter than 22 bytes here makes the
-                    // reads run past the array.
+                    // payload offset from 10 to 22. A frame shorter than 22 bytes here is
+                    // dropped.
                     if (format >= 0x10 && format < 0x20)
                     {
+                        if (dta.Length < 22)
+                            return;
+
                         batt = Memory.Common.getLEUshort(dta, offset);
                         offset += 2;
 
