@@ -46,6 +46,8 @@ namespace ProgramatorLX
         public static extern IntPtr GlobalLock(IntPtr hMem);
         [DllImport("kernel32.dll")]
         public static extern bool GlobalUnlock(IntPtr hMem);
+        [DllImport("kernel32.dll")]
+        private static extern IntPtr GlobalSize(IntPtr hMem);
         /// <summary>
         /// Rebuilds a fresh PrinterSettings from the stored fields. setPrinterSettings must have
         /// filled the buffers first.
@@ -74,22 +76,22 @@ namespace ProgramatorLX
             if (this.lpDevMode != IntPtr.Zero)
             {
                 Marshal.Copy(this.buffer_devMode, 0, this.lpDevMode, this.idevMode);
-                this.ps.SetHdevmode(this.lpDevMode);
+                this.ps.SetHdevmode(this.hDevMode);
                 Marshal.PtrToStructure(this.lpDevMode, this.devMode);
             }
             // Unlocking and freeing straight after SetHdevmode relies on ps having taken its own
             // copy of the block.
-            GlobalUnlock(this.lpDevMode);
+            GlobalUnlock(this.hDevMode);
             GlobalFree(this.hDevMode);
             this.hDevNames = GlobalAlloc(0x42, this.idevNames);
             this.lpDevNames = GlobalLock(this.hDevNames);
             if (this.lpDevNames != IntPtr.Zero)
             {
                 Marshal.Copy(this.buffer_devNames, 0, this.lpDevNames, this.idevNames);
-                this.ps.SetHdevnames(this.lpDevNames);
+                this.ps.SetHdevnames(this.hDevNames);
                 Marshal.PtrToStructure(this.lpDevNames, this.devNames);
             }
-            GlobalUnlock(this.lpDevNames);
+            GlobalUnlock(this.hDevNames);
             GlobalFree(this.hDevNames);
             return this.ps;
         }
@@ -121,17 +123,17 @@ namespace ProgramatorLX
             this.idevMode = this.devMode.dmSize + this.devMode.dmDriverExtra;
             this.buffer_devMode = new byte[this.idevMode];
             Marshal.Copy(this.lpDevMode, this.buffer_devMode, 0, this.idevMode);
-            GlobalUnlock(this.lpDevMode);
+            GlobalUnlock(this.hDevMode);
             GlobalFree(this.hDevMode);
             this.hDevNames = this.ps.GetHdevnames();
             this.lpDevNames = GlobalLock(this.hDevNames);
             Marshal.PtrToStructure(this.lpDevNames, this.devNames);
-            // The DEVNAMES size comes from the managed layout (four shorts plus 100 chars), not
-            // from the strings it points into.
-            this.idevNames = Marshal.SizeOf(this.devNames);
+            // The DEVNAMES size comes from the native block, so it covers the strings it
+            // points into.
+            this.idevNames = (int) GlobalSize(this.hDevNames);
             this.buffer_devNames = new byte[this.idevNames];
             Marshal.Copy(this.lpDevNames, this.buffer_devNames, 0, this.idevNames);
-            GlobalUnlock(this.lpDevNames);
+            GlobalUnlock(this.hDevNames);
             GlobalFree(this.hDevNames);
         }
 
