@@ -1037,7 +1037,8 @@ namespace ProgramatorLX
                                             String text2 = " * " + frmProgLX.ResourceConstans.TCPSERVER_TAKE_N_DATA_PACKET.Replace("{0}", x.ToString()).Replace("{1}", iMaxFrame.ToString());
 
                                             UpdateStatus(text2);
-                                            SendCommandAndWaitForAnswer(GPRSStateType.GET_MEMORY_DTA, iSendCommandIndex++, strCMD);
+                                            if (SendCommandAndWaitForAnswer(GPRSStateType.GET_MEMORY_DTA, iSendCommandIndex++, strCMD))
+                                                return;
                                         }
 
                                         for (i = 0; i < iMaxFrame; i++)
@@ -1288,13 +1289,15 @@ namespace ProgramatorLX
                                 strCMD = GPRSXMLCmd.XmlRequest_SetData(iSendCommandIndex, iSendCommandIndex, this._gprs.AnalyzerName, this._gprs.DeviceType, this._gprs.SerialNumber, startWriteAddress, endWriteAddress, _bytesFirmware, bIsLast ? (byte)6 : (byte)2, out strSrc, _DeviceSRC);
 
                                 //wysyłanie paczki danych
-                                if (SendCommandAndWaitForAnswer(GPRSStateType.SET_FIRMWARE, iSendCommandIndex++, strCMD))
+                                _tcpServerDoRepeat = false;
+                                if (SendCommandAndWaitForAnswer(GPRSStateType.SET_FIRMWARE, iSendCommandIndex++, strCMD) || _tcpServerDoRepeat)
                                 {
                                     //jeżeli wymagane powtórzenie
                                     if (_tcpServerDoRepeat && !_bTerminate)
                                     {
+                                        _tcpServerDoRepeat = false;
                                         UpdateStatus(" - REPEAT " + frmProgLX.ResourceConstans.TCPSERVER_FIRMWARE_N_DATA_PACKET.Replace("{0}", (iFrameIdx + 1).ToString()).Replace("{1}", iMaxFrame.ToString()));
-                                        if (SendCommandAndWaitForAnswer(GPRSStateType.SET_FIRMWARE, iSendCommandIndex++, strCMD))
+                                        if (SendCommandAndWaitForAnswer(GPRSStateType.SET_FIRMWARE, iSendCommandIndex++, strCMD) || _tcpServerDoRepeat)
                                             return;
                                     }
                                     else
@@ -2252,6 +2255,8 @@ namespace ProgramatorLX
                     if (_threadWorkingMode == TCPServerWorkingMode.Firmware && status.ToLower().Equals("send no ack"))
                     {
                         _tcpServerDoRepeat = true;
+                        if (state.State == GPRSStateType.SET_FIRMWARE)
+                            state.anserwerReceived = true;
                         return false;
                     }
                     else if (_threadWorkingMode == TCPServerWorkingMode.History && status.ToLower().Equals("not send") && state.State == GPRSStateType.GET_FIFO_VER)
