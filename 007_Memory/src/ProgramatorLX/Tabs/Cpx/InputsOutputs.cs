@@ -407,6 +407,7 @@ namespace ProgramatorLX.Tabs.Cpx
         public void ResetInputModule(ENDeviceType type)
         {
             InputModule = new Model.CPXInputModule(type);
+            if (ctrlInputCPX != null) ctrlInputCPX.inputMod = InputModule;
         }
 
         /// <summary>
