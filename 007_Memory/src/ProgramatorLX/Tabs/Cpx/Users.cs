@@ -341,6 +341,7 @@ namespace ProgramatorLX.Tabs.Cpx
                 else if (code.Length == 0) return true;
                 else return false;                                              
             }
+            userCodes[id] = code;
             return true;
         }
 
