@@ -511,8 +511,8 @@ namespace ProgramatorLX.Tabs.EPX
         }
 
         /// <summary>
-        /// Checking the box here runs its CheckedChanged handler, which sets the value to 1. Any
-        /// value of 1 or more gets reset to 1 when it ticks the box from an unticked state.
+        /// Checking the box here runs its CheckedChanged handler, which keeps any value of 1 or
+        /// more as it is when it ticks the box from an unticked state.
         /// </summary>
         private void num_CommSmsTestEventsPeriod_ValueChanged(object sender, EventArgs e)
         {
@@ -533,14 +533,15 @@ namespace ProgramatorLX.Tabs.EPX
         }
 
         /// <summary>
-        /// Ticking sets the period to 1, and unticking sets it to 0. Together with the value
+        /// Ticking sets the period to 1 when it is below 1, and unticking sets it to 0. Together with the value
         /// handler, the checkbox and a non-zero value stay in step.
         /// </summary>
         private void cb_CommSmsTestEventsPeriod_CheckedChanged(object sender, EventArgs e)
         {
             if (cb_CommSmsTestEventsPeriod.Checked)
             {
-                num_CommSmsTestEventsPeriod.Value = 1;
+                if (num_CommSmsTestEventsPeriod.Value < 1)
+                    num_CommSmsTestEventsPeriod.Value = 1;
                 num_CommSmsTestEventsPeriod.Enabled = true;
             }
             else
@@ -551,7 +552,7 @@ namespace ProgramatorLX.Tabs.EPX
         }
 
         /// <summary>
-        /// Ticking applies a 300 default, and unticking stores 0, which the model treats as no
+        /// Ticking applies a 300 default when the value is below 1, and unticking stores 0, which the model treats as no
         /// disconnect. Setting the value re-enters the value handler, but the checked state already
         /// matches, so it stops there.
         /// </summary>
@@ -559,7 +560,8 @@ namespace ProgramatorLX.Tabs.EPX
         {
             if (cb_CommEthDisconnectAfter.Checked)
             {
-                num_CommEthDisconnect.Value = 300;
+                if (num_CommEthDisconnect.Value < 1)
+                    num_CommEthDisconnect.Value = 300;
                 num_CommEthDisconnect.Enabled = true;
             }
             else
@@ -573,7 +575,8 @@ namespace ProgramatorLX.Tabs.EPX
         {
             if (cb_CommGprsDisconnectAfter.Checked)
             {
-                num_CommGprsDisconnect.Value = 300;
+                if (num_CommGprsDisconnect.Value < 1)
+                    num_CommGprsDisconnect.Value = 300;
                 num_CommGprsDisconnect.Enabled = true;
             }
             else
