@@ -215,12 +215,14 @@ namespace ProgramatorLX.Tabs.EPX {
 		}
 
 		/// <summary>
-		/// Checking the box loads a default period of 15, which replaces any earlier value. The
+		/// Checking the box loads a default period of 15 when no period is set yet. The
 		/// change then reaches num_AntennaSwitchBack_ValueChanged, which leaves the box checked.
 		/// </summary>
 		private void cb_AntennaSwitchBack_CheckedChanged(object sender, EventArgs e) {
 			if (cb_AntennaSwitchBack.Checked) {
-				num_AntennaSwitchBack.Value = 15;
+				if (num_AntennaSwitchBack.Value < 1) {
+					num_AntennaSwitchBack.Value = 15;
+				}
 				num_AntennaSwitchBack.Enabled = true;
 			} else {
 				num_AntennaSwitchBack.Value = 0;
@@ -233,7 +235,9 @@ namespace ProgramatorLX.Tabs.EPX {
 		/// </summary>
 		private void cb_AntennaTestBackup_CheckedChanged(object sender, EventArgs e) {
 			if (cb_AntennaTestBackup.Checked) {
-				num_AntennaTestBackup.Value = 12;
+				if (num_AntennaTestBackup.Value < 1) {
+					num_AntennaTestBackup.Value = 12;
+				}
 				num_AntennaTestBackup.Enabled = true;
 			} else {
 				num_AntennaTestBackup.Value = 0;
