@@ -245,9 +245,8 @@ namespace ProgramatorLX.Tabs.Gd30v2 {
             //konfigurwacja zdalnego dostępu
             deviceRet.SetParam(new GD30V2_SERVER(txtGdAccIP.Text));
             deviceRet.SetParam(new GD30V2_PORT_NUMBER(txtGdAccServerPort.Text));
-            // The phone number is read from GD30V2_SMS in PopulateGUI but written here as
-            // GD30V2_TEST_PHONE_NUMBER.
-            deviceRet.SetParam(new GD30V2_TEST_PHONE_NUMBER(txtGdAccServerPhoneNumber.Text));
+            // The phone number is written to GD30V2_SMS, the same parameter PopulateGUI reads.
+            deviceRet.SetParam(new GD30V2_SMS(txtGdAccServerPhoneNumber.Text));
             // Every secondary-server parameter, including both repeat counts, is written only when
             // a secondary address is given. Otherwise all of them are zeroed, so the primary
             // repeat count also becomes 0 with a single server.
