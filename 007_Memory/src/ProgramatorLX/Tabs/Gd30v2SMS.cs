@@ -39,6 +39,7 @@ namespace ProgramatorLX.Tabs
             // Clears the list before PopulateGUI fills it. The input boxes are cleared as well, so
             // CreateMemory never sees text left over from an earlier load.
             dgvGD30v2SMSFw.Rows.Clear();
+            Prepare_Gd30v2SMS();
         }
 
         public void InitLocale(System.Globalization.CultureInfo cu)
@@ -85,6 +86,7 @@ namespace ProgramatorLX.Tabs
                     }
                 }
             }
+            Prepare_Gd30v2SMS();
 
         }
 
