@@ -156,21 +156,21 @@ namespace ProgramatorLX
 
         /// <summary>
         /// XmlResolver is null, so external DTDs and entities are not fetched. The writer wraps the
-        /// same stream the reader reads from.
+        /// same stream the reader reads from when that stream is writable.
         /// </summary>
         public SaxTaldera(System.IO.Stream src)
         {
             System.Xml.XmlTextReader textReader = new System.Xml.XmlTextReader(src);
             textReader.XmlResolver = null;
             this._xmlreader = textReader;
-            this._writer = new System.IO.StreamWriter(src);
+            this._writer = src.CanWrite ? new System.IO.StreamWriter(src) : new System.IO.StreamWriter(System.IO.Stream.Null);
             this._rootElement = new MyXMLElement(_writer);
             this._rootElement.SetName("xml_cs");
         }
 
         /// <summary>
-        /// The root element is pushed only on an XML declaration. A document without one leaves the
-        /// stack empty, and Peek then throws at the first attribute or child.
+        /// The root element is pushed on an XML declaration, or at the first element when the
+        /// document has no declaration.
         /// </summary>
         public void Parse(){
             if (this._elementStack.Count != 0){
@@ -185,11 +185,13 @@ namespace ProgramatorLX
                     case System.Xml.XmlNodeType.Element:
                         // RootElement
                         MyXMLElement xmlElement;
-                        // The first element is not pushed again. It reuses the root object that
-                        // the declaration already put on the stack and only renames it.
+                        // The first element reuses the root object, pushing it if no declaration
+                        // already put it on the stack, and renames it.
                         if (rootElementFound)
                         {
                             rootElementFound = false;
+                            if (this._elementStack.Count == 0)
+                                this._elementStack.Push(this._rootElement);
                             this._rootElement.SetName(this._xmlreader.Name);
                         }
                         // weiteres Element mit owner anlegen
@@ -283,7 +285,7 @@ namespace ProgramatorLX
                         break;
                 }
             }
-            // Closing the writer also closes the shared stream. The same instance cannot parse
+            // Closing the writer and reader also closes the shared stream. The same instance cannot parse
             // again, because the reader is set to null.
             this._writer.Close();
             this._xmlreader.Close();
