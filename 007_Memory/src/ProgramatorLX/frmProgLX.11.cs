@@ -1400,7 +1400,7 @@ namespace ProgramatorLX
                                 {
                                     if (voiceEventCodes0.GetSize() > evt_open_id)
                                         setDialerEventCode(cmbDialerProto1.SelectedIndex == 0, row, 1, voiceEventCodes0.Get(evt_open_id));
-                                    if (evt_close_id != evt_open_id && voiceEventCodes0.GetSize() > evt_close_id)
+                                    if (evt_close_id >= 0 && evt_close_id != evt_open_id && voiceEventCodes0.GetSize() > evt_close_id)
                                         setDialerEventCode(cmbDialerProto1.SelectedIndex == 0, row, 3, voiceEventCodes0.Get(evt_close_id));
                                 }
                                 else if (evt_open_id == -1)
@@ -1437,7 +1437,7 @@ namespace ProgramatorLX
                                 {
                                     if (voiceEventCodes1.GetSize() > evt_open_id)
                                         setDialerEventCode(cmbDialerProto2.SelectedIndex == 0, row, 1, voiceEventCodes1.Get(evt_open_id));
-                                    if (evt_close_id != evt_open_id && voiceEventCodes1.GetSize() > evt_close_id)
+                                    if (evt_close_id >= 0 && evt_close_id != evt_open_id && voiceEventCodes1.GetSize() > evt_close_id)
                                         setDialerEventCode(cmbDialerProto2.SelectedIndex == 0, row, 3, voiceEventCodes1.Get(evt_close_id));
                                 }
                                 else if (evt_open_id == -1)
