@@ -559,8 +559,9 @@ namespace ProgramatorLX
             else
             {
                 rbtOutGSMAllowChoosen.Checked = true;
-                // Rows are added without clearing the grid first, so loading twice adds the
-                // numbers twice.
+                // The grid is cleared before refilling so repeated loads do not pile up
+                // duplicates.
+                dgvPhoneOutGSMAllow.Rows.Clear();
                 for (int i = 0; i < gsmOutnum.GetSize(); i++)
                     dgvPhoneOutGSMAllow.Rows.Add(gsmOutnum.Get(i));
                 // The number 5 is passed on to enableDisableAddRemoveButtons together with the
@@ -588,6 +589,7 @@ namespace ProgramatorLX
             else
             {
                 rbtInGSMAllowChoosen.Checked = true;
+                dgvPhoneInGSMAllow.Rows.Clear();
                 for (int i = 0; i < gsmInnum.GetSize(); i++)
                     dgvPhoneInGSMAllow.Rows.Add(gsmInnum.Get(i));
                 enableDisableAddRemoveButtons(dgvPhoneInGSMAllow, 5, btnRestInGSMAllowAdd, btnRestInGSMRemoveChoosen, btnRestInGSMRemoveAll);
