@@ -769,6 +769,10 @@ namespace ProgramatorLX
 			}
 			// Second format: the same bytes are mapped again as an efi2 header; this is reached
 			// only when the first format's size or CRC checks fail.
+			if (bytesFile.Length < 1024)
+			{
+				return false;
+			}
 			frmProgLX.ef_header header = (frmProgLX.ef_header)Memory.Common.BytesToObj(bytesFile, typeof(frmProgLX.ef_header), 0);
 			string format = new string(header.format);
 			if (header.referenceKey.Length > 0 && format.Contains("efi2"))
@@ -778,7 +782,7 @@ namespace ProgramatorLX
 				// The encrypted-header CRC covers bytes 416 to 1023, and the encrypted body starts
 				// at byte 1024.
 				crc2.Update(bytesFile, 416, 608);
-				if ((long)((ulong)header.encHeaderCrc) == crc2.Value)
+				if ((long)((ulong)header.encHeaderCrc) == crc2.Value && (long)header.encryptedLen >= 0 && (long)header.encryptedLen <= (long)bytesFile.Length - 1024)
 				{
 					crc2.Reset();
 					crc2.Update(bytesFile, 1024, (int)header.encryptedLen);
