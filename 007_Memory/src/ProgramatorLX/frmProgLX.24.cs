@@ -65,6 +65,10 @@ namespace ProgramatorLX
                     }
                 }
             }
+            catch (System.Exception ex)
+            {
+                DelegateAddMessageDevCust(ex.Message);
+            }
             finally
             {
                 Cursor = Cursors.Default;
@@ -462,6 +466,7 @@ namespace ProgramatorLX
             if (_modemDevCustInputBuffer.Contains("CLIP"))
             {
                 _DevCustRingCount = 0;
+                indata = _modemDevCustInputBuffer;
 
                 // The caller number is the first quoted field after "CLIP". If the closing quote
                 // has not arrived yet, the buffer is kept so the next chunk can complete it.
@@ -493,8 +498,8 @@ namespace ProgramatorLX
                 indata = "";
             }
 
-            // After a handled CLIP or RING the buffer is cleared. Otherwise it is replaced by the
-            // latest chunk, not appended to.
+            // After a handled CLIP or RING the buffer is cleared. An unfinished CLIP keeps the
+            // whole buffer. Otherwise it is replaced by the latest chunk.
             _modemDevCustInputBuffer = indata;
         }
 
