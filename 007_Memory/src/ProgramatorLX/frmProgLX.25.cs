@@ -66,6 +66,7 @@ namespace ProgramatorLX
                     if (System.IO.File.Exists(odg.FileName))
                     {
                         IFormatter formatter = new BinaryFormatter();
+                        formatter.Binder = new DCSettingsBinder();
                         Stream stream = new FileStream(odg.FileName, FileMode.Open);
                         try
                         {
@@ -259,6 +260,29 @@ namespace ProgramatorLX
                 this.txtDevCustReadPrinterPrefix.Text = dcSettings.PrintObjPrefixLabel;
             }
         }
+        private sealed class DCSettingsBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                Type element = type;
+                while (element != null && element.IsArray)
+                {
+                    element = element.GetElementType();
+                }
+                if (element != null &&
+                    (element.Assembly == typeof(DeviceCustomizationSettings).Assembly ||
+                     element.Assembly == typeof(frmProgLX).Assembly ||
+                     element.Assembly == typeof(Point).Assembly ||
+                     element.IsPrimitive || element.IsEnum ||
+                     element == typeof(string) || element == typeof(decimal) || element == typeof(DateTime)))
+                {
+                    return type;
+                }
+                throw new SerializationException("Type not allowed in customization file: " + typeName);
+            }
+        }
+
         private void PrepareAGTabAccess()
         {
             txtAGAccIP.ForeColor = txtAGAccServerPort.ForeColor = txtAGAccServerPhoneNumber.ForeColor = Color.Black;
