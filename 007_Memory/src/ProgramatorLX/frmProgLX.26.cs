@@ -440,7 +440,7 @@ namespace ProgramatorLX
         {
             // Read-only cells outside the first column are painted as background only, which hides
             // their checkbox. Header rows (RowIndex -1) are skipped.
-            if (e.RowIndex >= 0 && e.ColumnIndex != 0 && dgvAGMonitoring.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
+            if (e.RowIndex >= 0 && e.ColumnIndex > 0 && dgvAGMonitoring.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
             {
                 e.PaintBackground(e.ClipBounds, true);
                 e.Handled = true;
