@@ -450,7 +450,7 @@ namespace ProgramatorLX
             // Turning the prealarm on while its value is 0 gives it a starting value of 5. Without
             // that, the value-changed handler would immediately uncheck it again.
             if (nudAGDeviceParamsAkcelerometrMandownPrealarm.Enabled && nudAGDeviceParamsAkcelerometrMandownPrealarm.Value == 0)
-                nudAGDeviceParamsAkcelerometrMandownPrealarm.Value = 5;
+                nudAGDeviceParamsAkcelerometrMandownPrealarm.Value = Math.Min(5m, nudAGDeviceParamsAkcelerometrMandownPrealarm.Maximum);
         }
 
         private void nudAGDeviceParamsAkcelerometrImmobilityPerid_ValueChanged(object sender, EventArgs e)
@@ -477,7 +477,7 @@ namespace ProgramatorLX
             nudAGDeviceParamsAkcelerometrTiltPrealarm.Enabled = chkAGDeviceParamsAkcelerometrTiltPrealarm.Checked && chkAGDeviceParamsAkcelerometrTILT.Checked;
             // Same rule as the MANDOWN prealarm: enabling it with a value of 0 starts it at 5.
             if (nudAGDeviceParamsAkcelerometrTiltPrealarm.Enabled && nudAGDeviceParamsAkcelerometrTiltPrealarm.Value == 0)
-                nudAGDeviceParamsAkcelerometrTiltPrealarm.Value = 5;
+                nudAGDeviceParamsAkcelerometrTiltPrealarm.Value = Math.Min(5m, nudAGDeviceParamsAkcelerometrTiltPrealarm.Maximum);
         }
 
         private void nudAGDeviceParamsAkcelerometrDeviationDeviationTime_ValueChanged(object sender, EventArgs e)
