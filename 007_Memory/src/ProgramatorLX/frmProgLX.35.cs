@@ -259,8 +259,8 @@ namespace ProgramatorLX
             ar.Add(new event_info(componentResources.GetString("CPX_EVENT_KEYPAD0_POWER_FAILURE.Text"), ResourceConstans.Zalaczone, ResourceConstans.Wylaczone, 0xF19, LXEventType.PERIPHERAL_POWER_FAILURE, 0, LXEventType.PERIPHERAL_POWER_RESTORE, 0, new EventLocalizationInfo("CPX_EVENT_KEYPAD0_POWER_FAILURE", null)));
             
             // Both wireless entries use parameter 8 with input power and input loss event types.
-            ar.Add(new event_info(componentResources.GetString("CPX_WiLess_conn.Text", ci), ResourceConstans.Zanik, ResourceConstans.Powrot, 0x100F13, LXEventType.INPUT_POWER_FAILURE, 8, LXEventType.INPUT_POWER_RESTORE, 8, new EventLocalizationInfo("CPX_WiLess_conn", null)));
-            ar.Add(new event_info(componentResources.GetString("CPX_WiLess_battery.Text", ci), ResourceConstans.Zanik, ResourceConstans.Powrot, 0x100F13, LXEventType.INPUT_LOST, 8, LXEventType.INPUT_RESTORE, 8, new EventLocalizationInfo("CPX_WiLess_battery", null)));
+            ar.Add(new event_info(componentResources.GetString("CPX_WiLess_conn.Text", ci), ResourceConstans.Zanik, ResourceConstans.Powrot, 0x100F13, LXEventType.INPUT_LOST, 8, LXEventType.INPUT_RESTORE, 8, new EventLocalizationInfo("CPX_WiLess_conn", null)));
+            ar.Add(new event_info(componentResources.GetString("CPX_WiLess_battery.Text", ci), ResourceConstans.Zanik, ResourceConstans.Powrot, 0x100F13, LXEventType.INPUT_POWER_FAILURE, 8, LXEventType.INPUT_POWER_RESTORE, 8, new EventLocalizationInfo("CPX_WiLess_battery", null)));
 
             ar.Add(new event_info(componentResources.GetString("CPX_TIME_LOST.Text"), ResourceConstans.Zalaczone, ResourceConstans.Wylaczone, 0xF11, LXEventType.NOTIFICATION, 18, LXEventType.NOTIFICATION, 18, new EventLocalizationInfo("CPX_TIME_LOST", null)));
 
