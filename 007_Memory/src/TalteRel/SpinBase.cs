@@ -172,19 +172,20 @@ namespace TalteRel {
 				// 0x00000020 == DCX_PARENTCLIP | 0x00000001 == DCX_WINDOW
 				IntPtr hdc = GetDCEx(m.HWnd, (IntPtr)1, 0x00000020 | 0x00000001);
 				if (hdc != IntPtr.Zero) {
-					Graphics g = Graphics.FromHdc(hdc);
+					using (Graphics g = Graphics.FromHdc(hdc)) {
 
-					Rectangle rect = new Rectangle(0, 0, Width, Height);
+						Rectangle rect = new Rectangle(0, 0, Width, Height);
 
-					if (Enabled) {
-						g.FillRectangle(new SolidBrush(SystemColors.Window), rect);
+						if (Enabled) {
+							g.FillRectangle(SystemBrushes.Window, rect);
+						}
+						else {
+							g.FillRectangle(SystemBrushes.Control, rect);
+						}
+
+
+						ControlPaint.DrawBorder3D(g, rect, Border3DStyle.Sunken);
 					}
-					else {
-						g.FillRectangle(new SolidBrush(SystemColors.Control), rect);
-					}
-
-
-					ControlPaint.DrawBorder3D(g, rect, Border3DStyle.Sunken);
 					m.Result = (IntPtr)1;
 					ReleaseDC(m.HWnd, hdc);
 				}
