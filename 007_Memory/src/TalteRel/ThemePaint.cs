@@ -272,7 +272,7 @@ namespace TalteRel
           {
             // Passes the managed string length, so the whole text is drawn, including any embedded
             // characters.
-            return DrawThemeText(handle, hdc, partID, stateID, text, text.Length, flags, (uint)(grayed ? 0 : 1), ref rect);
+            return DrawThemeText(handle, hdc, partID, stateID, text, text.Length, flags, (uint)(grayed ? 1 : 0), ref rect);
           }
           finally
           {
