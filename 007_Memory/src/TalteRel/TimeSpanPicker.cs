@@ -35,7 +35,7 @@ namespace TalteRel {
 
 		public TimeSpan Value {
 			get { return _value; }
-			// A rejected value raises no ValueChanged. If ChangingText is set, the text is
+			// A rejected value raises no ValueChanged. If ChangingText is not set, the text is
 			// reformatted from the kept value.
 			set {
 				if (IsValidNewValue(value)) {
@@ -46,7 +46,7 @@ namespace TalteRel {
 
 					OnValueChanged();
 				}
-				else if (ChangingText) {
+				else if (!ChangingText) {
 					UpdateEditText();
 				}
 			}
@@ -186,10 +186,16 @@ namespace TalteRel {
 					int minutes2;
 
 					if (values2.Length >= 3) {
-						days2 = Convert.ToInt32(values2[0]);
-						hours2 = Convert.ToInt32(values2[1]);
-						minutes2 = Convert.ToInt32(values2[2]);
-						return new TimeSpan(days2, hours2, minutes2, 0);
+						try {
+							days2 = Convert.ToInt32(values2[0]);
+							hours2 = Convert.ToInt32(values2[1]);
+							minutes2 = Convert.ToInt32(values2[2]);
+							return new TimeSpan(days2, hours2, minutes2, 0);
+						}
+						catch (OverflowException) {
+							TimeSpanPicker.MessageBeep(0);
+							return Value;
+						}
 					}
 					else {
 						TimeSpanPicker.MessageBeep(0);
