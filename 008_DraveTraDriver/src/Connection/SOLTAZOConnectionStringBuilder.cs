@@ -93,7 +93,7 @@ namespace DraveTra.Driver.Connection
 				}
 				else
 					throw new ArgumentException("Invalid parameter found: " + token,
-						connectionString);
+						"connectionString");
 			}
 
 		}
