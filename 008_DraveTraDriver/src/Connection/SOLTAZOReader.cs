@@ -79,10 +79,12 @@ namespace DraveTra.Driver.Connection
         internal void Close()
         {
             _engine.RequestStop();
+            Timer.Stop();
         }
 
         internal void Open()
         {
+            Timer.Start();
             _engine.openTCPConnection();
             if (_engine.isConnected())
             {
