@@ -139,7 +139,7 @@ namespace DraveTra.Driver.Connection
         public event OnConnectionLostDelegate EventOnConnectionLost;
 
         /// <summary>
-        /// shouldRun is cleared by RequestStop and by connectionLost, and is set to true again only
+        /// shouldRun is cleared by RequestStop, Close and connectionLost, and is set to true again only
         /// at the start of OpenAndParse.
         /// </summary>
         private bool disposed = false;
@@ -233,6 +233,7 @@ namespace DraveTra.Driver.Connection
         {
             // The finally block clears the references even if closing the client or stopping the
             // listener throws, so State reads Idle afterwards.
+            this.shouldRun = false;
             try
             {
                 if (this._client != null)
