@@ -109,23 +109,24 @@ namespace DraveTra.Driver.Engine
 
         private bool send(String data)
         {
+            TcpClient client = _client;
             try
             {
-                if (_client != null)
+                if (client != null)
                 {
                     // Encoding.ASCII replaces every character outside ASCII with '?' before it
                     // reaches the wire.
-                    _client.Client.Send(Encoding.ASCII.GetBytes(data));
+                    client.Client.Send(Encoding.ASCII.GetBytes(data));
                     return true;
                 }
             }
             catch (System.Net.Sockets.SocketException)
             {
-                connectionLost();
+                connectionLost(client);
             }
             catch (System.IO.IOException)
             {
-                connectionLost();
+                connectionLost(client);
             }
             // Also reached when there is no client; that path returns false without reporting a
             // connection loss.
@@ -136,13 +137,12 @@ namespace DraveTra.Driver.Engine
         /// Can run on the worker thread (parser end) or on a sending thread (failed send). Either
         /// way the parent fails every pending request.
         /// </summary>
-        private void connectionLost()
+        private void connectionLost(TcpClient client)
         {
-            if (_client != null)
-            {
-                _client.Close();
-                _client = null;
-            }
+            // Only the caller that detaches this exact client closes it and notifies the parent.
+            if (client == null || Interlocked.CompareExchange(ref _client, null, client) != client)
+                return;
+            client.Close();
             RequestStop();
             _parent.connectionLost();
         }
@@ -209,6 +209,7 @@ namespace DraveTra.Driver.Engine
         /// </summary>
         public void DoWork()
         {
+            TcpClient client = _client;
             try
             {
                 _parser = new SaxSOLTAZO();
@@ -222,7 +223,7 @@ namespace DraveTra.Driver.Engine
             }
             finally
             {
-                connectionLost();
+                connectionLost(client);
             }
         }
 
