@@ -152,7 +152,7 @@ namespace DraveTra.Driver.Engine.Sax
                 }
                 // A socket that polls readable with zero bytes available has been closed by the
                 // peer.
-                if (_client.Poll(10, SelectMode.SelectRead) && _client.Available == 0)
+                if (rlen == 0 && _client.Poll(10, SelectMode.SelectRead) && _client.Available == 0)
                 {
                     throw new IOException(); // sock has been closed.
                 }
@@ -174,12 +174,12 @@ namespace DraveTra.Driver.Engine.Sax
                 // 测试buffer中最后一个'>'的位置
                 int lastTagPos = _lastBufLen - 1;
                 // The scan stops at 1, so a '>' at position 0 never sets flag; the comparison uses
-                // index + lastTagPos because the chars are written at index onward.
+                // lastTagPos alone because count is the room left from index onward.
                 while (lastTagPos > 0)
                 {
                     if (_lastBuf[lastTagPos] == '>')
                     {
-                        if (index + lastTagPos < count)
+                        if (lastTagPos < count)
                         {
                             flag = true;
                             break;
@@ -189,7 +189,7 @@ namespace DraveTra.Driver.Engine.Sax
                 }
 
                 _lastBufPos = 0;
-                for (; _lastBufPos < rlen && (_lastBufPos + index) < count; _lastBufPos++)
+                for (; _lastBufPos < rlen && _lastBufPos < count; _lastBufPos++)
                 {
                     if (_lastBuf[_lastBufPos] == '>')
                     {
