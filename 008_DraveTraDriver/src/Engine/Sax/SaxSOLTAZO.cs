@@ -123,8 +123,8 @@ namespace DraveTra.Driver.Engine.Sax
                     long t = DateTime.UtcNow.Ticks / 10000;
                     if (t - cur > timeout)
                     {
-                        // On timeout the inner loop exits with no new node, so the switch looks at
-                        // the last node read again.
+                        // On timeout the inner loop exits with no new node, so parsing ends.
+                        _running = false;
                         break;
                     }
 
@@ -146,9 +146,12 @@ namespace DraveTra.Driver.Engine.Sax
                     case XmlNodeType.Element:
                         // The first Element after the declaration renames the root that the
                         // declaration pushed, and nothing new is pushed for it.
-                        if (isXmlDeclaration)
+                        // A later top-level message finds the stack empty and pushes the root again.
+                        if (isXmlDeclaration || _elementStack.Count == 0)
                         {
                             isXmlDeclaration = false;
+                            if (_elementStack.Count == 0)
+                                _elementStack.Push(_rootElement);
                             _rootElement.SetName(_xmlreader.Name);
                         }
                         else
