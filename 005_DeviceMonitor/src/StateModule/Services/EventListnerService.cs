@@ -374,8 +374,12 @@ namespace DeviceMonitor.StateModule.Services
         private void RefreshCultureInfo()
         {
             // Worker threads don't inherit the culture set by the app, so it is copied here for
-            // the formatted resource text.
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+            // the formatted resource text. Before any language is set there is nothing to copy.
+            var culture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+            if (culture != null)
+            {
+                Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = culture;
+            }
         }
 
         private void CheckCancellationToken()

@@ -246,7 +246,11 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 
         private void RefreshCultureInfo()
         {
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture;
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            if (culture != null)
+            {
+                Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = culture;
+            }
         }
 
         private void CheckDeviceTypeIsSupported(DeviceType deviceType)
