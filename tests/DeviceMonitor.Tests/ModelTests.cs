@@ -35,6 +35,20 @@ namespace DeviceMonitor.Tests
         }
 
         [Fact]
+        public void AnInputClearedFromItsListNoLongerReportsItsChangesThroughTheList()
+        {
+            var input = new Input(false) { State = InputState.NoInformation };
+            var inputs = new TrulyObservableCollection<Input> { input };
+            inputs.Clear();
+            var changes = 0;
+            inputs.CollectionChanged += (sender, e) => changes++;
+
+            input.State = InputState.Violation;
+
+            Assert.Equal(0, changes);
+        }
+
+        [Fact]
         public void AnUnknownLanguageShortcutIsRejected()
         {
             Assert.Throws<System.ArgumentException>(() => new LanguageService().SetLanguage("xx-XX"));
