@@ -56,5 +56,34 @@ namespace Configurator.Tests
             Assert.True(read.GetParam(new DATACALL_TIMEOUT(0), ref value));
             Assert.Equal(5u, value);
         }
+
+        [Fact]
+        public void WholeMemoryImageIsReadBackAfterItsCrcIsChecked()
+        {
+            IDeviceModel model = DeviceModelFactory.GetDeviceModel(DeviceType.LX20);
+            var memory = new MemoryMap(model);
+            memory.SetParam(new DATACALL_TIMEOUT(1234));
+            memory.PrepareMap();
+
+            var read = new MemoryMap(model);
+            read.SetMap(memory.GetMap(false), false);
+            uint value = 0;
+            Assert.True(read.GetParam(new DATACALL_TIMEOUT(0), ref value));
+            Assert.Equal(1234u, value);
+        }
+
+        [Fact]
+        public void StringListWithAFreeSlotKeepsTheStringsAfterIt()
+        {
+            var list = new StrListParam(3, 0);
+            list.Set("first", 0);
+            list.Set("third", 2);
+            list.PrepareValue();
+
+            var read = new StrListParam(3, 0) { Value = list.Value };
+            read.PrepareStrListFromValue();
+            Assert.Equal("first", read.Get(0));
+            Assert.Equal("third", read.Get(2));
+        }
     }
 }

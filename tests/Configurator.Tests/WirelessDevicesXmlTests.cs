@@ -30,5 +30,16 @@ namespace Configurator.Tests
             Assert.Equal(7u, sensor.SyncCounter);
             Assert.Equal(0x7654321u, Assert.IsType<Rc10DeviceInfo>(read.Devices[1]).Sn);
         }
+
+        [Fact]
+        public void UpdateAfterAddingKeepsADeviceOfAnotherClassOnTheSameLine()
+        {
+            var list = new WirelessDevicesListWithSnapshotVal();
+            list.Add(new Bm8000c3wDeviceInfo { Sn = 0x1234567, LineNum = 1 });
+
+            list.UpdateAfterAdding(new List<IWirelessDeviceInfo> { new Gs10DeviceInfo { Sn = 0x7654321, LineNum = 1 } });
+
+            Assert.Equal(2, list.Count);
+        }
     }
 }
