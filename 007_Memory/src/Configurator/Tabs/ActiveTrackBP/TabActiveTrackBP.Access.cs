@@ -232,8 +232,6 @@ namespace Configurator.Tabs.ActiveTrackBP
 			_model.OperatingMode.PeriodServerError.FromHoursMinutes(ud_PeriodWhenError.Value);
 			_model.Servers.Server1.Address = tb_Server1Address.Text;
 			_model.Servers.Server1.Port = tb_Server1Port.Text;
-			// The phone field is always stored as empty, because this page has no control for it.
-			_model.Servers.Phone = "";
 			_model.Servers.APN = tb_Server1Apn.Text;
 			_model.Servers.UserId = tb_Server1ApnUserId.Text;
 			_model.Servers.UserPass = tb_Server1ApnUserPass.Text;
