@@ -163,8 +163,6 @@ namespace Configurator.Tabs.LX20B
             this.MoveToTab(this.pnl_Apn1);
             this.gb_ServersApn1.SendToBack();
 
-            // Resets attempts to their minimum after the model data has been loaded.
-            this.num_CommAttempts1.Value = num_CommAttempts1.Minimum;
             _ignoreValueChange--;
             SetOtherTabs();
             this.SetDependencies();
