@@ -74,6 +74,19 @@ namespace Configurator.App.Tests
         }
 
         [Fact]
+        public void EncryptedMapFileWithoutModelNameReadsBackItsMap()
+        {
+            Functions.WriteMapToFile(file, Lx20Map("srv.example"), true, ENDeviceType.NONE, "1234567", "2.1", null);
+            string error = null, sn, firmware;
+
+            Device device = Read(true, ref error, out sn, out firmware);
+
+            Assert.Null(error);
+            Assert.Equal(ENDeviceType.LX20, device.getDeviceType());
+            Assert.Equal("srv.example", Server(device));
+        }
+
+        [Fact]
         public void MapFileWithWrongCrcIsInvalid()
         {
             byte[] map = Lx20Map("srv.example");
