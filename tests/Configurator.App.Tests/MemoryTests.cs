@@ -70,6 +70,40 @@ namespace Configurator.App.Tests
         }
 
         [Fact]
+        public void BlockFromGetMapEndsAtTheEndOfThePool()
+        {
+            // A data parameter (here a number list) is stored in the block's pool.
+            LxDevice device = BlankLx20WithServer("srv.example");
+            PERMITTED_SMS_NUMBERS numbers = new PERMITTED_SMS_NUMBERS(1);
+            numbers.Set("600100200");
+            numbers.PrepareValue();
+            device.SetParam(numbers);
+            byte[] block = device.GetMap(true);
+
+            // The header's end-of-pool field (big-endian, at byte 12) counts from the block start.
+            int end = (block[12] << 24) | (block[13] << 16) | (block[14] << 8) | block[15];
+            Assert.Equal(end, block.Length);
+        }
+
+        [Fact]
+        public void StringListWithAFreeSlotReadsBackItsStrings()
+        {
+            PERMITTED_SMS_NUMBERS numbers = new PERMITTED_SMS_NUMBERS(3);
+            numbers.Set("600100200");
+            numbers.Set("600300400");
+            numbers.PrepareValue();
+            LxDevice device = new LxDevice(ENDeviceType.LX20);
+            device.SetParam(numbers);
+
+            PERMITTED_SMS_NUMBERS read = new PERMITTED_SMS_NUMBERS(0);
+            Assert.True(device.GetParam(read));
+            read.PrepareStrListFromValue();
+
+            Assert.Equal("600100200", read.Get(0));
+            Assert.Equal("600300400", read.Get(1));
+        }
+
+        [Fact]
         public void CpxUsersKeepCodesAndPartitionsThroughExtraData()
         {
             CPXUsers users = new CPXUsers(null);
