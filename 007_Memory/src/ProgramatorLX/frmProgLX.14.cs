@@ -1617,7 +1617,7 @@ namespace ProgramatorLX
                             voice0_ev_codes.Set(
                                Functions.ConvertCID2DTMF(str),
                                id);
-                            if (id != idopp)
+                            if (idopp >= 0 && id != idopp)
                                 voice0_ev_codes.Set(
                                    Functions.ConvertCID2DTMF(str2),
                                    idopp);
@@ -1636,7 +1636,7 @@ namespace ProgramatorLX
                         {
 
                             voice0_ev_codes.Set(str, id);
-                            if (id != idopp)
+                            if (idopp >= 0 && id != idopp)
                                 voice0_ev_codes.Set(str2, idopp);
                         }
                         else if (id == -1)
@@ -1674,7 +1674,7 @@ namespace ProgramatorLX
                             voice1_ev_codes.Set(
                                Functions.ConvertCID2DTMF(str),
                                id);
-                            if (id != idopp)
+                            if (idopp >= 0 && id != idopp)
                                 voice1_ev_codes.Set(
                                    Functions.ConvertCID2DTMF(str2),
                                    idopp);
@@ -1693,7 +1693,7 @@ namespace ProgramatorLX
                         {
 
                             voice1_ev_codes.Set(str, id);
-                            if (id != idopp)
+                            if (idopp >= 0 && id != idopp)
                                 voice1_ev_codes.Set(str2, idopp);
                         }
                         else if (id == -1)
