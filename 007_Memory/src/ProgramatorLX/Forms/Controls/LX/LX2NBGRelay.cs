@@ -38,6 +38,8 @@ namespace ProgramatorLX.Forms.Controls.LX
             tb_accBalanceCode.Clear();
             tb_password.Text = "0000";
             tb_UserNumber.Clear();
+            cbToggle.Checked = false;
+            cb_callbackEnable.Checked = false;
 
             numCloseDuration.Value = 10;
             cbPeriodic.Checked = false;
@@ -238,9 +240,8 @@ namespace ProgramatorLX.Forms.Controls.LX
         {
             // The selection is cleared before the list is rebound.
             list_Users.SelectedIndex = -1;
-            // Accepts an optional leading plus followed by digits only. An empty box also matches,
-            // so an empty entry can be added.
-            System.Text.RegularExpressions.Regex ex = new System.Text.RegularExpressions.Regex("^\\+?(\\d{1,30})*$");
+            // Accepts an optional leading plus followed by digits only.
+            System.Text.RegularExpressions.Regex ex = new System.Text.RegularExpressions.Regex("^\\+?(\\d{1,30})+$");
             // At the 500 limit the input is silently ignored but still cleared.
             if (ex.IsMatch(tb_UserNumber.Text) && userList.Count < 500)
             {
