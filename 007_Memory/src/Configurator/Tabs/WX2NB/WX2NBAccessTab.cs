@@ -82,8 +82,6 @@ namespace Configurator.Tabs.WX2NB
             // The designer minimum for num_CommDisconnect2 is 70, so Value is always above 0 and
             // this call leaves chk_CommDisconnect2 checked.
             num_CommDisconnect2_ValueChanged(num_CommDisconnect2, null);
-            // Attempts are reset to their minimum of 1, replacing whatever GetModelData loaded.
-            num_CommAttempts1.Value = num_CommAttempts1.Minimum;
             tb_Server2Address_TextChanged(tb_Server2Address, null);
 
             chk_WifiWPS_CheckedChanged(null, null);
