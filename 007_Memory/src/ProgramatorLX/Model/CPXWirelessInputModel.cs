@@ -85,12 +85,12 @@ namespace ProgramatorLX.Model
             byte mode, type, lockCount;
             uint delay;
 
-            // This local hides the field; the field is read through this.disruptions below.
+            // This local hides the field; Disruptions below turns an unset count of 0 into 10.
             byte disruptions = 0; // default disruption
             mode = (byte)(this.zoneMode | (InterlockingPermanent ? modeLockMask : (byte)0));
 
             type = (byte)this.responseType;
-            lockCount = (byte)(this.InterlockingEnabled ? this.disruptions : disruptions);
+            lockCount = (byte)(this.InterlockingEnabled ? Disruptions : disruptions);
             delay = this.delay;
             device.SetParam(new CPX_WIRELESS_INPUT_MODE(Id, mode));
             device.SetParam(new CPX_WIRELESS_INPUT_TYPE(Id, type));
