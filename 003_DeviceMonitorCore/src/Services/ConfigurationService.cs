@@ -45,6 +45,11 @@ namespace DeviceMonitor.Core.Services
                 var savedData = fIleIOService.LoadData(Path);
                 // A missing, unreadable or malformed file falls through to the defaults below.
                 configuration = new JavaScriptSerializer().Deserialize(savedData, typeof(DeviceMonitor.Core.Models.Configuration)) as DeviceMonitor.Core.Models.Configuration;
+                // An empty file or JSON null deserializes to null, so the defaults are used instead.
+                if (configuration == null)
+                {
+                    ResetConfiguration();
+                }
             }
             catch
             {
