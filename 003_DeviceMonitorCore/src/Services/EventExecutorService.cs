@@ -90,10 +90,9 @@ namespace DeviceMonitor.Core.Services
         {
             try
             {
-                // State updates run asynchronously on the UI thread at ContextIdle, while the log
-                // entry below is added straight away, so the log line may appear before the view
-                // models reflect it.
-                Application.Current.Dispatcher.InvokeAsync(() =>
+                // State updates run on the UI thread at ContextIdle and are awaited, so exceptions
+                // thrown inside them reach the catch below, and the log entry follows them.
+                Application.Current.Dispatcher.Invoke(() =>
                 {
                     eventAggregator.GetEvent<EventRecievedEvent>().Publish(monitorEvent);
                     DoActionForMonitorEvent(monitorEvent);
@@ -109,8 +108,7 @@ namespace DeviceMonitor.Core.Services
             catch (Exception exception)
             {
                 // Only the two device exception types reach the caller; anything else is dropped,
-                // so the event is silently lost. Exceptions raised inside the dispatched delegate
-                // are not caught here at all.
+                // so the event is silently lost.
                 if (exception is DeviceException || exception is NewDeviceException)
                 {
                     // If exception is public throw to client for handling
