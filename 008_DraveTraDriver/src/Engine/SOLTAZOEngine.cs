@@ -60,7 +60,8 @@ namespace DraveTra.Driver.Engine
             // Poll(SelectRead) is also true when the peer has closed. So a readable socket with no
             // bytes waiting counts as disconnected, while a readable socket that has data counts
             // as connected.
-            return ((_client != null) && ((!_client.Client.Poll(10, SelectMode.SelectRead)) || ((_client.Client.Available != 0))));
+            TcpClient client = _client;
+            return ((client != null) && ((!client.Client.Poll(10, SelectMode.SelectRead)) || ((client.Client.Available != 0))));
         }
 
         public void test()
@@ -198,8 +199,9 @@ namespace DraveTra.Driver.Engine
         {
             if (_parser != null)
                 _parser.stop();
-            if (_client != null)
-                _client.Close();
+            TcpClient client = _client;
+            if (client != null)
+                client.Close();
         }
 
         /// <summary>
