@@ -78,6 +78,7 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 				{
 					foreach (var monitorEvent in this.Listen(connection))
 					{
+						this.CheckCancellationToken();
 						
 
 						this.eventExecutorService.Execute(monitorEvent);
@@ -438,7 +439,11 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 
 		private void RefreshCultureInfo()
 		{
-			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture;
+			var culture = CultureInfo.DefaultThreadCurrentCulture;
+			if (culture != null)
+			{
+				Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = culture;
+			}
 		}
 
 		private void CheckDeviceTypeIsSupported(DeviceType deviceType)

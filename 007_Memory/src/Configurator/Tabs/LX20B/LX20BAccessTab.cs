@@ -163,8 +163,6 @@ namespace Configurator.Tabs.LX20B
             this.MoveToTab(this.pnl_Apn1);
             this.gb_ServersApn1.SendToBack();
 
-            // Resets attempts to their minimum after the model data has been loaded.
-            this.num_CommAttempts1.Value = num_CommAttempts1.Minimum;
             _ignoreValueChange--;
             SetOtherTabs();
             this.SetDependencies();
@@ -264,9 +262,9 @@ namespace Configurator.Tabs.LX20B
             this.chk_CommDisconnect2.Checked = this.model.Communication.Server2.DisconnectEnabled;
             this.chk_CommAlwaysStartWithPrimary.Checked = this.model.Communication.AlwaysStartWithPrimary;
 
-            // This assigns Value directly without range clamping, so a model value outside
-            // 1..65535 throws.
-            this.num_ConnSMSModeAfterAttempts.Value = this.model.Communication.SMSModeAfterAttempts;
+            // The value is set through the safe setter, so a model value outside the spin box
+            // range does not throw.
+            Functions.SafeSetNumericUpDown(this.num_ConnSMSModeAfterAttempts, this.model.Communication.SMSModeAfterAttempts);
             this.chk_CommFastEvents.Checked = this.model.Communication.FastEvents;
             Functions.SetUpDownValueAndRange(ref this.num_CommSmsTestEvents, this.model.Communication.SmsTestEventsPeriod.Minutes,
                 this.device.Properties.MinSmsTestPeriodMinutes, this.device.Properties.MaxSmsTestPeriodMinutes);
