@@ -10,7 +10,7 @@ using Xunit;
 namespace Configurator.App.Tests
 {
     /// <summary>
-    /// The main window's jobs that need no device (issue 10), run as a user runs them: File > New of
+    /// The main window's jobs that need no device, run as a user runs them: File > New of
     /// a model (its blank template beside the program), save and open of the map file, an edited
     /// value kept, a damaged file refused, the settings file kept over a restart, a language switch.
     /// Save and Open go through the window's WriteToFile / ReadFromFile, what the Save and Open

@@ -8,7 +8,7 @@ namespace Configurator.App.Tests
     /// <summary>
     /// A serial line (stubs/SerialDevice/serial-line.sh) with the device stand-in on its device end;
     /// the program's end is Port. Dispose ends the device and the line. The test process must
-    /// preload the pty shim (LD_PRELOAD, see readme-device.md).
+    /// preload the pty shim (LD_PRELOAD, see stubs/SerialDevice/README.md).
     /// </summary>
     public sealed class SerialLine : IDisposable
     {
