@@ -1,6 +1,6 @@
 // Stand-in for the GSM modem, a device these machines lack. This file: the modem itself. In command
 // mode it answers the AT commands that the program's modem code sends (GSMModem.resync,
-// dialWithDataMode and close in 007_Memory's Connection/MODEM, and the device-customisation tab's
+// dialWithDataMode and close in ProgramatorLX's Connection/MODEM, and the device-customisation tab's
 // ATH), classified there by substrings (OK, +CPIN: READY / SIM PIN, CONNECT, BUSY, NO CARRIER,
 // ERROR, RING, CLIP). A dial to a number it can reach opens that device stand-in's line and carries
 // a data call (bytes both ways) until "+++" with a guard time of silence on each side brings back

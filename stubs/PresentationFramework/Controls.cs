@@ -1,5 +1,5 @@
 // Stand-in for WPF's PresentationFramework (System.Windows.Controls), which Mono does not have:
-// the Orientation of the saved tab layout (003 BranchModel, ConfigurationService defaults), and
+// the Orientation of the saved tab layout (DeviceMonitor.Core BranchModel, ConfigurationService defaults), and
 // Application.Current, whose dispatcher DeviceMonitor's listener and event executor call.
 [assembly: System.Reflection.AssemblyVersion("4.0.0.0")]
 

@@ -1,7 +1,7 @@
 // Stand-in for the receiver server: a server that commands other machines (alarm panels that
 // report to it over GPRS), which these machines lack. This program listens on 127.0.0.1 only,
 // answers the login challenge (CHAP-MD5) and the XML commands that the program's receiver-server
-// client sends (ProgramatorLX TCPServer with GPRSXMLCmd, read by SaxTaldera) and those of the 008
+// client sends (ProgramatorLX TCPServer with GPRSXMLCmd, read by SaxTaldera) and those of the DraveTra
 // driver (SOLTAZOConnection / SOLTAZOReader / SOLTAZOCommandHelper), each answer computed from the
 // request, its device database and the device it commands. That device is the serial-device
 // stand-in's PanelDevice (stubs/SerialDevice), held in this process: the server passes each device

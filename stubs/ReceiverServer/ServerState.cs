@@ -69,7 +69,7 @@ namespace ReceiverServer
         public DeviceLink Device;
 
         /// <summary>The attributes of its deviceEntry message (TCPServer GET_DEVICE, SET_AC_KEYS;
-        /// 008 SOLTAZODevice). The times only while connected: the driver parses them.</summary>
+        /// DraveTra SOLTAZODevice). The times only while connected: the driver parses them.</summary>
         public List<string> Entry()
         {
             List<string> a = new List<string> { "command", "deviceEntry", "type", Type, "sn", Sn, "phone", Phone, "schema", Schema,

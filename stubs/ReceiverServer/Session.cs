@@ -3,7 +3,7 @@
 // then sends <packet sq id><msg sq command .../></packet> and ends with </xml_al>; the server
 // answers in its own root <xml_cs> with <packet sq><msg sq command .../></packet>, the msg carrying
 // the sq of the request. Written from the callers: ProgramatorLX TCPServer.ThreadTask/OnElementEnd
-// with GPRSXMLCmd, SNAPInputOutputAdapter (data calls), and 008 SOLTAZOEngine/SOLTAZOReader/
+// with GPRSXMLCmd, SNAPInputOutputAdapter (data calls), and DraveTra SOLTAZOEngine/SOLTAZOReader/
 // SOLTAZOCommandHelper; the comment of each command names them.
 using System;
 using System.Collections.Generic;
@@ -89,7 +89,7 @@ namespace ReceiverServer
             string command = Get(a, "command");
             if (!_authenticated && command != "initAuth" && command != "auth")
             {
-                // TCPServer: errorCode 010 starts its login (CHECK_AUTH); the 008 driver has no
+                // TCPServer: errorCode 010 starts its login (CHECK_AUTH); the DraveTra driver has no
                 // login and reports the error.
                 Reply(sq, "command", command, "errorCode", "010", "errorDesc", "Authorization required");
                 return;
@@ -151,7 +151,7 @@ namespace ReceiverServer
         }
 
         /// <summary>getConnectorsState (TCPServer CHECK_AUTH / GET_CONNECTORS_STATE: "connector"
-        /// elements and command "connectorsState"; 008 getConnectorsState: the elements nested in
+        /// elements and command "connectorsState"; DraveTra getConnectorsState: the elements nested in
         /// the msg).</summary>
         private void ConnectorsState(string sq)
         {
@@ -162,9 +162,9 @@ namespace ReceiverServer
                 children + "</msg></packet>");
         }
 
-        /// <summary>queryDevices / queryDevicesFull type sn (TCPServer GET_DEVICE, 008 queryDevice /
+        /// <summary>queryDevices / queryDevicesFull type sn (TCPServer GET_DEVICE, DraveTra queryDevice /
         /// queryDevices): one deviceEntry msg per matching record, then one with an empty type that
-        /// ends the list (008 MultipleResults); none: errorCode 004.</summary>
+        /// ends the list (DraveTra MultipleResults); none: errorCode 004.</summary>
         private void QueryDevices(string sq, string type, string sn)
         {
             List<DeviceRecord> found = _server.Find(type, sn);
@@ -178,7 +178,7 @@ namespace ReceiverServer
             Reply(sq, "command", "deviceEntry", "type", "");
         }
 
-        /// <summary>addOrUpdateDevice (008, the device-customisation tab's write unit): the record of
+        /// <summary>addOrUpdateDevice (DraveTra, the device-customisation tab's write unit): the record of
         /// that type and serial number is made or changed with the values sent.</summary>
         private void AddOrUpdateDevice(string sq, Dictionary<string, string> a)
         {

@@ -32,7 +32,7 @@ namespace SerialDevice
         private const byte END_MARK = 0xF5;
         private static readonly DateTime TimeBase = new DateTime(2000, 1, 2);
 
-        /// <summary>--frames 006: frames laid out as DeviceMonitor's decoder (006 MonitorState) reads them.</summary>
+        /// <summary>--frames 006: frames laid out as DeviceMonitor's decoder (Configurator.Logic MonitorState) reads them.</summary>
         public static bool Frames006;
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace SerialDevice
         {
             if (Frames006)
             {
-                // As 006's MonitorState (DeviceMonitor) reads them: an event as format 0 (index, type,
+                // As Configurator.Logic's MonitorState (DeviceMonitor) reads them: an event as format 0 (index, type,
                 // number), the 12-byte status block in front of the other payloads.
                 if (format == FORMAT_EVENT_INFO_EX)
                 {

@@ -2,7 +2,7 @@
 // these machines lack). This file: the device itself, its flash image, RAM buffer, identity
 // table, clock, outputs, wireless devices and firmware, and its answer to each SNAP request.
 // Requests and answers are written from the program's callers: RSSnap.cs (main window) and
-// SnapCommands/SnapPacket_* (006); the comment of each request names them.
+// SnapCommands/SnapPacket_* (Configurator.Logic); the comment of each request names them.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -14,7 +14,7 @@ using Xunit;
 namespace Configurator.App.Tests
 {
     /// <summary>
-    /// 007_Memory/src/Configurator as the program uses it: map files and blank templates through
+    /// Configurator/Configurator as the program uses it: map files and blank templates through
     /// Functions, the CPX system-options tab, and the event history read page by page.
     /// </summary>
     public class ConfiguratorFolderTests : IDisposable

@@ -14,7 +14,7 @@ namespace Configurator.App.Tests
 {
     /// <summary>
     /// The serial protocol, the receiver-server XML, the live monitor and an AG tab of
-    /// 007_Memory/src/ProgramatorLX, through the program's own classes.
+    /// Configurator/ProgramatorLX, through the program's own classes.
     /// </summary>
     public class ProgramatorLXTests
     {

@@ -85,7 +85,7 @@ namespace DeviceMonitor.App.Tests
             Assert.False(string.IsNullOrEmpty(Environment.GetEnvironmentVariable("LD_PRELOAD")), "start the tests with stubs/SerialDevice/ptyshim.c preloaded (README)");
             var app = new AppIn();
             Line("start " + app.Folder + " " + ProgramPort);
-            // A CPX200NB (product id and version as 006 recognises them), streaming its monitor frames.
+            // A CPX200NB (product id and version as Configurator.Logic recognises them), streaming its monitor frames.
             var device = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SerialDevice.exe") + " --port " + app.Folder + "/device --peer " + ProgramPort
                 + " --monitor --interval 100 --frames 006 --info 6=00600000 --info 7=00010203") { UseShellExecute = false });
             try

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DeviceMonitor.Tests
 {
-    // The monitor events themselves (006 MonitorEvent holds WPF colours) and the brush-holding
+    // The monitor events themselves (Configurator.Logic MonitorEvent holds WPF colours) and the brush-holding
     // models cannot be loaded by Mono, so these tests stop at what the event executor hands on.
     public class ModelTests
     {
