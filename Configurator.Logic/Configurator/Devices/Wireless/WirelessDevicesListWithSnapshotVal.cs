@@ -104,9 +104,9 @@ namespace Configurator.Devices.Wireless
         private void DoSetAllLists(IEnumerable<IWirelessDeviceInfo> newList)
         {
             // The input is materialized once so that both clones come from the same sequence.
-            var xxx = newList.ToList();
-            snapshot = DeepCloneList(xxx); //clone
-            current = DeepCloneList(xxx);//clone
+            var items = newList.ToList();
+            snapshot = DeepCloneList(items); //clone
+            current = DeepCloneList(items);//clone
         }
 
         /// <summary>clone list and assign clones to snapshot</summary>
