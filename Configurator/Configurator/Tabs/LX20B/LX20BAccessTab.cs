@@ -716,27 +716,27 @@ namespace Configurator.Tabs.LX20B
                     // 3×70 on server 1 and then only 2×70 on server 2, giving 350 s.
                     while (iCounter < _ConnSMSModeAfterAttempts && iterate)
                     {
-                        int num14 = 0;
-                        int num15 = 0;
+                        int server1Attempts = 0;
+                        int server2Attempts = 0;
                         if (serv1Gprs)
                         {
-                            num14 = (int)this.num_CommAttempts1.Value;
-                            if (iCounter + num14 >= _ConnSMSModeAfterAttempts)
-                                num14 = _ConnSMSModeAfterAttempts - iCounter;
-                            calcTime += num14 * (int)this.num_CommInterval1.Value;
+                            server1Attempts = (int)this.num_CommAttempts1.Value;
+                            if (iCounter + server1Attempts >= _ConnSMSModeAfterAttempts)
+                                server1Attempts = _ConnSMSModeAfterAttempts - iCounter;
+                            calcTime += server1Attempts * (int)this.num_CommInterval1.Value;
                         }
-                        iCounter += num14;
+                        iCounter += server1Attempts;
                         if (serv2Gprs && iCounter < _ConnSMSModeAfterAttempts)
                         {
-                            num15 = (int)this.num_CommAttempts2.Value;
-                            if (iCounter + num15 >= _ConnSMSModeAfterAttempts)
-                                num15 = _ConnSMSModeAfterAttempts - iCounter;
-                            calcTime += num15 * (int)this.num_CommInterval2.Value;
+                            server2Attempts = (int)this.num_CommAttempts2.Value;
+                            if (iCounter + server2Attempts >= _ConnSMSModeAfterAttempts)
+                                server2Attempts = _ConnSMSModeAfterAttempts - iCounter;
+                            calcTime += server2Attempts * (int)this.num_CommInterval2.Value;
                         }
-                        iCounter += num15;
+                        iCounter += server2Attempts;
                         // Stops the loop when a round adds no attempts. Otherwise, with no usable
                         // mobile-data server, iCounter would never reach the threshold.
-                        if (num14 == 0 && num15 == 0)
+                        if (server1Attempts == 0 && server2Attempts == 0)
                             iterate = false;
                     }
                 }
