@@ -806,16 +806,16 @@ namespace ProgramatorLX
                     // Places the reverse and clear buttons 5 px to the left and right of the GPRS
                     // and SMS column edges. The skip-initial-state pair is centred on the middle
                     // of its column.
-                    int num2 = 5;
+                    int buttonGap = 5;
                     Rectangle columnDisplayRectangle = dgvMonitoring.GetColumnDisplayRectangle(colMonitoringGPRSOn.Index, true);
-                    btnMonitTCPUDPReverse.Left = (dgvMonitoring.Left + columnDisplayRectangle.Right) - btnMonitTCPUDPReverse.Width - num2;
-                    btnMonitTCPUDPClear.Left = (dgvMonitoring.Left + columnDisplayRectangle.Right) + num2;
-                    Rectangle rectangle3 = dgvMonitoring.GetColumnDisplayRectangle(colMonitoringSMSOn.Index, true);
-                    btnMonitSMSReverse.Left = (dgvMonitoring.Left + rectangle3.Right) - btnMonitSMSReverse.Width - num2;
-                    btnMonitSMSClear.Left = (dgvMonitoring.Left + rectangle3.Right) + num2;
-                    Rectangle rectangle5 = dgvMonitoring.GetColumnDisplayRectangle(colMonitoringSkipInitialState.Index, true);
-                    btnMonitSkipISReverse.Left = ((dgvMonitoring.Left + rectangle5.Right) - (rectangle5.Width / 2)) - btnMonitSkipISReverse.Width - num2;
-                    btnMonitSkipISClear.Left = ((dgvMonitoring.Left + rectangle5.Right) - (rectangle5.Width / 2)) + num2;
+                    btnMonitTCPUDPReverse.Left = (dgvMonitoring.Left + columnDisplayRectangle.Right) - btnMonitTCPUDPReverse.Width - buttonGap;
+                    btnMonitTCPUDPClear.Left = (dgvMonitoring.Left + columnDisplayRectangle.Right) + buttonGap;
+                    Rectangle smsColumnRect = dgvMonitoring.GetColumnDisplayRectangle(colMonitoringSMSOn.Index, true);
+                    btnMonitSMSReverse.Left = (dgvMonitoring.Left + smsColumnRect.Right) - btnMonitSMSReverse.Width - buttonGap;
+                    btnMonitSMSClear.Left = (dgvMonitoring.Left + smsColumnRect.Right) + buttonGap;
+                    Rectangle skipInitialStateColumnRect = dgvMonitoring.GetColumnDisplayRectangle(colMonitoringSkipInitialState.Index, true);
+                    btnMonitSkipISReverse.Left = ((dgvMonitoring.Left + skipInitialStateColumnRect.Right) - (skipInitialStateColumnRect.Width / 2)) - btnMonitSkipISReverse.Width - buttonGap;
+                    btnMonitSkipISClear.Left = ((dgvMonitoring.Left + skipInitialStateColumnRect.Right) - (skipInitialStateColumnRect.Width / 2)) + buttonGap;
                 }
                 this._intabControl_SelectedIndexChanged = false;
             }
