@@ -640,13 +640,13 @@ namespace ProgramatorLX
                 {
                     for (int j = 0; j < control.Controls.Count; j++)
                     {
-                        Control control2 = control.Controls[j];
-                        if ((control2 is TextBox) && ((control2.Tag != null) && control2.Tag.ToString().Equals(tag)))
+                        Control childControl = control.Controls[j];
+                        if ((childControl is TextBox) && ((childControl.Tag != null) && childControl.Tag.ToString().Equals(tag)))
                         {
-                            control2.Enabled = checkBox.Checked;
+                            childControl.Enabled = checkBox.Checked;
                             if (!checkBox.Checked)
                             {
-                                control2.Text = "";
+                                childControl.Text = "";
                             }
                             this.RefreshSMSTableNew();
                             return;
