@@ -55,21 +55,19 @@ namespace ProgramatorLX
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             base.OnPrintPage(e);
-            // width starts as the printable height and num2 as the printable width. The names only
-            // match after the landscape swap.
-            int width = (e.PageSettings.PaperSize.Height - e.PageSettings.Margins.Top) - e.PageSettings.Margins.Bottom;
-            int num2 = (e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left) - e.PageSettings.Margins.Right;
+            int layoutHeight = (e.PageSettings.PaperSize.Height - e.PageSettings.Margins.Top) - e.PageSettings.Margins.Bottom;
+            int layoutWidth = (e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left) - e.PageSettings.Margins.Right;
             int x = e.PageSettings.Margins.Left;
             int y = e.PageSettings.Margins.Top;
             // Reads the document's DefaultPageSettings, not e.PageSettings. The margins and paper
             // size above come from e, so the two must agree.
             if (DefaultPageSettings.Landscape)
             {
-                int num5 = width;
-                width = num2;
-                num2 = num5;
+                int swap = layoutHeight;
+                layoutHeight = layoutWidth;
+                layoutWidth = swap;
             }
-            RectangleF layoutRectangle = new RectangleF((float) x, (float) y, (float) num2, (float) width);
+            RectangleF layoutRectangle = new RectangleF((float) x, (float) y, (float) layoutWidth, (float) layoutHeight);
             // LineLimit stops partly visible lines from being drawn, so any text that does not fit
             // is cut off rather than clipped mid-line.
             StringFormat format = new StringFormat(StringFormatFlags.LineLimit);
