@@ -64,13 +64,13 @@ namespace ProgramatorLX
 
         private void cmbexIOPart1ArmInput_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string item = cmbexIOPart1ArmInput.SelectedItem != null ? cmbexIOPart1ArmInput.SelectedItem.ToString() : "";
-            string item2 = cmbexIOPart2ArmInput.SelectedItem != null ? cmbexIOPart2ArmInput.SelectedItem.ToString() : "";
+            string part1ArmInput = cmbexIOPart1ArmInput.SelectedItem != null ? cmbexIOPart1ArmInput.SelectedItem.ToString() : "";
+            string part2ArmInput = cmbexIOPart2ArmInput.SelectedItem != null ? cmbexIOPart2ArmInput.SelectedItem.ToString() : "";
 
             // Rebuilt from scratch on every change: partition 2 may not pick the input already
             // used for arming partition 1, nor any input checked in either partition's list.
             cmbexIOPart2ArmInput.DisabledItems.Clear();
-            if (item.Length > 0) cmbexIOPart2ArmInput.DisabledItems.Add(item);
+            if (part1ArmInput.Length > 0) cmbexIOPart2ArmInput.DisabledItems.Add(part1ArmInput);
             foreach (CheckedListBoxEx.CheckedListBoxItem it in chklstIOPart1Inputs.CheckedItems)
                 cmbexIOPart2ArmInput.DisabledItems.Add(it.Text);
             foreach (CheckedListBoxEx.CheckedListBoxItem it in chklstIOPart2Inputs.CheckedItems)
@@ -78,7 +78,7 @@ namespace ProgramatorLX
 
             // Partition 1 controls are usable only while a partition 1 arm input is chosen; an
             // empty selection disables its input lists and delay options.
-            chklstIOPart1Inputs.Enabled = chklstIOPart1InputsDelayed.Enabled = chkIOPart1ArmDelay.Enabled = chkIOPart1DisarmDelay.Enabled = item.Length > 0;
+            chklstIOPart1Inputs.Enabled = chklstIOPart1InputsDelayed.Enabled = chkIOPart1ArmDelay.Enabled = chkIOPart1DisarmDelay.Enabled = part1ArmInput.Length > 0;
             // A delay value is editable only when its checkbox is both enabled and checked, so
             // losing the arm input also locks the delay fields.
             nudIOPart1ArmDelay.Enabled = chkIOPart1ArmDelay.Enabled && chkIOPart1ArmDelay.Checked;
@@ -88,8 +88,8 @@ namespace ProgramatorLX
             // partition and the inputs already assigned to partition 2, so one input never belongs
             // to both partitions.
             chklstIOPart1Inputs.setItemsEnabled(true);
-            chklstIOPart1Inputs.setItemEnabled(item, false);
-            chklstIOPart1Inputs.setItemEnabled(item2, false);
+            chklstIOPart1Inputs.setItemEnabled(part1ArmInput, false);
+            chklstIOPart1Inputs.setItemEnabled(part2ArmInput, false);
             foreach (CheckedListBoxEx.CheckedListBoxItem it in chklstIOPart2Inputs.CheckedItems)
                 chklstIOPart1Inputs.setItemEnabled(it.Text, false);
 
@@ -103,8 +103,8 @@ namespace ProgramatorLX
             // The same exclusion is applied in the other direction, so inputs checked in partition
             // 1 cannot be picked for partition 2.
             chklstIOPart2Inputs.setItemsEnabled(true);
-            chklstIOPart2Inputs.setItemEnabled(item, false);
-            chklstIOPart2Inputs.setItemEnabled(item2, false);
+            chklstIOPart2Inputs.setItemEnabled(part1ArmInput, false);
+            chklstIOPart2Inputs.setItemEnabled(part2ArmInput, false);
             foreach (CheckedListBoxEx.CheckedListBoxItem it in chklstIOPart1Inputs.CheckedItems)
                 chklstIOPart2Inputs.setItemEnabled(it.Text, false);
 
@@ -116,28 +116,28 @@ namespace ProgramatorLX
         {
             // Both selections are read again, because the lists of both partitions depend on both
             // arm inputs.
-            string item = cmbexIOPart1ArmInput.SelectedItem != null ? cmbexIOPart1ArmInput.SelectedItem.ToString() : "";
-            string item2 = cmbexIOPart2ArmInput.SelectedItem != null ? cmbexIOPart2ArmInput.SelectedItem.ToString() : "";
+            string part1ArmInput = cmbexIOPart1ArmInput.SelectedItem != null ? cmbexIOPart1ArmInput.SelectedItem.ToString() : "";
+            string part2ArmInput = cmbexIOPart2ArmInput.SelectedItem != null ? cmbexIOPart2ArmInput.SelectedItem.ToString() : "";
 
             // Mirror of the partition 1 handler: partition 1 may not pick partition 2's arm input
             // or any input checked in either list.
             cmbexIOPart1ArmInput.DisabledItems.Clear();
-            if (item2.Length > 0) cmbexIOPart1ArmInput.DisabledItems.Add(item2);
+            if (part2ArmInput.Length > 0) cmbexIOPart1ArmInput.DisabledItems.Add(part2ArmInput);
             foreach (CheckedListBoxEx.CheckedListBoxItem it in chklstIOPart1Inputs.CheckedItems)
                 cmbexIOPart1ArmInput.DisabledItems.Add(it.Text);
             foreach (CheckedListBoxEx.CheckedListBoxItem it in chklstIOPart2Inputs.CheckedItems)
                 cmbexIOPart1ArmInput.DisabledItems.Add(it.Text);
 
             // Partition 2 controls are usable only while a partition 2 arm input is chosen.
-            chklstIOPart2Inputs.Enabled = chklstIOPart2InputsDelayed.Enabled = chkIOPart2ArmDelay.Enabled = chkIOPart2DisarmDelay.Enabled = item2.Length > 0;
+            chklstIOPart2Inputs.Enabled = chklstIOPart2InputsDelayed.Enabled = chkIOPart2ArmDelay.Enabled = chkIOPart2DisarmDelay.Enabled = part2ArmInput.Length > 0;
             nudIOPart2ArmDelay.Enabled = chkIOPart2ArmDelay.Enabled && chkIOPart2ArmDelay.Checked;
             nudIOPart2DisarmDelay.Enabled = chkIOPart2DisarmDelay.Enabled && chkIOPart2DisarmDelay.Checked;
 
             // This block matches the partition 1 handler step for step, so both handlers leave the
             // lists in the same state whichever arm input changed.
             chklstIOPart1Inputs.setItemsEnabled(true);
-            chklstIOPart1Inputs.setItemEnabled(item, false);
-            chklstIOPart1Inputs.setItemEnabled(item2, false);
+            chklstIOPart1Inputs.setItemEnabled(part1ArmInput, false);
+            chklstIOPart1Inputs.setItemEnabled(part2ArmInput, false);
             foreach (CheckedListBoxEx.CheckedListBoxItem it in chklstIOPart2Inputs.CheckedItems)
                 chklstIOPart1Inputs.setItemEnabled(it.Text, false);
 
@@ -146,8 +146,8 @@ namespace ProgramatorLX
                 chklstIOPart1InputsDelayed.setItemEnabled(it.Text, it.Enabled);
 
             chklstIOPart2Inputs.setItemsEnabled(true);
-            chklstIOPart2Inputs.setItemEnabled(item, false);
-            chklstIOPart2Inputs.setItemEnabled(item2, false);
+            chklstIOPart2Inputs.setItemEnabled(part1ArmInput, false);
+            chklstIOPart2Inputs.setItemEnabled(part2ArmInput, false);
             foreach (CheckedListBoxEx.CheckedListBoxItem it in chklstIOPart1Inputs.CheckedItems)
                 chklstIOPart2Inputs.setItemEnabled(it.Text, false);
 
