@@ -100,9 +100,9 @@ namespace Memory {
 		/// Returns a copy limited to the data length, so callers cannot change Value.
 		/// </summary>
 		public byte[] GetBytes() {
-			byte[] dummy = new byte[this.GetDtaLength()];
-			Common.Copy(this.Value, dummy, 0, this.GetDtaLength());
-			return dummy;
+			byte[] copy = new byte[this.GetDtaLength()];
+			Common.Copy(this.Value, copy, 0, this.GetDtaLength());
+			return copy;
 		}
 	}
 	public class DATACALL_NUMBERS : StrList {
