@@ -6305,10 +6305,10 @@ namespace ProgramatorLX
             this.mHelpAbout.Click += this.ActionHelpAbout;
             this.serviceToolStripMenuItem.Click += this.serviceToolStripMenuItem_Click;
             this.aktualizacjeToolStripMenuItem.Click += this.aktualizacjeToolStripMenuItem_Click;
-            this.updatesEvery0ToolStripMenuItem.Click += this.nieSprawdzajToolStripMenuItem_Click;
-            this.updatesEvery1ToolStripMenuItem.Click += this.nieSprawdzajToolStripMenuItem_Click;
-            this.updatesEvery7ToolStripMenuItem.Click += this.nieSprawdzajToolStripMenuItem_Click;
-            this.updatesEvery30ToolStripMenuItem.Click += this.nieSprawdzajToolStripMenuItem_Click;
+            this.updatesEvery0ToolStripMenuItem.Click += this.updatesEveryToolStripMenuItem_Click;
+            this.updatesEvery1ToolStripMenuItem.Click += this.updatesEveryToolStripMenuItem_Click;
+            this.updatesEvery7ToolStripMenuItem.Click += this.updatesEveryToolStripMenuItem_Click;
+            this.updatesEvery30ToolStripMenuItem.Click += this.updatesEveryToolStripMenuItem_Click;
             this.tsbNew.Click += this.ActionNew;
             this.toolOpen.Click += this.ActionOpen;
             this.toolSave.Click += this.ActionSave;

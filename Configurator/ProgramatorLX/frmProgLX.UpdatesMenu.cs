@@ -21,7 +21,7 @@ namespace ProgramatorLX
         /// <summary>
         /// Acts like a radio group: only the clicked update-interval item stays checked.
         /// </summary>
-        private void nieSprawdzajToolStripMenuItem_Click(object sender, EventArgs e)
+        private void updatesEveryToolStripMenuItem_Click(object sender, EventArgs e)
         {
            foreach (ToolStripItem tmp in updatesToolStripMenuItem.DropDownItems)
               if (tmp is ToolStripMenuItem)
