@@ -448,14 +448,14 @@ namespace DeviceMonitor.StateModule.Services.Mocks
 
 		private void CheckDeviceTypeIsSupported(DeviceType deviceType)
 		{
-			bool flag = deviceType == DeviceType.CPX200N ||
+			bool isSupported = deviceType == DeviceType.CPX200N ||
 						deviceType == DeviceType.CPX200NB ||
 						deviceType == DeviceType.CPX200NW ||
 						deviceType == DeviceType.CPX220NWB ||
 						deviceType == DeviceType.CPX230NWB ||
 						deviceType == DeviceType.CPX200NWB;
 
-			if (!flag)
+			if (!isSupported)
 			{
 				throw new DeviceException(Resource.DeviceIsNotSupported, true);
 			}
