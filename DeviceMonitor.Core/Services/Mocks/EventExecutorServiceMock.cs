@@ -253,15 +253,15 @@ namespace DeviceMonitor.Core.Services.Mocks
             }
 
             var bitData = monitorEventStatus.Outputs;
-            int bitCounter2 = 2;
-            var i2 = 0;
+            int outputBit = 2;
+            var outputIndex = 0;
             // Bits 1 to 3 (values 2, 4, 8) map to the first three outputs; fewer than three
             // outputs throws.
-            while (bitCounter2 <= 8)
+            while (outputBit <= 8)
             {
-                outputsViewModel.Outputs[i2].State = ((bitData & bitCounter2)) == 0 ? OutputState.Off : OutputState.On;
-                bitCounter2 *= 2;
-                i2++;
+                outputsViewModel.Outputs[outputIndex].State = ((bitData & outputBit)) == 0 ? OutputState.Off : OutputState.On;
+                outputBit *= 2;
+                outputIndex++;
             }
 
             // The voltage arrives in millivolts, e.g. 12500 shows as 12.5 V.
