@@ -67,7 +67,7 @@ namespace ProgramatorLX
                 layoutHeight = layoutWidth;
                 layoutWidth = swap;
             }
-            RectangleF layoutRectangle = new RectangleF((float) x, (float) y, (float) layoutWidth, (float) layoutHeight);
+            RectangleF layoutRectangle = new RectangleF(x, y, layoutWidth, layoutHeight);
             // LineLimit stops partly visible lines from being drawn, so any text that does not fit
             // is cut off rather than clipped mid-line.
             StringFormat format = new StringFormat(StringFormatFlags.LineLimit);

@@ -470,8 +470,7 @@ namespace ProgramatorLX
         {
             // Packs the version as three bytes from bits 23 down to 0; for example 0x010203
             // becomes "1.2.3". The top byte is ignored.
-            string s = (((iFirmware & 0xFF0000) >> 16) + "." + ((iFirmware & 0xFF00) >> 8) + "." + (iFirmware & 0xFF));
-            return s;
+            return (((iFirmware & 0xFF0000) >> 16) + "." + ((iFirmware & 0xFF00) >> 8) + "." + (iFirmware & 0xFF));
         }
 
         /// <summary>

@@ -9,8 +9,7 @@ namespace ProgramatorLX.Forms {
 
             // Black when luminance exceeds 150; mid grey (128,128,128): 255-128=127, not below
             // 105, so white.
-            Color Contrast = ((255 - cBackgroundPerceptiveLuminance) < nThreshold) ? Color.Black : Color.White;
-            return Contrast;
+            return ((255 - cBackgroundPerceptiveLuminance) < nThreshold) ? Color.Black : Color.White;
         }
     }
 }

@@ -219,7 +219,7 @@ namespace Configurator.Model.ActiveTrackBP
 
                 // Turning LEDs off writes a fixed timeout of 1000. Turning them off-switch clear
                 // writes 0, which load reads back as false.
-                device.SetParam(new AT_UI_OFF_TIMEOUT_TYPE((uint)(TurnOffLeds ? 1000 : 0)));
+                device.SetParam(new AT_UI_OFF_TIMEOUT_TYPE(TurnOffLeds ? AT_UI_OFF_TIMEOUT_TYPE.UiOffDefaultTimeout : AT_UI_OFF_TIMEOUT_TYPE.UiOffTimeoutDisable));
                 device.SetParam(new AT_NO_SERVER_INDICATION_OPTIONS_TYPE((byte)(SignalServerLost ? 1 : 0)));
             }
         }

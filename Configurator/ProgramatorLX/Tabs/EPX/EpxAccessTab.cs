@@ -1097,9 +1097,7 @@ namespace ProgramatorLX.Tabs.EPX
             /// </summary>
             private Priorytet PobierzPriorytetZCmbPriorytetow()
             {
-                var indeks = context.cmb_CommPriority.SelectedIndex;
-                var tmp = (Priorytet)indeks;
-                return tmp;
+                return (Priorytet)context.cmb_CommPriority.SelectedIndex;
             }
 
             /// <summary>

@@ -38,8 +38,7 @@ namespace DraveTra.Driver.Engine.Sax
         }
         public override int Read(char[] buffer, int index, int count)
         {
-            int a = _ReadInternal(buffer, index, count);
-            return a;
+            return _ReadInternal(buffer, index, count);
         }
         private int _ReadInternal(char[] buffer, int index, int count)
         {
