@@ -50,10 +50,7 @@ namespace Configurator.Model.ActiveTrackBP
             OperatingMode.SaveData(device, ref options);
             Servers.SaveData(device, ref options);
             Communication.SaveData(device, ref options);
-            uint optionsOld = 0;
-            device.GetParam(new AG_GLOBAL_OPTIONS(0), ref optionsOld);
-            uint optionsNew = options;
-            device.SetParam(new AG_GLOBAL_OPTIONS(optionsNew));
+            device.SetParam(new AG_GLOBAL_OPTIONS(options));
         }
 
         #region Subsections

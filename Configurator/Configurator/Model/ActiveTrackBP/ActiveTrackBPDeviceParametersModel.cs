@@ -43,12 +43,8 @@ namespace Configurator.Model.ActiveTrackBP
             Accelerometer.SaveData(device, ref options);
             Volume.SaveData(device, ref options);
             Advanced.SaveData(device, ref options);
-            // Re-reads the options after the sections have written their parameters; the bits the
-            // sections produced are written as they are.
-            uint optionsOld = 0;
-            device.GetParam(new AG_GLOBAL_OPTIONS(0), ref optionsOld);
-            uint optionsNew = options;
-            device.SetParam(new AG_GLOBAL_OPTIONS(optionsNew));
+            // The bits the sections produced are written as they are.
+            device.SetParam(new AG_GLOBAL_OPTIONS(options));
 
             // These four parameters are not exposed by any section, so every save writes them with
             // the same fixed values.

@@ -349,11 +349,7 @@ namespace Configurator.Model.WX2NB
             }
 
             // Options start from the GLOBAL_OPTIONS read above, so bits may be set or cleared.
-            UInt32 globalOptions = 0;
-            device.GetParam(new GLOBAL_OPTIONS(0), ref globalOptions);
-            UInt32 newOptions = options;
-
-            device.SetParam(new GLOBAL_OPTIONS(newOptions));
+            device.SetParam(new GLOBAL_OPTIONS(options));
         }
         #endregion
     }
