@@ -173,21 +173,17 @@ namespace Configurator.Logic.Device.Memory.Parameters.LX
             {
                 // Null slots get an offset entry too and are stored as empty strings, so the
                 // entries match the count field.
-                {
-                    _offset[i] = Functions.ReverseBytes(offset);
-                    offset += (uint)((_table[i] != null ? _table[i].Length : 0) + getStringAddtionalDataLen());
-                    byte[] p = Functions.ObjToBytes(_offset[i]);
-                    for (int p_byte_i = 0; p_byte_i < p.Length; p_byte_i++)
-                        byteTable[iIndex + p_byte_i] = p[p_byte_i];
-                    iIndex += p.Length;
-                }
+                _offset[i] = Functions.ReverseBytes(offset);
+                offset += (uint)((_table[i] != null ? _table[i].Length : 0) + getStringAddtionalDataLen());
+                byte[] p = Functions.ObjToBytes(_offset[i]);
+                for (int p_byte_i = 0; p_byte_i < p.Length; p_byte_i++)
+                    byteTable[iIndex + p_byte_i] = p[p_byte_i];
+                iIndex += p.Length;
             }
 
             for (int i = 0; i < _table.Length; i++)
             {
-                {
-                    iIndex = SetByteTableFromString(_table[i] ?? new byte[0], byteTable, iIndex);
-                }
+                iIndex = SetByteTableFromString(_table[i] ?? new byte[0], byteTable, iIndex);
             }
             // Passes iIndex, the written length.
             PrepareValue(byteTable, iIndex);
