@@ -1,7 +1,7 @@
 // Stand-in for the alarm panel device on the other end of a serial line (the device is a host
 // these machines lack). This file: the device's built-in GSM module with its SIM card, reached
 // through the device's 'M' request; it answers the AT commands that the device-customisation tab
-// (frmProgLX.DevCustRead.cs / frmProgLX.DevCustWrite.cs) sends.
+// (frmProgLX.23.cs / frmProgLX.24.cs) sends.
 using System;
 using System.Text.RegularExpressions;
 
