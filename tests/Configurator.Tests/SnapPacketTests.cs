@@ -45,5 +45,15 @@ namespace Configurator.Tests
             var error = Assert.Throws<SnapException>(() => reply.Validate());
             Assert.Equal(SnapException.ErrorStatus.WrongName, error.Status);
         }
+
+        [Fact]
+        public void ServerLinkReadHandsOutTheServerResponseOnce()
+        {
+            var link = new SnapSerialPort(5, "analyzer", "src", true);
+            link.ServerRespReceived(new byte[] { 0x06 }, 5);
+
+            Assert.Equal(new byte[] { 0x06 }, link.Read());
+            Assert.Null(link.Read());
+        }
     }
 }

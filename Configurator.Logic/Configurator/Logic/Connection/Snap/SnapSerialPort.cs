@@ -6,7 +6,7 @@ namespace Configurator.Logic.Connection.Snap
 {
     /// <summary>
     /// Wraps either a real SerialPort or a server-mode link with no port; with no port, Read
-    /// returns null and Write does nothing.
+    /// hands out the last server response and Write does nothing.
     /// </summary>
     public class SnapSerialPort
     {
@@ -70,8 +70,8 @@ namespace Configurator.Logic.Connection.Snap
         }
 
         /// <summary>
-        /// Constructor for server mode; port is null, so reads and writes on this instance do
-        /// nothing.
+        /// Constructor for server mode; port is null, so reads return the responses passed to
+        /// ServerRespReceived and writes do nothing.
         /// </summary>
         public SnapSerialPort(int serverSQ, string serverAnalyzerName, string serverSRC,
                               Boolean isModem)
@@ -104,6 +104,8 @@ namespace Configurator.Logic.Connection.Snap
             byte[] buffer = null;
             if (port != null)
                 buffer = ReadBytesToRead();
+            else
+                buffer = NewMethod();
 
             return buffer;
         }
