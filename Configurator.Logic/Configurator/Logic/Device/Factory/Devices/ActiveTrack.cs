@@ -8,8 +8,8 @@ using Resources;
 namespace Configurator.Logic.Device.Factory.Devices
 {
     /// <summary>
-    /// First ActiveTrack model; memory size and caps equal ActiveTrack2, but it has fewer byte,
-    /// dword and Str32 parameters.
+    /// First ActiveTrack model; memory size and caps equal ActiveTrack2, but it has fewer byte
+    /// and Str32 parameters.
     /// </summary>
     public class ActiveTrack : AGFamily
     {

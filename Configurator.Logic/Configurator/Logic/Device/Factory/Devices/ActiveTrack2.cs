@@ -10,7 +10,7 @@ namespace Configurator.Logic.Device.Factory.Devices
 {
     /// <summary>
     /// ActiveTrack2 has no inputs, outputs or events; it differs from ActiveTrack by one extra byte
-    /// and dword and three extra Str32 parameters.
+    /// and three extra Str32 parameters.
     /// </summary>
     public class ActiveTrack2 : AGFamily
     {
