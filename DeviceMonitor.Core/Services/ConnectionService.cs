@@ -122,7 +122,15 @@ namespace DeviceMonitor.Core.Services
             }
 
             // Must follow a successful open, because it writes to the port.
-            StartConnectionActions(connection);
+            try
+            {
+                StartConnectionActions(connection);
+            }
+            catch
+            {
+                TryCloseSerialPort(connection.SerialPort);
+                throw;
+            }
 
             try
             {

@@ -1,4 +1,6 @@
+using System.IO.Ports;
 using System.Threading;
+using Configurator.Logic.Connection.Snap;
 using Configurator.Logic.Device;
 using DeviceMonitor.Core.Interfaces;
 using DeviceMonitor.Core.Models;
@@ -19,6 +21,18 @@ namespace DeviceMonitor.Tests
             public void AddErrorToLog(string errorMessage) => throw new System.InvalidOperationException();
         }
 
+        // The diagnostic-mode request's write times out; the port it was given is kept.
+        private class TimingOutSnap : ISnapService
+        {
+            public SerialPort Port { get; private set; }
+
+            public SnapCommands GetSnapCommands(SerialPort serialPort)
+            {
+                Port = serialPort;
+                throw new System.TimeoutException();
+            }
+        }
+
         [Fact]
         public void APortThatCannotBeOpenedGivesThePortCouldNotBeOpenedError()
         {
@@ -31,6 +45,20 @@ namespace DeviceMonitor.Tests
 
             Assert.Equal(Resources.Resource.ThePortCouldNotBeOpened, exception.Message);
             Assert.True(exception.Blocking);
+        }
+
+        [Fact]
+        public void ABluetoothPortIsClosedAgainWhenTheDiagnosticModeRequestFails()
+        {
+            var languageService = new LanguageService();
+            languageService.SetLanguage("en-GB");
+            var snap = new TimingOutSnap();
+            var service = new ConnectionService(new UnusedListener(), snap, languageService);
+
+            // A new pseudo-terminal: it opens (with the preloaded shim) as a serial port does.
+            Assert.Throws<System.TimeoutException>(() => service.Connect(service.BluetoothPrefix + "/dev/ptmx"));
+
+            Assert.False(snap.Port.IsOpen);
         }
     }
 }
