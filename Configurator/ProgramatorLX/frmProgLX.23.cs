@@ -978,12 +978,12 @@ namespace ProgramatorLX
                     // every serial in the devices list.
                     if (tabControlDevCust.SelectedTab == tabPageDevCustOneDev) //zakładka "Test połączń SOLTAZO"
                     {
-                        if (txtDevCustOSMSN.Text.Trim().Length > 0)
+                        // A serial that is not an unsigned number shows no device, as an empty one does.
+                        uint serialNumber;
+                        if (uint.TryParse(txtDevCustOSMSN.Text.Trim(), out serialNumber))
                         {
                             SOLTAZOCommandHelper helper = new SOLTAZOCommandHelper(_soltazoConn.Reader);
-                            // The serial must parse as an unsigned number. A parse error is not an
-                            // SOLTAZOCommandHelperException, so it is not handled in this method.
-                            SOLTAZODevice dev = helper.queryDevice(SOLTAZODeviceType.MODEM, uint.Parse(txtDevCustOSMSN.Text.Trim()), true);
+                            SOLTAZODevice dev = helper.queryDevice(SOLTAZODeviceType.MODEM, serialNumber, true);
                             dgvDevCustSOLTAZO.Rows.Clear();
                             if (dev != null)
                             {

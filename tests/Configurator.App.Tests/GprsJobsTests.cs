@@ -267,6 +267,25 @@ namespace Configurator.App.Tests
         }
 
         [Fact]
+        public void ASerialThatIsNoNumberInTheServerTestFieldShowsNoDevice()
+        {
+            var messages = new List<string>();
+            using (var server = new Server("read.example", ""))
+            using (frmProgLX form = StartWindow(server, open => false, messages))
+            {
+                Get<ToolStripButton>(form, "toolDeviceCustomization").PerformClick();
+                Get<ComboBox>(form, "cmbDevCustWrite").SelectedItem = "[GPRS] srv";
+                Get<Button>(form, "btnDevCustSOLTAZOStart").PerformClick();
+                Get<TabControl>(form, "tabControlDevCust").SelectedTab = Get<TabPage>(form, "tabPageDevCustOneDev");
+                Get<TextBox>(form, "txtDevCustOSMSN").Text = "76543x";
+                // What each tick of the refresh timer runs.
+                typeof(frmProgLX).GetMethod("timerDevCustSOLTAZO_Tick", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(0, Get<DataGridView>(form, "dgvDevCustSOLTAZO").Rows.Count);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void AWrongServerPasswordIsRefusedAndAskedAgain()
         {
             var messages = new List<string>();
