@@ -64,7 +64,7 @@ namespace DeviceMonitor.Core.Models
             AC = new VoltageThreeColorsValue { MinValue = 14, MediumValue = 16, CorrectValue = 20, MaxValue = 22 };
             // MinValue and MediumValue are both 11, so there is no middle band between them.
             Battery = new VoltageThreeColorsValue { MinValue = 11, MediumValue = 11, CorrectValue = 14.2, MaxValue = 15};
-            Signal = new SignalThreeColorsValue { MinValue = 30, MediumValue = 60, CorrectValue = 100, MaxValue = 100 };
+            Signal = new SignalThreeColorsValue { MinValue = 30, MediumValue = 60, CorrectValue = 101, MaxValue = 101 };
 
             // Starts disconnected until the server state is reported.
             Server = new ServerStatus { ServerStatusType = ServerStatusType.Disconnected };
