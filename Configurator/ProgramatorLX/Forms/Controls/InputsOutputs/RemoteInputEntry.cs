@@ -197,14 +197,11 @@ namespace ProgramatorLX.Forms.Controls.InputsOutputs
 
                 ComponentResourceManager resources = new ComponentResourceManager(this.GetType());
                 CultureInfo cul = Thread.CurrentThread.CurrentCulture;
-                // After this replacement the text is never "None", so the following branch always
-                // succeeds. A valid hex serial therefore always enables the row and marks it
-                // valid, even for an unknown type.
                 if (labelRemoteType.Text == "None")
                     labelRemoteType.Text = resources.GetString("noType", cul);
 
 
-                if (labelRemoteType.Text != "None")
+                if (OldCpxWiLessDevicesSerializer.CheckSerialToString(resultP) != "None")
                 {
                     textSerialNumber.ForeColor = Color.Black;
                     EnableEntry(true);
