@@ -2239,7 +2239,7 @@ namespace Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Siren turned on.
+        ///   Looks up a localized string similar to Siren turned off.
         /// </summary>
         public static string MonitorEventEvent_SIREN_OFF {
             get {
@@ -2248,7 +2248,7 @@ namespace Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Siren turned off.
+        ///   Looks up a localized string similar to Siren turned on.
         /// </summary>
         public static string MonitorEventEvent_SIREN_ON {
             get {

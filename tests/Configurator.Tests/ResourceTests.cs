@@ -12,5 +12,12 @@ namespace Configurator.Tests
             Assert.Equal("Accept changes", Resources.Resource.AcceptChanges);
             Assert.IsType<Resources.OtherDefaultCultureResourceManager>(Resources.Resource.ResourceManager);
         }
+
+        [Fact]
+        public void SirenOnAndOffEventTextsSayTheirOwnState()
+        {
+            Assert.Equal("Siren turned on", Resources.Resource.MonitorEventEvent_SIREN_ON);
+            Assert.Equal("Siren turned off", Resources.Resource.MonitorEventEvent_SIREN_OFF);
+        }
     }
 }
