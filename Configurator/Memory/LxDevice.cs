@@ -163,8 +163,8 @@ namespace Memory
         }
 
         /// <summary>
-        /// Replaces the static list for the type. LX2N, LX2NB and LX1NB all write the same field,
-        /// and unlisted types overwrite the LX10 list.
+        /// Replaces the static list the type is looked up in. Unlisted types overwrite the LX10
+        /// list; LX20S writes its own field, which lookups do not read.
         /// </summary>
         public static void setEvtConTableForDevice(ENDeviceType type, System.Collections.ArrayList arry)
         {
@@ -180,9 +180,13 @@ namespace Memory
 					LX20B_EvtConvTable = arry;
 					break;
                 case ENDeviceType.LX2N:
-                case ENDeviceType.LX2NB:
-                case ENDeviceType.LX1NB:
 					LX2N_EvtConvTable = arry;
+					break;
+                case ENDeviceType.LX2NB:
+					LX2NB_EvtConvTable = arry;
+					break;
+                case ENDeviceType.LX1NB:
+					LX1NB_EvtConvTable = arry;
 					break;
 				case ENDeviceType.EX20:
 					EX20_EvtConvTable = arry;
@@ -201,6 +205,27 @@ namespace Memory
 					break;
 				case ENDeviceType.PX200NB:
 					PX200NB_EvtConvTable = arry;
+					break;
+				case ENDeviceType.LX20G:
+					LX20G_EvtConvTable = arry;
+					break;
+				case ENDeviceType.EPX400:
+					EPX400_EvtConvTable = arry;
+					break;
+				case ENDeviceType.LX20GL:
+					LX20GL_EvtConvTable = arry;
+					break;
+				case ENDeviceType.CPX200N:
+					CPX_EvtConvTable = arry;
+					break;
+				case ENDeviceType.CPX200NW:
+					CPXNW_EvtConvTable = arry;
+					break;
+				case ENDeviceType.CPX200NB:
+					CPXNB_EvtConvTable = arry;
+					break;
+				case ENDeviceType.CPX200NWB:
+					CPXNWB_EvtConvTable = arry;
 					break;
 				case ENDeviceType.CPX220NWB:
 					CPX220NWB_EvtConvTable = arry;

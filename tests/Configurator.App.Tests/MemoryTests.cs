@@ -104,6 +104,26 @@ namespace Configurator.App.Tests
         }
 
         [Fact]
+        public void EventTableSetForLx20GIsTheOneLookedUpForIt()
+        {
+            System.Collections.ArrayList lx10 = LxDevice.getEvtConTableForDevice(ENDeviceType.LX10, false);
+            System.Collections.ArrayList lx20g = LxDevice.getEvtConTableForDevice(ENDeviceType.LX20G, false);
+            System.Collections.ArrayList table = new System.Collections.ArrayList();
+            try
+            {
+                LxDevice.setEvtConTableForDevice(ENDeviceType.LX20G, table);
+
+                Assert.Same(table, LxDevice.getEvtConTableForDevice(ENDeviceType.LX20G, false));
+                Assert.Same(lx10, LxDevice.getEvtConTableForDevice(ENDeviceType.LX10, false));
+            }
+            finally
+            {
+                LxDevice.setEvtConTableForDevice(ENDeviceType.LX20G, lx20g);
+                LxDevice.setEvtConTableForDevice(ENDeviceType.LX10, lx10);
+            }
+        }
+
+        [Fact]
         public void CpxUsersKeepCodesAndPartitionsThroughExtraData()
         {
             CPXUsers users = new CPXUsers(null);
