@@ -678,7 +678,7 @@ namespace Memory
 
                 if (ei.type_on == ei.type_off && ei.nr_on == ei.nr_off)
                 {
-                    // Do nothing.
+                    ei.evt_id_off = ei.evt_id_on;
                 }
                 else
                 {

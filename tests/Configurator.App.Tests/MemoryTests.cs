@@ -124,6 +124,20 @@ namespace Configurator.App.Tests
         }
 
         [Fact]
+        public void ReindexGivesAnEventWithEqualOnAndOffStatesOneId()
+        {
+            System.Collections.ArrayList list = new System.Collections.ArrayList
+            {
+                new event_info("input", "", "", 0, Configurator.Devices.Events.LXEventType.INPUT_LOST, 1, Configurator.Devices.Events.LXEventType.INPUT_RESTORE, 1),
+                new event_info("time lost", "", "", 0, Configurator.Devices.Events.LXEventType.NOTIFICATION, 18, Configurator.Devices.Events.LXEventType.NOTIFICATION, 18),
+            };
+
+            Assert.Equal(3, LxDevice.reindexEvents(list));
+            Assert.Equal(2, ((event_info)list[1]).evt_id_on);
+            Assert.Equal(2, ((event_info)list[1]).evt_id_off);
+        }
+
+        [Fact]
         public void CpxUsersKeepCodesAndPartitionsThroughExtraData()
         {
             CPXUsers users = new CPXUsers(null);
