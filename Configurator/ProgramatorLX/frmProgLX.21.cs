@@ -157,7 +157,7 @@ namespace ProgramatorLX
                             break;
                         }
                     }
-                    if ((eReceivedError == RSSnap.ReceivedError.TERMINATE) || (eReceivedError == RSSnap.ReceivedError.NONE))
+                    if (eReceivedError != RSSnap.ReceivedError.OK)
                     {
                         DelegateAddFirmwareMessage(ResourceConstans.FirmwareNotVerified);
                         return;
