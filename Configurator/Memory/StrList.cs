@@ -172,12 +172,14 @@ namespace Memory {
 			this.PrepareValue(byteValue, iIndexData);
 		}
 		/// <summary>
-		/// A count of 0 returns early and leaves _offset and _table from before.
+		/// A count of 0 clears the slots and keeps their number.
 		/// </summary>
 		public virtual void PrepareStrListFromValue() {
 			this._nr_of_string = Common.GetUshortWithReverseFromByteTable(0, 2, this.Value);
-			if (this._nr_of_string == 0)
+			if (this._nr_of_string == 0) {
+				this.Reset();
 				return;
+			}
 			this._offset = new uint[this._nr_of_string];
 			this._table = new byte[this._nr_of_string][];
 			this.Reset();

@@ -104,6 +104,21 @@ namespace Configurator.App.Tests
         }
 
         [Fact]
+        public void EmptyStringListReadIntoAUsedListHoldsNoOldString()
+        {
+            PERMITTED_SMS_NUMBERS numbers = new PERMITTED_SMS_NUMBERS(1);
+            numbers.Set("600100200");
+            PERMITTED_SMS_NUMBERS empty = new PERMITTED_SMS_NUMBERS(0);
+            empty.PrepareValue();
+
+            numbers.Value = empty.Value;
+            numbers.PrepareStrListFromValue();
+
+            Assert.Equal(0, numbers.GetSize());
+            Assert.Equal(-1, numbers.GetIndex("600100200"));
+        }
+
+        [Fact]
         public void EventTableSetForLx20GIsTheOneLookedUpForIt()
         {
             System.Collections.ArrayList lx10 = LxDevice.getEvtConTableForDevice(ENDeviceType.LX10, false);
