@@ -1,8 +1,8 @@
 namespace Configurator.Logic.Monitor
 {
     /// <summary>
-    /// Values are explicit or implicit in sequence; WirelessInputEvent falls on 32, then
-    /// EventReportEth jumps to 34, leaving 33 unassigned. New members must keep this numbering.
+    /// Values are explicit or implicit in sequence; WirelessInputEvent falls on 32, LogReport on
+    /// 33, and EventReportEth is fixed at 34. New members must keep this numbering.
     /// </summary>
     public enum MonitorEventType
     {
