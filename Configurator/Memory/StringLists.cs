@@ -358,8 +358,10 @@ namespace Memory {
 
 		public override void PrepareStrListFromValue() {
 			this._nr_of_string = Common.GetUshortWithReverseFromByteTable(0, 2, this.Value);
-			if (this._nr_of_string == 0)
+			if (this._nr_of_string == 0) {
+				this.Reset();
 				return;
+			}
 			this._offset = new uint[this._nr_of_string];
 			this._table = new byte[this._nr_of_string][];
 			this.Reset();
