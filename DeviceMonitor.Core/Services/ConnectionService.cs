@@ -121,19 +121,11 @@ namespace DeviceMonitor.Core.Services
                 throw new DeviceException(Resources.Resource.ThePortCouldNotBeOpened, true);
             }
 
-            // Must follow a successful open, because it writes to the port.
             try
             {
+                // Must follow a successful open, because it writes to the port.
                 StartConnectionActions(connection);
-            }
-            catch
-            {
-                TryCloseSerialPort(connection.SerialPort);
-                throw;
-            }
 
-            try
-            {
                 DeviceType deviceType = eventListnerService.CheckDeviceType(connection, cancellationToken);
 
                 connection.DeviceModel = DeviceModelFactory.GetDeviceModel(deviceType);
@@ -143,8 +135,8 @@ namespace DeviceMonitor.Core.Services
             }
             catch (Exception exc)
             {
-                // The port is closed when detection fails, so a failed Connect never leaves it
-                // open.
+                // The port is closed when the start actions or detection fail, so a failed
+                // Connect never leaves it open.
                 TryCloseSerialPort(connection.SerialPort);
                 throw exc;
             }
